@@ -1,0 +1,21 @@
+using System.Globalization;
+using System.Threading;
+
+namespace MITARA
+{
+    /// <summary>
+    /// Dates go into the SQL as DateTime.ToString() text and are compared as text, so the program
+    /// runs in zh-CN with yyyy-MM-dd and HH:mm:ss.
+    /// </summary>
+    public static class Culture
+    {
+        public static void Apply()
+        {
+            CultureInfo ci = (CultureInfo)CultureInfo.GetCultureInfo("zh-CN").Clone();
+            ci.DateTimeFormat.ShortDatePattern = "yyyy-MM-dd";
+            ci.DateTimeFormat.LongTimePattern = "HH:mm:ss";
+            Thread.CurrentThread.CurrentCulture = ci;
+            CultureInfo.DefaultThreadCurrentCulture = ci;
+        }
+    }
+}
