@@ -387,7 +387,7 @@ namespace RALDEFEN
         public DataSet GetListEmpName(string strWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("SELECT  EmpDeduct.ID, EmpInfo.EmpName, EmpDeduct.EmpSpell, EmpDeduct.EmpMobile, EmpDeduct.BirthNote, EmpDeduct.EmpBirth, EmpDeduct.EmpAddress, EmpDeduct.EmpLimits, EmpDeduct.EmpPwd, EmpDeduct.EmpNote, EmpDeduct.CreateID, EmpDeduct.CreateName,EmpInfo.CreateTime");
+            strSql.Append("SELECT  EmpDeduct.ID, EmpInfo.EmpName, EmpInfo.EmpSpell, EmpInfo.EmpMobile, EmpInfo.BirthNote, EmpInfo.EmpBirth, EmpInfo.EmpAddress, EmpInfo.EmpLimits, EmpInfo.EmpPwd, EmpInfo.EmpNote, EmpDeduct.CreateID, EmpDeduct.CreateName,EmpInfo.CreateTime");
             strSql.Append(" FROM (EmpInfo INNER JOIN EmpDeduct ON EmpInfo.EmpCode = EmpDeduct.EmpCode)");
             if (strWhere.Trim() != "")
             {

@@ -2,6 +2,9 @@ using System;
 using System.IO;
 using MITARA;
 
+// One database file at a time: DbHelperSQL.DbFile is static, so test classes must not run side by side.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace QuadaDor.Tests
 {
     /// <summary>A new database file from schema.sql for each test class that asks for one.</summary>
