@@ -1,6 +1,6 @@
 // Stand-in for the Microsoft Jet (Access) database engine. The program's SQL is Access SQL; the
 // database here is SQLite. Before a statement runs, this class rewrites the Access-only syntax the
-// program uses into SQLite's: #date# literals, TOP n, Right(x,n), Date() and @@identity. Nothing
+// program uses into SQLite's: #date# literals (a date alone is that day's midnight), TOP n, Right(x,n), Date() and @@identity. Nothing
 // else is changed (Instr, Trim, Sum, Count and Substring are SQLite's own).
 using System.Text;
 using System.Text.RegularExpressions;
@@ -9,6 +9,7 @@ namespace Stubs.Jet
 {
     public static class JetEngine
     {
+        static readonly Regex DateOnly = new Regex(@"^\d{4}-\d{1,2}-\d{1,2}$");
         static readonly Regex Top = new Regex(@"\bselect(\s+distinct)?\s+top\s+(\d+)\s", RegexOptions.IgnoreCase);
 
         public static string Translate(string sql)
@@ -28,12 +29,14 @@ namespace Stubs.Jet
                 else if (c == '#' && sql.IndexOf('#', i + 1) > i)
                 {
                     int end = sql.IndexOf('#', i + 1);
-                    sb.Append('\'').Append(sql, i + 1, end - i - 1).Append('\'');
+                    string date = sql.Substring(i + 1, end - i - 1).Trim();
+                    // A date alone means that day's midnight, as Access reads it.
+                    sb.Append('\'').Append(date).Append(DateOnly.IsMatch(date) ? " 00:00:00'" : "'");
                     i = end + 1;
                 }
                 else if (Word(sql, i, "date()"))
                 {
-                    sb.Append("date('now','localtime')");
+                    sb.Append("datetime(date('now','localtime'))");
                     i += 6;
                 }
                 else if (Word(sql, i, "@@identity"))

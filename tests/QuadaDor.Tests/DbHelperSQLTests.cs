@@ -17,6 +17,8 @@ namespace QuadaDor.Tests
             Assert.Single(ds.Tables[0].Rows);
             Assert.Equal("2026-01-07 09:00:00", ds.Tables[0].Rows[0]["LoginDate"]);
             Assert.Equal(2, DbHelperSQL.p_dataIsNull("select * from Login where ID in (select top 2 ID from Login order by ID desc)"));
+            DbHelperSQL.ExecuteSql("insert into Login(LoginDate) values('2026-01-08 00:00:00')");
+            Assert.True(DbHelperSQL.Exists("select count(1) from Login where LoginDate=#2026-01-08#"));
         }
 
         [Fact]
