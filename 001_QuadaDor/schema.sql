@@ -9,6 +9,40 @@ create table Login (ID integer primary key autoincrement, LoginDate text);
 
 
 -- == goods and stock ==
+create table GoodsSort (ID integer primary key autoincrement, SortCode text, SortName text);
+create table GoodsInfo (ID integer primary key autoincrement, GoodsCode text, GoodsName text, GoodsSpell text, SortCode text, SalePrice numeric, sfDeduct numeric, zlDeduct numeric);
+create table ServeInfo (ID integer primary key autoincrement, ServeCode text, ServeName text, sfDeduct numeric, zlDeduct numeric);
+-- SuppName holds the supplier's code (BuyMain.SuppCode).
+create table StockInfo (ID integer primary key autoincrement, GoodsCode text, SuppName text, GoodsAmount integer);
+create table BuyMain (ID integer primary key autoincrement, BuyNum text, BuyDate text, SuppCode text, SuppName text, TotalMoney numeric, Buyer text, CreateID text, CreateName text, CreateTime text);
+create table BuyDetail (ID integer primary key autoincrement, BuyNum text, GoodsBuyNum text, GoodsCode text, BuyAmount integer, BuyPrice numeric, BuyMoney numeric);
+create table BuyCancel (ID integer primary key autoincrement, CancelNum text, GoodsCode text, GoodsBuyNum text, SuppCode text, CancelAmount integer, CancelMoney numeric, FactCancel numeric, CancelPerson text, CancelNote text, IsSave text, CreateID text, CreateName text, CreateTime text);
+create table GoodsChange (ID integer primary key autoincrement, GoodsCode text, BuyNum text, ChangeNote text, ChangeAmount integer, CurrentAmount integer, CreateID text, CreateName text, CreateTime text);
+create table CheckStockMain (ID integer primary key autoincrement, CheckNum text, CreateName text, CreateTime text);
+create table CheckStockDetail (ID integer primary key autoincrement, CheckNum text, GoodsCode text, GoodsPrice numeric, SuppName text, CheckNote text, CurrentAmount integer, FactAmount integer, FactMoney numeric, DifferAmount integer, DifferMoney numeric);
+create table SaleMain (ID integer primary key autoincrement, SaleNum text, ClientTel text, ClientName text, VipCode text, CardNum text, SgNum text, TotalMoney numeric, TotalShould numeric, TotalFact numeric, CardPay numeric, CashPay numeric, Rebate numeric, YinLianMoney numeric, QuanMoney numeric, QiTaMoney numeric, XiaoFeiHouYE numeric, Remark text, WaiDianDaiMa text, CreateID text, CreateName text, CreateTime text);
+create table SaleDetail (ID integer primary key autoincrement, SaleNum text, ItemsCode text, ItemsName text, ItemsNote text, SaleAmount integer, SalePrice numeric, ItemsRebate numeric, SaleMoney numeric, ShouldMoney numeric, SuppName text, AppointName text, AppointPerson text, ZlSerName text, ZlSer text, sfDeduct numeric, zlDeduct numeric, VipCode text, ClientName text, ClientTel text, CardNum text, SgNum text);
+-- Purchase lines with their slip, supplier and goods (GoodsInfo.GetListBuyGoodsByView).
+create view V_BuyGoods as select d.ID, d.GoodsBuyNum, d.BuyNum, m.BuyNum as BuyMainNum, d.GoodsCode, g.GoodsName, g.GoodsSpell, g.SortCode, m.BuyDate, m.SuppCode, m.SuppName, d.BuyAmount, d.BuyPrice, d.BuyMoney as BuyDetailMoney, m.TotalMoney, m.Buyer, m.CreateID, m.CreateName, m.CreateTime
+  from BuyDetail d inner join BuyMain m on m.BuyNum = d.BuyNum left join GoodsInfo g on g.GoodsCode = d.GoodsCode;
+-- Stock rows with goods, category and the latest purchase of that goods from that supplier
+-- (BuyCancel.GetListByView: stock-taking and the sale pick); the count columns start empty.
+create view V_GoodsStock as select s.ID, s.GoodsCode, g.GoodsCode as vgoodsCode, g.GoodsName, g.GoodsSpell, g.SortCode, t.SortName, g.SalePrice, s.GoodsAmount, s.SuppName as SuppCode, b.SuppName, b.BuyPrice, b.GoodsBuyNum, '' as FactAmount, '' as DifferAmount, '' as CheckNote, '' as ChangeAmount
+  from StockInfo s inner join GoodsInfo g on g.GoodsCode = s.GoodsCode left join GoodsSort t on t.SortCode = g.SortCode
+  left join V_BuyGoods b on b.ID = (select max(ID) from V_BuyGoods where GoodsCode = s.GoodsCode and SuppCode = s.SuppName);
+-- Purchase lines with the current stock of that goods and supplier (BuyCancel.GetStockListByView).
+create view V_BuyStock as select b.ID, b.GoodsBuyNum, b.GoodsCode, b.GoodsName, b.GoodsSpell, b.BuyDate, b.BuyPrice, b.SuppCode, b.SuppName, s.GoodsAmount, g.sfDeduct, g.zlDeduct
+  from V_BuyGoods b left join StockInfo s on s.GoodsCode = b.GoodsCode and s.SuppName = b.SuppCode left join GoodsInfo g on g.GoodsCode = b.GoodsCode;
+-- Return lines with goods name and the purchase line they return (BuyCancel.GetListForCancel).
+create view V_BuyCancel as select c.ID, c.CancelNum, c.GoodsCode, g.GoodsName, c.GoodsBuyNum as BCGoodsBuyNum, c.GoodsBuyNum, c.CancelAmount, c.CancelMoney, c.FactCancel, c.CancelPerson, c.CancelNote, c.IsSave, c.SuppCode, b.SuppName, b.BuyPrice, c.CreateID as BCCreateID, c.CreateName as BCCreateName, c.CreateTime as BCCreateTime
+  from BuyCancel c left join GoodsInfo g on g.GoodsCode = c.GoodsCode left join V_BuyGoods b on b.ID = (select max(ID) from V_BuyGoods where GoodsBuyNum = c.GoodsBuyNum);
+-- Saved stock-taking lines (CheckStockDetail.GetListShowCheck).
+create view V_ShowCheckQuery as select d.ID, d.CheckNum, d.GoodsCode, g.GoodsName, g.SortCode, t.SortName, d.SuppName as SuppCode, b.SuppName, b.GoodsBuyNum, b.BuyPrice, d.GoodsPrice, d.CurrentAmount, d.FactAmount, d.FactMoney, d.DifferAmount, d.DifferMoney, d.CheckNote, m.CreateName as CSMCreateName, m.CreateTime as CSMCreateTime
+  from CheckStockDetail d inner join CheckStockMain m on m.CheckNum = d.CheckNum left join GoodsInfo g on g.GoodsCode = d.GoodsCode left join GoodsSort t on t.SortCode = g.SortCode
+  left join V_BuyGoods b on b.ID = (select max(ID) from V_BuyGoods where GoodsCode = d.GoodsCode and SuppCode = d.SuppName);
+-- Sale lines with their slip's totals and payments (VipInfo.GetCustSpendListByView, GetListForCust).
+create view V_SaleMain_detail as select d.*, m.TotalMoney, m.TotalShould, m.TotalFact, m.Rebate, m.CardPay, m.CashPay, m.YinLianMoney, m.QuanMoney, m.QiTaMoney, m.XiaoFeiHouYE, m.Remark, m.WaiDianDaiMa, m.CreateID, m.CreateName, m.CreateTime
+  from SaleDetail d inner join SaleMain m on m.SaleNum = d.SaleNum;
 
 
 
