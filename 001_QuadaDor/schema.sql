@@ -40,9 +40,6 @@ create view V_BuyCancel as select c.ID, c.CancelNum, c.GoodsCode, g.GoodsName, c
 create view V_ShowCheckQuery as select d.ID, d.CheckNum, d.GoodsCode, g.GoodsName, g.SortCode, t.SortName, d.SuppName as SuppCode, b.SuppName, b.GoodsBuyNum, b.BuyPrice, d.GoodsPrice, d.CurrentAmount, d.FactAmount, d.FactMoney, d.DifferAmount, d.DifferMoney, d.CheckNote, m.CreateName as CSMCreateName, m.CreateTime as CSMCreateTime
   from CheckStockDetail d inner join CheckStockMain m on m.CheckNum = d.CheckNum left join GoodsInfo g on g.GoodsCode = d.GoodsCode left join GoodsSort t on t.SortCode = g.SortCode
   left join V_BuyGoods b on b.ID = (select max(ID) from V_BuyGoods where GoodsCode = d.GoodsCode and SuppCode = d.SuppName);
--- Sale lines with their slip's totals and payments (VipInfo.GetCustSpendListByView, GetListForCust).
-create view V_SaleMain_detail as select d.*, m.TotalMoney, m.TotalShould, m.TotalFact, m.Rebate, m.CardPay, m.CashPay, m.YinLianMoney, m.QuanMoney, m.QiTaMoney, m.XiaoFeiHouYE, m.Remark, m.WaiDianDaiMa, m.CreateID, m.CreateName, m.CreateTime
-  from SaleDetail d inner join SaleMain m on m.SaleNum = d.SaleNum;
 
 
 

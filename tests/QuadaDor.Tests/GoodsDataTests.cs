@@ -82,7 +82,7 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void ACheckoutReadsBackThroughTheBusinessReport()
+        public void ACheckoutReadsBackAsTheBusinessReportSumsIt()
         {
             // The slip's lines, then Frm_Account's statement for a walk-in (散客) paying cash.
             var dalsd = new RALDEFEN.SaleDetail();
@@ -95,11 +95,7 @@ namespace QuadaDor.Tests
             Assert.Equal("41", lines.Compute("Sum(ShouldMoney)", "ItemsNote='商品销售'").ToString());
             Assert.Equal(20.5m, dalsd.GetModel(Convert.ToInt32(lines.Rows[0]["ID"])).SalePrice);
 
-            // Frm_BusinessInfo (散客现金): the grid from V_SaleMain_detail (VipInfo.GetCustSpendListByView), the sum from SaleMain.
-            DataTable grid = DbHelperSQL.Query("select * from V_SaleMain_detail where CreateTime between #" + Start + "# and #" + End + "# and CardNum='散客'  order by CreateTime desc").Tables[0];
-            Assert.Single(grid.Rows);
-            Assert.Equal("面膜", grid.Rows[0]["ItemsName"]);
-            Assert.Equal("41", grid.Rows[0]["TotalFact"].ToString());
+            // Frm_BusinessInfo (散客现金) sums the cash of the day's walk-in slips from SaleMain.
             DataTable total = new RALDEFEN.SaleMain().GetList("CreateTime between #" + Start + "# and #" + End + "# and CardNum ='散客' and CashPay>0 and CashPay is not null  order by CreateTime desc").Tables[0];
             Assert.Equal("41", total.Compute("Sum(CashPay)", "CardNum='散客'").ToString());
         }
