@@ -13,6 +13,104 @@ create table Login (ID integer primary key autoincrement, LoginDate text);
 
 
 -- == members, cards and staff ==
+-- members and cards
+create table VipInfo (ID integer primary key autoincrement, VipCode text, VipName text, VipSpell text,
+  VipMobile text, VipBirth text, BirthNote text, VipNote text, CardType text, CardNum text, CardName text,
+  CardPwd text, LastTime text, IsLoss text, LossTime text, Deductmoney numeric default 0,
+  CardMoney numeric default 0, CardIntegral numeric default 0, ExpenseMoney numeric default 0,
+  ExpenseCycle numeric default 0, CardTimes integer default 0, ExpenseTimes integer default 0,
+  CardGrant numeric default 0, CreateMoney numeric default 0, TotalGrant numeric default 0,
+  TotalRecharge numeric default 0, DeductName text, DeductEmp text, FactMoney numeric default 0,
+  ShouldMoney numeric default 0, IsShow text, IsEnable text, CreateID text, CreateName text, CreateTime text,
+  YinLianMoney numeric default 0, QuanMoney numeric default 0, QiTaMoney numeric default 0, KaType text,
+  Remark text, XianJinMoney numeric default 0, JiFen integer default 0);
+create table VipRecharge (ID integer primary key autoincrement, VipCode text, CardNum text, CardName text,
+  CardType text, VipName text, RechargeMoney numeric, FactMoney numeric, ShouldMoney numeric, CardMoney numeric,
+  GrantMoney numeric, GrantTimes integer, CreateID text, CreateName text, CreateTime text, DeductEmp text,
+  Deductmoney numeric, DeductName text, YinLianMoney numeric, QuanMoney numeric, QiTaMoney numeric,
+  XinJinMoney numeric, Remark text, WaiDianDaiMa text, WaiDianCardType text, WaiDianCardName text,
+  WaiDianCardNum text, WaiDianName text, WaiDianPhone text);
+create table VipReturn (ID integer primary key autoincrement, VipCode text, VipName text, VipSpell text,
+  VipMobile text, VipBirth text, CardType text, CardName text, CardNum text, ReturnNote text,
+  ReturnMoney numeric, FactReturn numeric, BCardTime text, CreateID text, CreateName text, CreateTime text);
+create table VipChange (ID integer primary key autoincrement, VipCode text, OldCardNum text, NewCardNum text,
+  ShouldMoney numeric, FactMoney numeric, CreateID text, CreateName text, CreateTime text);
+create table VipTcSub (ID integer primary key autoincrement, VipCode text, PackageNum integer, ItemsCode text,
+  ItemsName text, Times integer default 0, ValidTime text, ItemsNote text);
+create table DiscountCard (ID integer primary key autoincrement, CardName text, CreateMoney numeric,
+  GoodsRebate numeric, ServeRebate numeric, CzDeduct numeric, ChongZhiTiChengCZK numeric,
+  MeiRongRebate integer, TangRanRebate integer, QiTaRebate integer, DingJiaRebate integer);
+create table GrantCard (ID integer primary key autoincrement, CardName text, CreateMoney numeric,
+  GrantMoney numeric, GoodsRebate numeric, ServeRebate numeric, ZkDeduct numeric, ChongZhiTCzkk numeric,
+  MeiRongRebate integer, TangRanRebate integer, QiTaRebate integer, DingJiaRebate integer);
+create table TimesCard (ID integer primary key autoincrement, CardName text, CreateMoney numeric,
+  UseTimes integer, ServeInfo text, JcDeduct numeric, XiaoFeiTiCheng numeric);
+create table IntegralCard (ID integer primary key autoincrement, CardName text, CreateMoney numeric,
+  GoodsIntegral numeric, GoodsMoney numeric, ServeIntegral numeric, ServeMoney numeric, JfDeduct numeric,
+  IntegralUseTime text, IntegralNote text, CreateID text, CreateName text, CreateTime text);
+create table PackageCard (ID integer primary key autoincrement, CardName text, CreateMoney numeric,
+  CzDeduct numeric, BcDeduct numeric, GoodsRebate numeric, ServeRebate numeric, PackageNote numeric,
+  MeiRongRebate integer, TangRanRebate integer, QiTaRebate integer, DingJiaRebate integer, Remark integer,
+  CreateID text, CreateName text, CreateTime text);
+create table PackageItems (ID integer primary key autoincrement, PackageNum integer, ItemsCode text,
+  ItemsName text, UseTimes integer, ValidTime integer, ItemsNote text);
+create table Shortcut (ID integer primary key autoincrement, HuiYuanID text, HuiYuanName text,
+  HuiYuanPhone text, KaHao text, XiaoFeiJine numeric, XiaoFeiTime text, XiaoFeiXiangMu text,
+  XiaoFeiQianYue numeric, XiaoFeiHouYue numeric, XiaoFeiType text, XiaoFeiDanHao text, YuanGongID text,
+  YuanGongName text);
+create table JiBenDataSet (ID integer primary key autoincrement, BenDianDaiMa text, PingJiaQi text);
+create table WaiDianInfo (ID integer primary key autoincrement, WaiDianDaiMa text, DianName text, LuMing text,
+  Remark text);
+create table SendList (SendID integer primary key autoincrement, SendNote text, NoteContent text, Accepter text,
+  AccepterPhone text, CreateTime text, Creater text, SendState text, FaSongWay text, DuanXinLeiXing text);
+create table DuanXinYangBei (ID integer primary key autoincrement, DuanxinGD text, DuanxinUserAddNR text,
+  BeiZhu text);
+-- the views the member queries read
+create view V_ShowVipRecharge as select VipInfo.*, VR.ID as VRID, VR.RechargeMoney, VR.GrantMoney, VR.GrantTimes,
+  VR.ShouldMoney as VRShouldMoney, VR.FactMoney as VRFactMoney, VR.CardMoney as VRCardMoney,
+  VR.XinJinMoney as VRXinJinMoney, VR.YinLianMoney as VRYinLianMoney, VR.QuanMoney as VRQuanMoney,
+  VR.QiTaMoney as VRQiTaMoney, VR.DeductEmp as VRDeductEmp, VR.DeductName as VRDeductName,
+  VR.Deductmoney as VRDeductmoney, VR.Remark as VRemark, VR.CreateID as VRCreateID,
+  VR.CreateName as VRCreateName, VR.CreateTime as VRCreateTime
+  from VipInfo inner join VipRecharge VR on VipInfo.VipCode = VR.VipCode;
+create view VWaiDianCu as select VR.ID as VRID, VR.VipCode, VR.RechargeMoney, VR.GrantMoney, VR.GrantTimes,
+  VR.ShouldMoney as VRShouldMoney, VR.FactMoney as VRFactMoney, VR.CardMoney as VRCardMoney,
+  VR.XinJinMoney as VRXinJinMoney, VR.YinLianMoney as VRYinLianMoney, VR.QuanMoney as VRQuanMoney,
+  VR.QiTaMoney as VRQiTaMoney, VR.Remark as VRemark, VR.CreateName as VRCreateName,
+  VR.CreateTime as VRCreateTime, VR.WaiDianDaiMa, VR.WaiDianCardType, VR.WaiDianCardName, VR.WaiDianCardNum,
+  VR.WaiDianName, VR.WaiDianPhone, W.DianName as wDianName, W.LuMing as wLuMing, W.Remark as wRemark
+  from VipRecharge VR left join WaiDianInfo W on VR.WaiDianDaiMa = W.WaiDianDaiMa;
+create view V_SaleMain_detail as select SaleDetail.*, SaleMain.TotalMoney, SaleMain.TotalShould, SaleMain.Rebate,
+  SaleMain.TotalFact, SaleMain.CardPay, SaleMain.CashPay, SaleMain.YinLianMoney, SaleMain.QuanMoney,
+  SaleMain.QiTaMoney, SaleMain.Remark, SaleMain.WaiDianDaiMa, SaleMain.CreateID, SaleMain.CreateName,
+  SaleMain.CreateTime from SaleDetail inner join SaleMain on SaleDetail.SaleNum = SaleMain.SaleNum;
+create view V_VipExpenseInfo as select V_SaleMain_detail.*, VipInfo.VipName, VipInfo.VipMobile, VipInfo.CardType,
+  VipInfo.CardName, VipInfo.CardMoney, VipInfo.CardTimes, VipInfo.CardIntegral, VipInfo.ExpenseTimes,
+  VipInfo.ExpenseMoney, VipInfo.LastTime
+  from V_SaleMain_detail inner join VipInfo on V_SaleMain_detail.VipCode = VipInfo.VipCode;
+create view V_ShowVipTcInfo as select V_VipExpenseInfo.*, VipTcSub.Times, VipTcSub.ValidTime
+  from V_VipExpenseInfo left join VipTcSub
+  on V_VipExpenseInfo.VipCode = VipTcSub.VipCode and V_VipExpenseInfo.ItemsCode = VipTcSub.ItemsCode;
+create view V_Salemain_Vip as select SaleMain.*, VipInfo.VipName, VipInfo.VipMobile, VipInfo.CardType,
+  VipInfo.CardName from SaleMain inner join VipInfo on SaleMain.VipCode = VipInfo.VipCode;
+create view VWaiDianInfo as select V_SaleMain_detail.*, W.DianName as wDianName, W.LuMing as wLuMing,
+  W.Remark as wRemark from V_SaleMain_detail left join WaiDianInfo W on V_SaleMain_detail.WaiDianDaiMa = W.WaiDianDaiMa;
+create view V_ShowVipChangNew as select VipInfo.VipCode, VipInfo.VipName, VipInfo.VipMobile, VipInfo.VipSpell,
+  VipInfo.VipBirth, VipInfo.BirthNote, VipInfo.CardType, VipInfo.CardName, VipInfo.LastTime, VipInfo.CardMoney,
+  VipInfo.CardIntegral, VipInfo.ExpenseMoney, VipInfo.CardTimes, VipInfo.CardGrant, VipInfo.TotalRecharge,
+  VC.ID as VCID, VC.OldCardNum as VOldCardNum, VC.NewCardNum as VNewCardNum, VC.ShouldMoney as VShouldMoney,
+  VC.FactMoney as VFactMoney, VC.CreateID, VC.CreateName, VC.CreateTime
+  from VipChange VC inner join VipInfo on VC.VipCode = VipInfo.VipCode;
+create view V_ShowVipChange as select * from V_ShowVipChangNew;
+create view V_TcSub_Pckg_vipPrint as select VipInfo.*, VipTcSub.ItemsCode, VipTcSub.ItemsName, VipTcSub.Times,
+  VipTcSub.ValidTime, VipTcSub.ItemsNote, ShopInfo.ShopName, ShopInfo.ShopAddress, ShopInfo.ShopTel,
+  ShopInfo.CustomerInfo from ShopInfo, VipInfo inner join VipTcSub on VipInfo.VipCode = VipTcSub.VipCode
+  inner join PackageCard on VipTcSub.PackageNum = PackageCard.ID;
+create view V_ShowVip_EmpInfo as select VipInfo.*, EmpInfo.EmpCode, EmpInfo.EmpName
+  from VipInfo inner join EmpInfo on instr(VipInfo.DeductEmp, EmpInfo.EmpCode || '/') > 0;
+create view V_ShortCut as select Shortcut.*, VipInfo.CardType, VipInfo.CardName
+  from Shortcut left join VipInfo on Shortcut.KaHao = VipInfo.CardNum;
+
 -- staff and shop
 create table EmpInfo (ID integer primary key autoincrement, EmpCode text, EmpName text, EmpSpell text, EmpMobile text, EmpBirth text, BirthNote text, EmpPwd text, EmpNote text, EmpLimits text, EmpAddress text, CreateID text, CreateName text, CreateTime text);
 create table EmpDeduct (ID integer primary key autoincrement, DeductCode text, EmpCode text, TotalDeduct numeric default 0, CardDeduct text, BCDeductMoney numeric default 0, SaleDeduct text, XfDeductMoney numeric default 0, ElseDeduct text, ChongZhiTiCheng text, ChongZhiMoney numeric default 0, DeductNote text, CreateID text, CreateName text, CreateTime text, UpdateID text, UpdateName text, UpdateTime text);

@@ -2,7 +2,7 @@ using System;
 using System.Data;
 using System.Text;
 using System.Data.OleDb;
-using Maticsoft.DBUtility;//Please add references
+using DbHelperOleDb = MITARA.DbHelperSQL;//Please add references
 using System.Collections.Generic;
 namespace RALDEFEN
 {
@@ -621,7 +621,7 @@ namespace RALDEFEN
             strSql.Append(" where ID=" + model.ID);
 
             sqlList.Add(strSql.ToString());
-            sqlList.Add("delete * from PackageItems where PackageNum=" + model.ID);
+            sqlList.Add("delete from PackageItems where PackageNum=" + model.ID);
             foreach (var item in model.PackageItemss)
             {
                 StringBuilder strSql1 = new StringBuilder();

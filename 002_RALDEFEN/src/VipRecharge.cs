@@ -505,7 +505,7 @@ namespace RALDEFEN
                 model.CreateID = ds.Tables[0].Rows[0]["CreateID"].ToString();
                 model.CreateName = ds.Tables[0].Rows[0]["CreateName"].ToString();
                 model.DeductEmp = ds.Tables[0].Rows[0]["DeductEmp"].ToString();
-                model.Deductmoney = int.Parse(ds.Tables[0].Rows[0]["Deductmoney"].ToString());
+                model.Deductmoney = decimal.Parse(ds.Tables[0].Rows[0]["Deductmoney"].ToString());
                 model.DeductName = ds.Tables[0].Rows[0]["DeductName"].ToString();
                 if (ds.Tables[0].Rows[0]["CreateTime"].ToString() != "")
                 {
