@@ -16,7 +16,7 @@ create table Login (ID integer primary key autoincrement, LoginDate text);
 -- members and cards
 create table VipInfo (ID integer primary key autoincrement, VipCode text, VipName text, VipSpell text,
   VipMobile text, VipBirth text, BirthNote text, VipNote text, CardType text, CardNum text, CardName text,
-  CardPwd text, LastTime text, IsLoss text, LossTime text, Deductmoney numeric default 0,
+  CardPwd text, LastTime text, IsLoss text default '否', LossTime text, Deductmoney numeric default 0,
   CardMoney numeric default 0, CardIntegral numeric default 0, ExpenseMoney numeric default 0,
   ExpenseCycle numeric default 0, CardTimes integer default 0, ExpenseTimes integer default 0,
   CardGrant numeric default 0, CreateMoney numeric default 0, TotalGrant numeric default 0,

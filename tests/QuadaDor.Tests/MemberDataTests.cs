@@ -106,10 +106,10 @@ namespace QuadaDor.Tests
             Assert.Equal("8", times.GetList("CardName='百元八次卡'").Tables[0].Rows[0]["UseTimes"].ToString());
 
             var inte = new RALDEFEN.IntegralCard();
-            inte.Add(new MRMFMDL.IntegralCard { CardName = "积分卡A", GoodsMoney = 10, GoodsIntegral = 1 });
+            inte.Add(new MRMFMDL.IntegralCard { CardName = "积分卡A", GoodsMoney = 10, GoodsIntegral = 1, CreateTime = new DateTime(2026, 1, 5, 10, 0, 0) });
             MRMFMDL.IntegralCard i = inte.GetModel(int.Parse(inte.GetList("CardName='积分卡A'").Tables[0].Rows[0]["ID"].ToString()));
             Assert.Equal(10m, i.GoodsMoney);
-            Assert.Equal(DateTime.Now.Date, i.CreateTime.Value.Date);
+            Assert.Equal(new DateTime(2026, 1, 5, 10, 0, 0), i.CreateTime);
         }
 
         [Fact]
