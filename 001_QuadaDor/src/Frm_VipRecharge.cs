@@ -7,6 +7,7 @@ using System.Windows.Forms;
 using System.IO ;
 using MITARA ;
 using QuadaDor.ZhiJiePrint;
+using ZhongKa.Entity;
 namespace QuadaDor
 {
     /// <summary>
