@@ -128,7 +128,9 @@ namespace QuadaDor
                 mail.To.Add(new MailAddress(textBox1.Text.Trim()));
             }
 
-            SmtpClient client = new SmtpClient("smtp.126.com");
+            // appSettings YYZMSmtp ("host" or "host:port") names another mail host, e.g. 127.0.0.1.
+            string[] smtp = (System.Configuration.ConfigurationManager.AppSettings["YYZMSmtp"] ?? "smtp.126.com").Split(':');
+            SmtpClient client = new SmtpClient(smtp[0], smtp.Length > 1 ? int.Parse(smtp[1]) : 25);
            
             client.Credentials = new System.Net.NetworkCredential(model.YouXName, model.YouXAPwd);
             client.Send(mail);

@@ -517,15 +517,5 @@ namespace QuadaDor
         {
 
         }
-
-        protected override void Dispose(bool disposing)
-        {
-            // This is the designer's standard disposal of components created for the form.
-            if (disposing && components != null)
-            {
-                components.Dispose();
-            }
-            base.Dispose(disposing);
-        }
     }
 }

@@ -250,13 +250,13 @@ namespace QuadaDor
         /// constructor body runs and so before InitializeComponent; whatever their constructors do
         /// happens before any control exists. Each form instance gets its own set.
         /// </summary>
-        EmpInfo dalEmp = new EmpInfo();//员工
-        VipInfo dalVip = new VipInfo();//会员
-        GoodsInfo dalgoods = new GoodsInfo();//商品查询（库存）
-        VipReturn dalreturn = new VipReturn();//会员充值表
-        BuyCancel dalcancel = new BuyCancel();//退换商品记录
+        RALDEFEN.EmpInfo dalEmp = new RALDEFEN.EmpInfo();//员工
+        RALDEFEN.VipInfo dalVip = new RALDEFEN.VipInfo();//会员
+        RALDEFEN.GoodsInfo dalgoods = new RALDEFEN.GoodsInfo();//商品查询（库存）
+        RALDEFEN.VipReturn dalreturn = new RALDEFEN.VipReturn();//会员充值表
+        RALDEFEN.BuyCancel dalcancel = new RALDEFEN.BuyCancel();//退换商品记录
 
-        SaleMain dalsm = new SaleMain();//主销售表
+        RALDEFEN.SaleMain dalsm = new RALDEFEN.SaleMain();//主销售表
         ComLib uf = new ComLib();         //选择工具类
 
         /// <summary>
@@ -315,14 +315,10 @@ namespace QuadaDor
         /// Also created during field initialization, ahead of InitializeComponent, one set per form
         /// instance.
         /// </summary>
-        Shortcut shortcutDal = new Shortcut();
-        OldYouXiang youxiangServer = new OldYouXiang();
+        RALDEFEN.Shortcut shortcutDal = new RALDEFEN.Shortcut();
+        RALDEFEN.OldYouXiang youxiangServer = new RALDEFEN.OldYouXiang();
         GongGongData dataDuanXin = new GongGongData();   //短信接口
-        ShopInfo dalshop = new ShopInfo();
-        /// <summary>
-        /// Holds designer components for this form and starts as null.
-        /// </summary>
-        private IContainer components = null;
+        RALDEFEN.ShopInfo dalshop = new RALDEFEN.ShopInfo();
         public Frm_BusinessInfo()
         {
             // Must stay the first statement here, because every control field above is still null
