@@ -5,6 +5,8 @@
 create table t_System (ID integer primary key autoincrement, meifaServer text, UntilServer text);
 create table t_Systemserver (ID integer primary key autoincrement, RegDate text);
 create table Login (ID integer primary key autoincrement, LoginDate text);
+create table GuKeYuYue (ID integer primary key autoincrement, GuKeName text, GuKePhone text, YuYueTime text, YuYueXiangMu text,
+  YuanGongName text, Remark text, CreateName text, CreateTime text);
 
 
 

@@ -19,7 +19,7 @@ namespace QuadaDor
             InitializeComponent();
         }
         RALDEFEN.OldYouXiang youxiangServer = new RALDEFEN.OldYouXiang();
-        bool BiaoShi = false;
+        protected bool BiaoShi = false;
         string cv;
         public string StrYingYeZhangMu
         {
@@ -61,7 +61,7 @@ namespace QuadaDor
         /// //获取正在被使用中的数据库的路径，然后将它复制到安装目录下，命名为最新备份数据
         /// </summary>
         /// <returns></returns>
-        private string BiFerAnZhuangInfo(string dbpath)
+        protected string BiFerAnZhuangInfo(string dbpath)
         {
             // Overwrites any earlier copy of that file in the program folder.
             System.IO.File.Copy(dbpath, System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "最新备份数据.mdb"), true);
@@ -105,7 +105,7 @@ namespace QuadaDor
             Close();
         }
 
-        public void YunBeifen(object state)
+        public virtual void YunBeifen(object state)
         {
             MRMFMDL.OldYouXiang model = state as MRMFMDL.OldYouXiang;
 
