@@ -62,6 +62,8 @@ namespace QuadaDor
                 if (main != null)
                 {
                     main.LoadLimitsMenu();
+                    main.tsslLoginName.Text = LoginName;
+                    main.tsslloginid.Text = LoginID;
                 }
             }
             DialogResult = DialogResult.OK;

@@ -374,6 +374,7 @@ namespace QuadaDor
                     else
                     {
                         e.Cancel = true;
+                        dqLaiPhone1.DqLaiPhoneInit();
                     }
                 }
             }
