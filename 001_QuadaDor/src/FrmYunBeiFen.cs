@@ -11,7 +11,7 @@ namespace QuadaDor
     /// <summary>
     /// 云备份: the mail form (FrmEmail4ZM: the receiving mailbox, 发送, the progress bar) sending a
     /// copy of the database, gzip-compressed, from the shop's sending mailbox (OldYouXiang) through
-    /// the SMTP server of the appSettings keys SmtpServer and SmtpPort.
+    /// the mail host of appSettings YYZMSmtp ("host" or "host:port"), as FrmEmail4ZM sends.
     /// </summary>
     public class FrmYunBeiFen : FrmEmail4ZM
     {
@@ -36,7 +36,8 @@ namespace QuadaDor
                     mail.From = new MailAddress(model.YouXName, " ");
                     mail.To.Add(new MailAddress(QuadaDor.Properties.Settings.Default.YYZMEmail1));
                     mail.Attachments.Add(new Attachment(copy + ".gz"));
-                    SmtpClient client = new SmtpClient(ConfigurationManager.AppSettings["SmtpServer"], int.Parse(ConfigurationManager.AppSettings["SmtpPort"]));
+                    string[] smtp = (ConfigurationManager.AppSettings["YYZMSmtp"] ?? "smtp.126.com").Split(':');
+                    SmtpClient client = new SmtpClient(smtp[0], smtp.Length > 1 ? int.Parse(smtp[1]) : 25);
                     client.Credentials = new NetworkCredential(model.YouXName, model.YouXAPwd);
                     client.Send(mail);
                 }

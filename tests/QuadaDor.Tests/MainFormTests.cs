@@ -300,8 +300,7 @@ namespace QuadaDor.Tests
             receiver.Start();
             try
             {
-                GongGongData.SaveAppSettingConfig("SmtpServer", "127.0.0.1");
-                GongGongData.SaveAppSettingConfig("SmtpPort", receiver.Port.ToString());
+                GongGongData.SaveAppSettingConfig("YYZMSmtp", "127.0.0.1:" + receiver.Port);
                 DbHelperSQL.ExecuteSql("insert into OldYouXiang(YouXName,YouXAPwd,IsJieShou) values('shop@example.com','pw',0)");
                 Ui.AutoAnswer();
                 FrmYunBeiFen frm = Shown(new FrmYunBeiFen());
