@@ -24,8 +24,8 @@ namespace QuadaDor.Tests
             Assert.All(Ui.Get<MenuStrip>(main, "menuStrip1").Items.Cast<ToolStripItem>(), m => Assert.True(m.Available));
             Assert.Equal(1, Convert.ToInt32(DbHelperSQL.GetSingle("select count(*) from EmpDeduct where EmpCode='admin'")));
             Ui.Call(main, "timer2_Tick", null, EventArgs.Empty);
-            Assert.Equal("店内会员:1个", main.lblStoreVip.Text);
-            Assert.Equal("今日办卡:1个", main.lblBcard.Text);
+            Assert.Equal("店内会员:1个", Ui.Get<Label>(main, "lblStoreVip").Text);
+            Assert.Equal("今日办卡:1个", Ui.Get<Label>(main, "lblBcard").Text);
             Assert.Equal("充值提醒:1个", main.lblRechRmd.Text);
             MainFormTests.Quiet(main);
 
