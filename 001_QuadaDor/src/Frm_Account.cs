@@ -9,6 +9,7 @@ using MITARA;
 using MRMFMDL;
 using System.Data.SqlClient;
 using System.IO;
+using ZhongKa.Entity;
 namespace QuadaDor
 {
     public partial class Frm_Account : Form
@@ -350,7 +351,7 @@ namespace QuadaDor
 
                         string sql = "Update StockInfo set GoodsAmount=" + currnumber + " where GoodsCode='" + SqlText(GetItemsCode.Trim()) + "' and SuppName='" + SqlText(GetStoreCode.Trim()) + "'";
 
-                        DbHelperSQL.ExecuteSql(sql);
+                        StrList.Add(sql);
 
                         DataSet data = dalsdetail.GetList(" ID=" + dr["ID"].ToString().Trim());
                                                     

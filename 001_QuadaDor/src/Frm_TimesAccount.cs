@@ -277,7 +277,7 @@ namespace QuadaDor
                                 string filePath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, sfileName);
                                 // The height is written into the report file itself before
                                 // printing.
-                                Comment.SetPageHeight(filePath, count + "cm");
+                                ZhiJiePrint.Comment.SetPageHeight(filePath, count + "cm");
 
                                 MiPrint mi = new MiPrint();
                                 // For example, 4 rows give 366 + 80 = 446.

@@ -47,6 +47,13 @@ namespace QuadaDor.Tests
                     foreach (Form f in new List<Form>(OpenForms()))
                     {
                         if (!f.Modal || Array.IndexOf(keepForms, f) >= 0) continue;
+                        if (Drive != null && f.GetType().Name != "MessageBoxForm")
+                        {
+                            keepForms = new List<Form>(keepForms) { f }.ToArray();
+                            f.BeginInvoke(Drive, f);
+                            Drive = null;
+                            continue;
+                        }
                         if (f.GetType().Name == "MessageBoxForm")
                             foreach (FieldInfo fi in f.GetType().GetFields(BindingFlags.Instance | BindingFlags.NonPublic))
                                 if (fi.FieldType == typeof(string) && fi.Name.Contains("text")) Messages.Add((string)fi.GetValue(f));
@@ -59,6 +66,12 @@ namespace QuadaDor.Tests
         }
 
         private static Form[] keepForms = new Form[0];
+
+        /// <summary>
+        /// Run once on the next dialog that opens (not a message box) instead of answering it, once
+        /// the dialog is up: a test fills it and clicks, and AutoAnswer answers what that opens.
+        /// </summary>
+        public static Action<Form> Drive;
 
         private static IEnumerable<Form> OpenForms()
         {

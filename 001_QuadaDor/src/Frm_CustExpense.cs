@@ -1,0 +1,545 @@
+using System;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using MITARA;
+using ZhongKa.Entity;
+
+namespace QuadaDor
+{
+    /// <summary>
+    /// 顾客结账: a walk-in customer (散客) or a member found by card number, the services, goods
+    /// and package items of the sale in dgvSaleInfo (priced at the member's card discount), then
+    /// payment in Frm_Account, or Frm_TimesAccount for a per-visit card. The payment dialogs read
+    /// the sale from this form, their Owner.
+    /// </summary>
+    public class Frm_CustExpense : Form
+    {
+        // The customer, as the payment dialogs read it: 散客 / SK for a walk-in, else the card.
+        public string getcardnum = "散客";
+        public string GetCardType = "散客";
+        /// <summary>The member's VipCode ("SK" for a walk-in), written to the sale as VipCode.</summary>
+        public string Spell = "SK";
+        /// <summary>The issuing shop's code of another shop's chip card (外店卡).</summary>
+        public string WaiDianKaDaiMa = "";
+        public string getvipname = "";
+        public string getviptel = "";
+        public string kaming = "";
+        public GongGongData dataDuanXin = new GongGongData();
+        /// <summary>Whether the payment dialog sends the member the SMS in richTextBox1.</summary>
+        public bool CheckState { get { return chkSms.Checked; } }
+
+        public TextBox txtNum;
+        public TextBox txtSgNum;
+        public TextBox txtcardnum;
+        public TextBox txtSkName;
+        public TextBox txtSkTel;
+        public TextBox txtRebate;
+        public Label lblcardname;
+        /// <summary>The card's balance: money, points (积分卡) or visits left (计次卡).</summary>
+        public Label lblcomm;
+        /// <summary>The sale's total before discount.</summary>
+        public Label lblShould;
+        /// <summary>The total to pay, after discount.</summary>
+        public NumericUpDown nudFact;
+        /// <summary>The member's package items (VipTcSub); a double-click adds one to the sale.</summary>
+        public TreeView tvTC;
+        public DataGridView dgvSaleInfo;
+        private Label lblVip;
+        private ComboBox cboItems;
+        private NumericUpDown nudPrice;
+        private NumericUpDown nudAmount;
+        private ComboBox cboAppoint;
+        private ComboBox cboZl;
+        private CheckBox chkSms;
+        private RichTextBox richTextBox1;
+        private Button btnQuery;
+        private Button btnSk;
+        private Button btnAdd;
+        private Button btnDel;
+        private Button btnAccount;
+        private Button btnClose;
+
+        RALDEFEN.VipInfo dalvip = new RALDEFEN.VipInfo();
+        RALDEFEN.SaleDetail dalsdetail = new RALDEFEN.SaleDetail();
+        RALDEFEN.SaleMain dalsmain = new RALDEFEN.SaleMain();
+        RALDEFEN.StockInfo dalstock = new RALDEFEN.StockInfo();
+        ComLib dqlib = new ComLib();
+        /// <summary>Services and goods on sale: ItemsCode, ItemsName, ItemsNote, Price, sfDeduct, zlDeduct.</summary>
+        DataTable items = new DataTable();
+        decimal goodsRebate = 100;
+        decimal serveRebate = 100;
+
+        public Frm_CustExpense()
+        {
+            InitializeComponent();
+        }
+
+        private void Frm_CustExpense_Load(object sender, EventArgs e)
+        {
+            items.Columns.Add("ItemsCode");
+            items.Columns.Add("ItemsName");
+            items.Columns.Add("ItemsNote");
+            items.Columns.Add("Price", typeof(decimal));
+            items.Columns.Add("sfDeduct", typeof(decimal));
+            items.Columns.Add("zlDeduct", typeof(decimal));
+            foreach (DataRow r in new RALDEFEN.ServeInfo().GetList("").Tables[0].Rows)
+                items.Rows.Add(r["ServeCode"], r["ServeName"], "服务开单", 0, Money(r["sfDeduct"]), Money(r["zlDeduct"]));
+            foreach (DataRow r in new RALDEFEN.GoodsInfo().GetList("").Tables[0].Rows)
+                items.Rows.Add(r["GoodsCode"], r["GoodsName"], "商品销售", Money(r["SalePrice"]), Money(r["sfDeduct"]), Money(r["zlDeduct"]));
+            cboItems.DisplayMember = "ItemsName";
+            cboItems.DataSource = items;
+            DataTable emp = new RALDEFEN.EmpInfo().GetList("").Tables[0];
+            emp.Rows.InsertAt(emp.NewRow(), 0);
+            Staff(cboAppoint, emp.Copy());
+            Staff(cboZl, emp);
+            dqlib.SetIme(this);
+            NewSale();
+        }
+
+        private static decimal Money(object value)
+        {
+            decimal d;
+            return decimal.TryParse(value.ToString(), out d) ? d : 0;
+        }
+
+        private static void Staff(ComboBox cbo, DataTable emp)
+        {
+            cbo.DisplayMember = "EmpName";
+            cbo.ValueMember = "EmpCode";
+            cbo.DataSource = emp;
+        }
+
+        /// <summary>An empty sale for a walk-in customer under the next sale number.</summary>
+        private void NewSale()
+        {
+            dgvSaleInfo.Rows.Clear();
+            txtNum.Text = DbHelperSQL.GetMaxNum("SaleNum", "SaleDetail", "XF");
+            txtSgNum.Text = txtSkName.Text = txtSkTel.Text = "";
+            txtRebate.Text = "100";
+            SetCustomer("散客", "散客", "SK", "", "", "", "0");
+            txtcardnum.Text = "";
+        }
+
+        private void SetCustomer(string cardnum, string cardtype, string vipcode, string name, string tel, string cardname, string balance)
+        {
+            getcardnum = cardnum;
+            GetCardType = cardtype;
+            Spell = vipcode;
+            getvipname = name;
+            getviptel = tel;
+            kaming = lblcardname.Text = cardname;
+            lblcomm.Text = balance;
+            WaiDianKaDaiMa = "";
+            goodsRebate = serveRebate = 100;
+            lblVip.Text = cardtype == "散客" ? "散客" : name + " " + tel + " " + cardtype;
+            tvTC.Nodes.Clear();
+            tvTC.Enabled = true;
+            Reprice();
+        }
+
+        private void btnSk_Click(object sender, EventArgs e)
+        {
+            txtcardnum.Text = "";
+            SetCustomer("散客", "散客", "SK", "", "", "", "0");
+        }
+
+        private void btnQuery_Click(object sender, EventArgs e)
+        {
+            // A chip card in the reader goes before a typed number; one from another chain shop
+            // (外店卡) is known only by its chip.
+            ShePinCardModal chip;
+            DcCardfei reader = new DcCardfei();
+            reader.InitIC();
+            reader.ReadCard(out chip);
+            reader.ExitIC();
+            if (!string.IsNullOrEmpty(chip.CardNums))
+            {
+                txtcardnum.Text = chip.CardNums;
+                if (chip.DianDaiMa != Comment.DianDiama && Comment.WaiDianDaiMa.Contains(chip.DianDaiMa))
+                {
+                    SetCustomer(chip.CardNums, "外店卡", chip.CardNums, "", "", chip.CardName, chip.CardMoney);
+                    WaiDianKaDaiMa = chip.DianDaiMa;
+                    return;
+                }
+            }
+            DataSet ds = dalvip.GetList("CardNum='" + txtcardnum.Text.Trim().Replace("'", "''") + "' and IsLoss<>'退卡'");
+            if (ds.Tables[0].Rows.Count == 0)
+            {
+                dqlib.ShowExclamation("不存在该会员信息 请核实！");
+                return;
+            }
+            DataRow vip = ds.Tables[0].Rows[0];
+            if (vip["IsLoss"].ToString() == "是")
+            {
+                dqlib.ShowWarning("该卡为已挂失的会员卡 禁止消费！");
+                return;
+            }
+            if (vip["CardPwd"].ToString() != "")
+            {
+                new Frm_VipCard(vip["CardNum"].ToString(), vip["CardPwd"].ToString()).ShowDialog(this);
+                if (ComLib.select != "正确")
+                    return;
+            }
+            string type = vip["CardType"].ToString().Trim();
+            string balance = (type == "计次卡" ? vip["CardTimes"] : type == "积分卡" ? vip["CardIntegral"] : vip["CardMoney"]).ToString();
+            SetCustomer(vip["CardNum"].ToString(), type, vip["VipCode"].ToString(), vip["VipName"].ToString(), vip["VipMobile"].ToString(), vip["CardName"].ToString(), balance);
+            // The card kind's discounts, in percent, for goods and for services.
+            string kind = "CardName='" + vip["CardName"].ToString().Replace("'", "''") + "'";
+            DataSet card = type == "储折卡" ? new RALDEFEN.DiscountCard().GetList(kind) : type == "赠款卡" ? new RALDEFEN.GrantCard().GetList(kind) : type == "套餐卡" ? new RALDEFEN.PackageCard().GetList(kind) : null;
+            if (card != null && card.Tables[0].Rows.Count > 0)
+            {
+                goodsRebate = Money(card.Tables[0].Rows[0]["GoodsRebate"]);
+                serveRebate = Money(card.Tables[0].Rows[0]["ServeRebate"]);
+            }
+            foreach (DataRow r in new RALDEFEN.VipTcSub().GetList("VipCode='" + Spell.Replace("'", "''") + "'").Tables[0].Rows)
+            {
+                TreeNode node = tvTC.Nodes.Add(r["ItemsName"] + " 剩余" + r["Times"] + "次 " + r["ValidTime"]);
+                node.Tag = r;
+            }
+            Reprice();
+        }
+
+        private void btnAdd_Click(object sender, EventArgs e)
+        {
+            if (GetCardType == "套餐卡")
+            {
+                dqlib.ShowExclamation("套餐卡请双击套餐项目消费！");
+                return;
+            }
+            DataRowView item = cboItems.SelectedItem as DataRowView;
+            if (item == null)
+            {
+                dqlib.ShowExclamation("请选择消费项目！");
+                return;
+            }
+            AddItem(item.Row);
+        }
+
+        private void tvTC_NodeMouseDoubleClick(object sender, TreeNodeMouseClickEventArgs e)
+        {
+            DataRow sub = (DataRow)e.Node.Tag;
+            DataRow[] found = items.Select("ItemsCode='" + sub["ItemsCode"].ToString().Replace("'", "''") + "' and ItemsNote='" + sub["ItemsNote"].ToString().Replace("'", "''") + "'");
+            if (found.Length > 0)
+                AddItem(found[0]);
+        }
+
+        private void cboItems_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            DataRowView item = cboItems.SelectedItem as DataRowView;
+            if (item != null)
+                nudPrice.Value = (decimal)item["Price"];
+        }
+
+        private void AddItem(DataRow item)
+        {
+            int amount = (int)nudAmount.Value;
+            decimal money = nudPrice.Value * amount;
+            string appoint = cboAppoint.Text == "" ? "" : cboAppoint.Text + "/";
+            string zl = cboZl.Text == "" ? "" : cboZl.Text + "/";
+            // Goods leave the stock of the first supplier that stocks them.
+            DataTable stock = dalstock.GetList("GoodsCode='" + item["ItemsCode"].ToString().Replace("'", "''") + "'").Tables[0];
+            dgvSaleInfo.Rows.Add(item["ItemsCode"], item["ItemsName"], item["ItemsNote"], nudPrice.Value, amount, money, 100, money,
+                appoint, zl, appoint == "" ? "" : cboAppoint.SelectedValue + "/", zl == "" ? "" : cboZl.SelectedValue + "/",
+                appoint == "" ? 0 : (decimal)item["sfDeduct"] * amount, zl == "" ? 0 : (decimal)item["zlDeduct"] * amount,
+                item["ItemsNote"].ToString() == "商品销售" && stock.Rows.Count > 0 ? stock.Rows[0]["SuppName"] : "");
+            Reprice();
+        }
+
+        private void btnDel_Click(object sender, EventArgs e)
+        {
+            foreach (DataGridViewRow row in dgvSaleInfo.SelectedRows)
+                dgvSaleInfo.Rows.Remove(row);
+            Reprice();
+        }
+
+        private void txtRebate_TextChanged(object sender, EventArgs e)
+        {
+            Reprice();
+        }
+
+        /// <summary>
+        /// Each row's discount (the walk-in rebate, or the card's for goods or services), the
+        /// totals and the SMS the member is sent.
+        /// </summary>
+        private void Reprice()
+        {
+            decimal skRebate;
+            if (!decimal.TryParse(txtRebate.Text, out skRebate))
+                skRebate = 100;
+            decimal total = 0, should = 0;
+            foreach (DataGridViewRow row in dgvSaleInfo.Rows)
+            {
+                decimal rebate = GetCardType == "散客" ? skRebate : row.Cells["ItemsNote"].Value.ToString() == "商品销售" ? goodsRebate : serveRebate;
+                decimal money = (decimal)row.Cells["SaleMoney"].Value;
+                row.Cells["ItemsRebate"].Value = rebate;
+                row.Cells["ShouldMoney"].Value = decimal.Round(money * rebate / 100, 2);
+                total += money;
+                should += (decimal)row.Cells["ShouldMoney"].Value;
+            }
+            lblShould.Text = total.ToString("0.00");
+            nudFact.Value = should;
+            string head = getvipname + "您好，您卡号为" + getcardnum + "的" + kaming;
+            if (GetCardType == "散客")
+                richTextBox1.Text = "";
+            else if (GetCardType == "计次卡")
+                richTextBox1.Text = head + "本次消费成功，当前卡内剩余次数" + lblcomm.Text + "次。";
+            else if (GetCardType == "储折卡" || GetCardType == "赠款卡" || GetCardType == "外店卡")
+                richTextBox1.Text = head + "本次消费" + should + "元，当前卡内余额" + (Money(lblcomm.Text) - should) + "元。";
+            else
+                richTextBox1.Text = head + "本次消费" + should + "元。";
+        }
+
+        private void btnAccount_Click(object sender, EventArgs e)
+        {
+            if (dgvSaleInfo.Rows.Count == 0)
+            {
+                dqlib.ShowExclamation("请添加消费项目！");
+                return;
+            }
+            string num = txtNum.Text.Trim();
+            foreach (DataGridViewRow row in dgvSaleInfo.Rows)
+            {
+                MRMFMDL.SaleDetail d = new MRMFMDL.SaleDetail();
+                d.SaleNum = num;
+                d.ItemsCode = row.Cells["ItemsCode"].Value.ToString();
+                d.ItemsName = row.Cells["ItemsName"].Value.ToString();
+                d.ItemsNote = row.Cells["ItemsNote"].Value.ToString();
+                d.SalePrice = (decimal)row.Cells["SalePrice"].Value;
+                d.SaleAmount = (int)row.Cells["SaleAmount"].Value;
+                d.SaleMoney = (decimal)row.Cells["SaleMoney"].Value;
+                d.ItemsRebate = (decimal)row.Cells["ItemsRebate"].Value;
+                d.ShouldMoney = (decimal)row.Cells["ShouldMoney"].Value;
+                d.AppointName = row.Cells["AppointName"].Value.ToString();
+                d.ZlSerName = row.Cells["ZlSerName"].Value.ToString();
+                d.AppointPerson = row.Cells["AppointPerson"].Value.ToString();
+                d.ZlSer = row.Cells["ZlSer"].Value.ToString();
+                d.sfDeduct = (decimal)row.Cells["sfDeduct"].Value;
+                d.zlDeduct = (decimal)row.Cells["zlDeduct"].Value;
+                d.SuppName = row.Cells["SuppName"].Value.ToString();
+                d.VipCode = Spell;
+                d.CardNum = getcardnum;
+                d.ClientName = GetCardType == "散客" ? txtSkName.Text.Trim() : getvipname;
+                d.ClientTel = GetCardType == "散客" ? txtSkTel.Text.Trim() : getviptel;
+                d.SgNum = txtSgNum.Text.Trim();
+                dalsdetail.Add(d);
+            }
+            Form pay = GetCardType == "计次卡"
+                ? (Form)new Frm_TimesAccount(dgvSaleInfo.Rows[0].Cells["SaleAmount"].Value.ToString(), num, lblcomm.Text, richTextBox1)
+                : new Frm_Account(richTextBox1);
+            pay.ShowDialog(this);
+            pay.Dispose();
+            DataTable sale = dalsmain.GetList("SaleNum='" + num.Replace("'", "''") + "'").Tables[0];
+            if (sale.Rows.Count == 0)
+            {
+                // Not paid: the lines wait in the grid for the next try.
+                DbHelperSQL.ExecuteSql("delete from SaleDetail where SaleNum=?", num);
+                return;
+            }
+            decimal total = Money(sale.Rows[0]["TotalShould"]), fact = Money(sale.Rows[0]["TotalFact"]);
+            using (FrmYuYinBoBao bobao = new FrmYuYinBoBao())
+            {
+                bobao.playsound("您好，您本次消费共计" + total + "元，收款" + fact + "元，找零" + Math.Max(0, fact - total) + "元。");
+            }
+            new EmpDeduct().UpdateTCXX(1);
+            NewSale();
+        }
+
+        private void btnClose_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void InitializeComponent()
+        {
+            this.txtNum = new TextBox();
+            this.txtSgNum = new TextBox();
+            this.txtcardnum = new TextBox();
+            this.txtSkName = new TextBox();
+            this.txtSkTel = new TextBox();
+            this.txtRebate = new TextBox();
+            this.lblcardname = new Label();
+            this.lblcomm = new Label();
+            this.lblShould = new Label();
+            this.lblVip = new Label();
+            this.nudFact = new NumericUpDown();
+            this.tvTC = new TreeView();
+            this.dgvSaleInfo = new DataGridView();
+            this.cboItems = new ComboBox();
+            this.nudPrice = new NumericUpDown();
+            this.nudAmount = new NumericUpDown();
+            this.cboAppoint = new ComboBox();
+            this.cboZl = new ComboBox();
+            this.chkSms = new CheckBox();
+            this.richTextBox1 = new RichTextBox();
+            this.btnQuery = new Button();
+            this.btnSk = new Button();
+            this.btnAdd = new Button();
+            this.btnDel = new Button();
+            this.btnAccount = new Button();
+            this.btnClose = new Button();
+            this.SuspendLayout();
+            Caption("单号：", 12, 15);
+            this.txtNum.Location = new Point(80, 12);
+            this.txtNum.Name = "txtNum";
+            this.txtNum.ReadOnly = true;
+            this.txtNum.Size = new Size(150, 21);
+            Caption("手工单号：", 250, 15);
+            this.txtSgNum.Location = new Point(320, 12);
+            this.txtSgNum.Name = "txtSgNum";
+            this.txtSgNum.Size = new Size(120, 21);
+            Caption("会员卡号：", 12, 45);
+            this.txtcardnum.Location = new Point(80, 42);
+            this.txtcardnum.Name = "txtcardnum";
+            this.txtcardnum.Size = new Size(150, 21);
+            this.btnQuery.Location = new Point(240, 40);
+            this.btnQuery.Name = "btnQuery";
+            this.btnQuery.Text = "查询";
+            this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
+            this.btnSk.Location = new Point(320, 40);
+            this.btnSk.Name = "btnSk";
+            this.btnSk.Text = "散客";
+            this.btnSk.Click += new EventHandler(this.btnSk_Click);
+            this.lblVip.AutoSize = true;
+            this.lblVip.Location = new Point(410, 45);
+            this.lblVip.Name = "lblVip";
+            Caption("卡名：", 12, 75);
+            this.lblcardname.AutoSize = true;
+            this.lblcardname.Location = new Point(80, 75);
+            this.lblcardname.Name = "lblcardname";
+            Caption("卡内余额：", 250, 75);
+            this.lblcomm.AutoSize = true;
+            this.lblcomm.Location = new Point(320, 75);
+            this.lblcomm.Name = "lblcomm";
+            Caption("散客姓名：", 12, 105);
+            this.txtSkName.Location = new Point(80, 102);
+            this.txtSkName.Name = "txtSkName";
+            this.txtSkName.Size = new Size(150, 21);
+            Caption("散客电话：", 250, 105);
+            this.txtSkTel.Location = new Point(320, 102);
+            this.txtSkTel.Name = "txtSkTel";
+            this.txtSkTel.Size = new Size(120, 21);
+            Caption("折扣(%)：", 460, 105);
+            this.txtRebate.Location = new Point(530, 102);
+            this.txtRebate.Name = "txtRebate";
+            this.txtRebate.Size = new Size(60, 21);
+            this.txtRebate.TextChanged += new EventHandler(this.txtRebate_TextChanged);
+            Caption("项目：", 12, 140);
+            this.cboItems.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboItems.Location = new Point(60, 137);
+            this.cboItems.Name = "cboItems";
+            this.cboItems.Size = new Size(140, 20);
+            this.cboItems.SelectedIndexChanged += new EventHandler(this.cboItems_SelectedIndexChanged);
+            Caption("单价：", 210, 140);
+            this.nudPrice.DecimalPlaces = 2;
+            this.nudPrice.Location = new Point(250, 137);
+            this.nudPrice.Maximum = 1000000;
+            this.nudPrice.Name = "nudPrice";
+            this.nudPrice.Size = new Size(80, 21);
+            Caption("数量：", 340, 140);
+            this.nudAmount.Location = new Point(380, 137);
+            this.nudAmount.Maximum = 10000;
+            this.nudAmount.Minimum = 1;
+            this.nudAmount.Name = "nudAmount";
+            this.nudAmount.Size = new Size(50, 21);
+            Caption("指定：", 440, 140);
+            this.cboAppoint.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboAppoint.Location = new Point(480, 137);
+            this.cboAppoint.Name = "cboAppoint";
+            this.cboAppoint.Size = new Size(80, 20);
+            Caption("助理：", 570, 140);
+            this.cboZl.DropDownStyle = ComboBoxStyle.DropDownList;
+            this.cboZl.Location = new Point(610, 137);
+            this.cboZl.Name = "cboZl";
+            this.cboZl.Size = new Size(80, 20);
+            this.btnAdd.Location = new Point(700, 135);
+            this.btnAdd.Name = "btnAdd";
+            this.btnAdd.Text = "添加";
+            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
+            this.btnDel.Location = new Point(780, 135);
+            this.btnDel.Name = "btnDel";
+            this.btnDel.Text = "删除";
+            this.btnDel.Click += new EventHandler(this.btnDel_Click);
+            this.tvTC.Location = new Point(12, 170);
+            this.tvTC.Name = "tvTC";
+            this.tvTC.Size = new Size(180, 250);
+            this.tvTC.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.tvTC_NodeMouseDoubleClick);
+            this.dgvSaleInfo.AllowUserToAddRows = false;
+            this.dgvSaleInfo.Location = new Point(200, 170);
+            this.dgvSaleInfo.Name = "dgvSaleInfo";
+            this.dgvSaleInfo.ReadOnly = true;
+            this.dgvSaleInfo.RowHeadersVisible = false;
+            this.dgvSaleInfo.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.dgvSaleInfo.Size = new Size(660, 250);
+            Column("ItemsCode", "编号", true);
+            Column("ItemsName", "项目", true);
+            Column("ItemsNote", "类别", true);
+            Column("SalePrice", "单价", true);
+            Column("SaleAmount", "数量", true);
+            Column("SaleMoney", "金额", true);
+            Column("ItemsRebate", "折扣", true);
+            Column("ShouldMoney", "应收", true);
+            Column("AppointName", "指定", true);
+            Column("ZlSerName", "助理", true);
+            Column("AppointPerson", "", false);
+            Column("ZlSer", "", false);
+            Column("sfDeduct", "", false);
+            Column("zlDeduct", "", false);
+            Column("SuppName", "", false);
+            Caption("合计：", 12, 435);
+            this.lblShould.AutoSize = true;
+            this.lblShould.Location = new Point(60, 435);
+            this.lblShould.Name = "lblShould";
+            Caption("应收：", 150, 435);
+            this.nudFact.DecimalPlaces = 2;
+            this.nudFact.Location = new Point(190, 432);
+            this.nudFact.Maximum = 1000000;
+            this.nudFact.Name = "nudFact";
+            this.nudFact.Size = new Size(90, 21);
+            this.chkSms.AutoSize = true;
+            this.chkSms.Location = new Point(300, 434);
+            this.chkSms.Name = "chkSms";
+            this.chkSms.Text = "发送短信";
+            this.richTextBox1.Location = new Point(12, 465);
+            this.richTextBox1.Name = "richTextBox1";
+            this.richTextBox1.Size = new Size(680, 50);
+            this.btnAccount.Location = new Point(700, 465);
+            this.btnAccount.Name = "btnAccount";
+            this.btnAccount.Text = "结账";
+            this.btnAccount.Click += new EventHandler(this.btnAccount_Click);
+            this.btnClose.Location = new Point(785, 465);
+            this.btnClose.Name = "btnClose";
+            this.btnClose.Text = "关闭";
+            this.btnClose.Click += new EventHandler(this.btnClose_Click);
+            this.ClientSize = new Size(872, 530);
+            this.Controls.AddRange(new Control[] { this.txtNum, this.txtSgNum, this.txtcardnum, this.btnQuery, this.btnSk, this.lblVip,
+                this.lblcardname, this.lblcomm, this.txtSkName, this.txtSkTel, this.txtRebate, this.cboItems, this.nudPrice, this.nudAmount,
+                this.cboAppoint, this.cboZl, this.btnAdd, this.btnDel, this.tvTC, this.dgvSaleInfo, this.lblShould, this.nudFact,
+                this.chkSms, this.richTextBox1, this.btnAccount, this.btnClose });
+            this.Name = "Frm_CustExpense";
+            this.StartPosition = FormStartPosition.CenterScreen;
+            this.Text = "顾客结账";
+            this.Load += new EventHandler(this.Frm_CustExpense_Load);
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        private void Caption(string text, int x, int y)
+        {
+            Label label = new Label();
+            label.AutoSize = true;
+            label.Location = new Point(x, y);
+            label.Text = text;
+            this.Controls.Add(label);
+        }
+
+        private void Column(string name, string header, bool visible)
+        {
+            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
+            column.Name = name;
+            column.HeaderText = header;
+            column.Visible = visible;
+            this.dgvSaleInfo.Columns.Add(column);
+        }
+    }
+}

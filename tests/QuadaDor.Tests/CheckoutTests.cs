@@ -1,0 +1,130 @@
+using System;
+using System.Windows.Forms;
+using MITARA;
+using Xunit;
+
+namespace QuadaDor.Tests
+{
+    /// <summary>顾客结账: the sale in Frm_CustExpense, paid in Frm_Account or Frm_TimesAccount.</summary>
+    public class CheckoutTests : IClassFixture<TestDb>
+    {
+        public CheckoutTests()
+        {
+            if (!DbHelperSQL.Exists("select count(*) from ServeInfo"))
+            {
+                DbHelperSQL.ExecuteSql("insert into ServeInfo(ServeCode,ServeName,sfDeduct,zlDeduct) values('S01','剪发',10,0)");
+                DbHelperSQL.ExecuteSql("insert into GoodsInfo(GoodsCode,GoodsName,SalePrice,sfDeduct,zlDeduct) values('G01','洗发水',30,0,0)");
+                DbHelperSQL.ExecuteSql("insert into StockInfo(GoodsCode,SuppName,GoodsAmount) values('G01','GY01',5)");
+                DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode,EmpName) values('e01','张三')");
+                DbHelperSQL.ExecuteSql("insert into DiscountCard(CardName,GoodsRebate,ServeRebate) values('金卡',100,80)");
+            }
+        }
+
+        static void Vip(string card, string type, decimal money, int times)
+        {
+            DbHelperSQL.ExecuteSql("insert into VipInfo(VipCode,VipName,VipMobile,CardNum,CardType,CardName,CardMoney,CardTimes,CardPwd,KaType,CreateTime) values(?,'李四','13800000000',?,?,'金卡',?,?,'','磁条卡',?)",
+                "V" + card, card, type, money, times, DateTime.Now.ToString());
+        }
+
+        static Frm_CustExpense Sale(string card, string item, decimal price, int amount, string appoint = "")
+        {
+            Ui.AutoAnswer();
+            Frm_CustExpense f = new Frm_CustExpense();
+            f.Show();
+            if (card != null)
+            {
+                f.txtcardnum.Text = card;
+                Ui.Click(f, "btnQuery");
+            }
+            ComboBox items = Ui.Get<ComboBox>(f, "cboItems");
+            items.SelectedIndex = items.FindStringExact(item);
+            ComboBox staff = Ui.Get<ComboBox>(f, "cboAppoint");
+            staff.SelectedIndex = Math.Max(0, staff.FindStringExact(appoint));
+            Ui.Get<NumericUpDown>(f, "nudPrice").Value = price;
+            Ui.Get<NumericUpDown>(f, "nudAmount").Value = amount;
+            Ui.Click(f, "btnAdd");
+            return f;
+        }
+
+        static void Pay(Frm_CustExpense f, string button)
+        {
+            Ui.Drive = pay => Ui.Click(pay, button);
+            Ui.Click(f, "btnAccount");
+        }
+
+        static decimal Field(string sql, params object[] values)
+        {
+            return Convert.ToDecimal(DbHelperSQL.GetSingle(sql, values));
+        }
+
+        [Fact]
+        public void WalkInCheckoutWritesTheSaleItsLinesTheCashAndTheStock()
+        {
+            Frm_CustExpense f = Sale(null, "洗发水", 30, 2);
+            f.txtRebate.Text = "90";
+            string num = f.txtNum.Text;
+            Pay(f, "button1");
+            Assert.Equal(60m, Field("select TotalMoney from SaleMain where SaleNum=? and CardNum='散客'", num));
+            Assert.Equal(54m, Field("select CashPay from SaleMain where SaleNum=?", num));
+            Assert.Equal(54m, Field("select ShouldMoney from SaleDetail where SaleNum=? and ItemsCode='G01'", num));
+            Assert.Equal(3m, Field("select GoodsAmount from StockInfo where GoodsCode='G01'"));
+            Assert.NotEqual(num, f.txtNum.Text);
+            f.Close();
+        }
+
+        [Fact]
+        public void StoredValueCardPaysTheTotalAtTheCardsDiscount()
+        {
+            Vip("K1", "储折卡", 200, 0);
+            Frm_CustExpense f = Sale("K1", "剪发", 100, 1);
+            Assert.Equal(80m, f.nudFact.Value);
+            Pay(f, "button1");
+            Assert.Equal(120m, Field("select CardMoney from VipInfo where CardNum='K1'"));
+            Assert.Equal(80m, Field("select CardPay from SaleMain where CardNum='K1'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void PerVisitCardPaysInVisits()
+        {
+            Vip("K2", "计次卡", 0, 10);
+            Frm_CustExpense f = Sale("K2", "剪发", 50, 1);
+            Pay(f, "btnAccount");
+            Assert.Equal(9m, Field("select CardTimes from VipInfo where CardNum='K2'"));
+            Assert.Equal(1m, Field("select count(*) from SaleMain where CardNum='K2'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void CardWithTooLittleMoneyIsRefused()
+        {
+            Vip("K3", "储折卡", 10, 0);
+            Frm_CustExpense f = Sale("K3", "剪发", 50, 1);
+            Ui.Drive = pay =>
+            {
+                Ui.Get<NumericUpDown>(pay, "txtCard").Value = 40;
+                Ui.Get<NumericUpDown>(pay, "nudCash").Value = 0;
+                Ui.Answer = DialogResult.No;
+                Ui.Click(pay, "button1");
+                Ui.Answer = DialogResult.OK;
+                pay.Close();
+            };
+            Ui.Click(f, "btnAccount");
+            Assert.Contains("您卡内余额不足   是否要充值？", Ui.Messages);
+            Assert.Equal(10m, Field("select CardMoney from VipInfo where CardNum='K3'"));
+            Assert.Equal(0m, Field("select count(*) from SaleDetail where CardNum='K3'"));
+            f.Close();
+        }
+
+        [Fact]
+        public void CheckoutGivesTheAppointedEmployeeTheDaysCommission()
+        {
+            DbHelperSQL.ExecuteSql("insert into EmpDeduct(EmpCode,CreateTime) values('e01',?)", DateTime.Now.ToString());
+            Frm_CustExpense f = Sale(null, "剪发", 50, 2, "张三");
+            Pay(f, "button1");
+            Assert.Equal(20m, Field("select XfDeductMoney from EmpDeduct where EmpCode='e01'"));
+            Assert.Equal(20m, Field("select TotalDeduct from EmpDeduct where EmpCode='e01'"));
+            f.Close();
+        }
+    }
+}
