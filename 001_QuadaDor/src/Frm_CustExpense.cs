@@ -465,6 +465,7 @@ namespace QuadaDor
             this.tvTC.Size = new Size(180, 250);
             this.tvTC.NodeMouseDoubleClick += new TreeNodeMouseClickEventHandler(this.tvTC_NodeMouseDoubleClick);
             this.dgvSaleInfo.AllowUserToAddRows = false;
+            this.dgvSaleInfo.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
             this.dgvSaleInfo.Location = new Point(200, 170);
             this.dgvSaleInfo.Name = "dgvSaleInfo";
             this.dgvSaleInfo.ReadOnly = true;

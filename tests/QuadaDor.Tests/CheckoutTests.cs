@@ -99,10 +99,11 @@ namespace QuadaDor.Tests
         public void CardWithTooLittleMoneyIsRefused()
         {
             Vip("K3", "储折卡", 10, 0);
-            Frm_CustExpense f = Sale("K3", "剪发", 50, 1);
+            decimal stock = Field("select GoodsAmount from StockInfo where GoodsCode='G01'");
+            Frm_CustExpense f = Sale("K3", "洗发水", 50, 1);
             Ui.Drive = pay =>
             {
-                Ui.Get<NumericUpDown>(pay, "txtCard").Value = 40;
+                Ui.Get<NumericUpDown>(pay, "txtCard").Value = 50;
                 Ui.Get<NumericUpDown>(pay, "nudCash").Value = 0;
                 Ui.Answer = DialogResult.No;
                 Ui.Click(pay, "button1");
@@ -113,6 +114,7 @@ namespace QuadaDor.Tests
             Assert.Contains("您卡内余额不足   是否要充值？", Ui.Messages);
             Assert.Equal(10m, Field("select CardMoney from VipInfo where CardNum='K3'"));
             Assert.Equal(0m, Field("select count(*) from SaleDetail where CardNum='K3'"));
+            Assert.Equal(stock, Field("select GoodsAmount from StockInfo where GoodsCode='G01'"));
             f.Close();
         }
 
