@@ -65,7 +65,10 @@ namespace QuadaDor
         RALDEFEN.SaleMain dalsmain = new RALDEFEN.SaleMain();
         RALDEFEN.StockInfo dalstock = new RALDEFEN.StockInfo();
         ComLib dqlib = new ComLib();
-        /// <summary>Services and goods on sale: ItemsCode, ItemsName, ItemsNote, Price, sfDeduct, zlDeduct.</summary>
+        /// <summary>
+        /// Services and goods on sale: ItemsCode, ItemsName, ItemsNote, Price, sfDeduct, zlDeduct.
+        /// A service's price is typed at the sale (ServeInfo holds none); goods take SalePrice.
+        /// </summary>
         DataTable items = new DataTable();
         decimal goodsRebate = 100;
         decimal serveRebate = 100;
@@ -117,8 +120,7 @@ namespace QuadaDor
             txtNum.Text = DbHelperSQL.GetMaxNum("SaleNum", "SaleDetail", "XF");
             txtSgNum.Text = txtSkName.Text = txtSkTel.Text = "";
             txtRebate.Text = "100";
-            SetCustomer("散客", "散客", "SK", "", "", "", "0");
-            txtcardnum.Text = "";
+            btnSk_Click(null, null);
         }
 
         private void SetCustomer(string cardnum, string cardtype, string vipcode, string name, string tel, string cardname, string balance)
