@@ -296,11 +296,10 @@ namespace QuadaDor.Tests
         public void CloudBackupMailsTheCompressedDatabase()
         {
             string folder = Path.Combine(Path.GetTempPath(), "quadador-mail-" + Guid.NewGuid().ToString("N"));
-            var receiver = new Stubs.Mail.SmtpReceiver(0, folder);
+            var receiver = new Stubs.Mail.SmtpReceiver(int.Parse(System.Configuration.ConfigurationManager.AppSettings["YYZMSmtp"].Split(':')[1]), folder);
             receiver.Start();
             try
             {
-                GongGongData.SaveAppSettingConfig("YYZMSmtp", "127.0.0.1:" + receiver.Port);
                 DbHelperSQL.ExecuteSql("insert into OldYouXiang(YouXName,YouXAPwd,IsJieShou) values('shop@example.com','pw',0)");
                 Ui.AutoAnswer();
                 FrmYunBeiFen frm = Shown(new FrmYunBeiFen());
