@@ -25,6 +25,8 @@ namespace Stubs.Mail
         {
             this.folder = folder;
             listener = new TcpListener(IPAddress.Loopback, port);
+            // The port can be listened on again at once, though the last session's connection waits out TIME_WAIT.
+            listener.Server.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.ReuseAddress, true);
         }
 
         /// <summary>The port listened on (once started).</summary>

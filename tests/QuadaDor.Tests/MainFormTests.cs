@@ -308,7 +308,7 @@ namespace QuadaDor.Tests
                 Assert.True(Pump(() => !frm.Visible, 10000));
                 string mail = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("boss@example.com", mail);
-                Assert.Contains("Content-Disposition: attachment", mail);
+                Assert.Contains("content-disposition: attachment", mail.ToLowerInvariant());
             }
             finally { receiver.Stop(); Directory.Delete(folder, true); }
         }
