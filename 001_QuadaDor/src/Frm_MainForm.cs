@@ -806,7 +806,7 @@ namespace QuadaDor
         {
             //每天一次
             EmpInfo dal = new EmpInfo();
-            EmpDeduct dalMark = new EmpDeduct();
+            RALDEFEN.EmpDeduct dalMark = new RALDEFEN.EmpDeduct();
             List<string> list = new List<string>();
             DataSet ds = dalMark.GetList("CreateTime between #" + DateTime.Now.ToShortDateString() + "# and #" + DateTime.Now.ToShortDateString() + " 23:59:59# ");
             // Runs at most once a day. Any EmpDeduct row created today skips it; otherwise one
