@@ -12,8 +12,13 @@ using Xunit;
 namespace QuadaDor.Tests
 {
     /// <summary>The start on a fresh database: the main form's Load.</summary>
-    public class MainFormStartTests : IClassFixture<TestDb>
+    public class MainFormStartTests : IClassFixture<TestDb>, IDisposable
     {
+        public void Dispose()
+        {
+            MainFormTests.StopAnswering();
+        }
+
         [Fact]
         public void LoadCountsUsageDaysShowsTheRightsMenusAndTheCounters()
         {
@@ -37,8 +42,20 @@ namespace QuadaDor.Tests
         }
     }
 
-    public class MainFormTests : IClassFixture<TestDb>
+    public class MainFormTests : IClassFixture<TestDb>, IDisposable
     {
+        public void Dispose()
+        {
+            StopAnswering();
+        }
+
+        /// <summary>Stops Ui.AutoAnswer's timer, so no later test finds its dialogs answered unasked.</summary>
+        internal static void StopAnswering()
+        {
+            var timer = (System.Windows.Forms.Timer)typeof(Ui).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            if (timer != null) timer.Stop();
+        }
+
         /// <summary>The start (culture, database, the last-login key), then the main form shown.</summary>
         internal static Frm_MainForm Open(string id, string name)
         {
