@@ -16,7 +16,7 @@ namespace QuadaDor.Tests
     {
         public void Dispose()
         {
-            MainFormTests.StopAnswering();
+            Ui.Stop();
         }
 
         [Fact]
@@ -46,14 +46,7 @@ namespace QuadaDor.Tests
     {
         public void Dispose()
         {
-            StopAnswering();
-        }
-
-        /// <summary>Stops Ui.AutoAnswer's timer, so no later test finds its dialogs answered unasked.</summary>
-        internal static void StopAnswering()
-        {
-            var timer = (System.Windows.Forms.Timer)typeof(Ui).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            if (timer != null) timer.Stop();
+            Ui.Stop();
         }
 
         /// <summary>The start (culture, database, the last-login key), then the main form shown.</summary>

@@ -20,8 +20,7 @@ namespace QuadaDor.Tests
         /// left open until Ui.AutoAnswer is called again).</summary>
         static Timer OnOpen<T>(Action<T> act) where T : Form
         {
-            Timer auto = (Timer)typeof(Ui).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            if (auto != null) auto.Stop();
+            Ui.Stop();
             Timer t = new Timer { Interval = 10 };
             t.Tick += delegate
             {

@@ -52,6 +52,7 @@ namespace QuadaDor.Tests
             string folder = Path.Combine(Path.GetTempPath(), "quadador-mail-" + Guid.NewGuid().ToString("N"));
             string[] smtp = ConfigurationManager.AppSettings["YYZMSmtp"].Split(':');
             DbHelperSQL.ExecuteSql("insert into OldYouXiang(YouXName,YouXAPwd,IsJieShou) values('shop@example.com','pw',0)");
+            Ui.Stop();
             using (var server = new SmtpReceiver(int.Parse(smtp[1]), folder))
             using (var report = new Frm_BusinessInfo())
             using (var typing = new Timer { Interval = 50 })

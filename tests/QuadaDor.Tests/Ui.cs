@@ -60,6 +60,12 @@ namespace QuadaDor.Tests
 
         private static Form[] keepForms = new Form[0];
 
+        /// <summary>Stops answering, for a test that drives a dialog itself.</summary>
+        public static void Stop()
+        {
+            if (timer != null) timer.Stop();
+        }
+
         private static IEnumerable<Form> OpenForms()
         {
             foreach (Form f in Application.OpenForms) yield return f;
