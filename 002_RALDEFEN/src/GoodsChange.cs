@@ -25,6 +25,21 @@ namespace RALDEFEN
 		}
 
 		/// <summary>
+		/// 获得数据列表（含商品名称）
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			StringBuilder strSql=new StringBuilder();
+			strSql.Append("select ID,GoodsCode,(select GoodsName from GoodsInfo where GoodsInfo.GoodsCode=GoodsChange.GoodsCode) as GoodsName,BuyNum,ChangeNote,ChangeAmount,CurrentAmount,CreateID,CreateName,CreateTime ");
+			strSql.Append(" FROM GoodsChange ");
+			if(strWhere.Trim()!="")
+			{
+				strSql.Append(" where "+strWhere);
+			}
+			return DbHelperSQL.Query(strSql.ToString());
+		}
+
+		/// <summary>
 		/// 时间按当前区域格式存为文本（与窗体拼入SQL的写法一致）
 		/// </summary>
 		private static object Time(DateTime? value)
