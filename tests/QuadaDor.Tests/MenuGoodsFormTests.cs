@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Windows.Forms;
 using MITARA;
 using Xunit;
@@ -7,8 +8,14 @@ using Xunit;
 namespace QuadaDor.Tests
 {
     /// <summary>The goods and staff menu forms, each opened as the main form's OpenForm makes it.</summary>
-    public class MenuGoodsFormTests : IClassFixture<TestDb>
+    public class MenuGoodsFormTests : IClassFixture<TestDb>, IDisposable
     {
+        /// <summary>Stops answering dialogs, so a later test class can drive its own dialogs.</summary>
+        public void Dispose()
+        {
+            ((Timer)typeof(Ui).GetField("timer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Stop();
+        }
+
         static T Open<T>() where T : Form
         {
             Frm_MainForm.LoginID = "admin";
