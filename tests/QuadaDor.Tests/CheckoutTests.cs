@@ -46,10 +46,20 @@ namespace QuadaDor.Tests
             return f;
         }
 
-        static void Pay(Frm_CustExpense f, string button)
+        /// <summary>Clicks 结账, then drives the payment dialog once it is up; AutoAnswer answers what it asks.</summary>
+        static void Pay(Frm_CustExpense f, Action<Form> drive)
         {
-            Ui.Drive = pay => Ui.Click(pay, button);
-            Ui.Click(f, "btnAccount");
+            Ui.Stop();
+            using (Timer t = new Timer { Interval = 10 })
+            {
+                t.Tick += delegate
+                {
+                    foreach (Form pay in Application.OpenForms)
+                        if ((pay is Frm_Account || pay is Frm_TimesAccount) && pay.Visible) { t.Stop(); Ui.AutoAnswer(pay); drive(pay); return; }
+                };
+                t.Start();
+                Ui.Click(f, "btnAccount");
+            }
         }
 
         static decimal Field(string sql, params object[] values)
@@ -63,7 +73,7 @@ namespace QuadaDor.Tests
             Frm_CustExpense f = Sale(null, "洗发水", 30, 2);
             f.txtRebate.Text = "90";
             string num = f.txtNum.Text;
-            Pay(f, "button1");
+            Pay(f, pay => Ui.Click(pay, "button1"));
             Assert.Equal(60m, Field("select TotalMoney from SaleMain where SaleNum=? and CardNum='散客'", num));
             Assert.Equal(54m, Field("select CashPay from SaleMain where SaleNum=?", num));
             Assert.Equal(54m, Field("select ShouldMoney from SaleDetail where SaleNum=? and ItemsCode='G01'", num));
@@ -78,7 +88,7 @@ namespace QuadaDor.Tests
             Vip("K1", "储折卡", 200, 0);
             Frm_CustExpense f = Sale("K1", "剪发", 100, 1);
             Assert.Equal(80m, f.nudFact.Value);
-            Pay(f, "button1");
+            Pay(f, pay => Ui.Click(pay, "button1"));
             Assert.Equal(120m, Field("select CardMoney from VipInfo where CardNum='K1'"));
             Assert.Equal(80m, Field("select CardPay from SaleMain where CardNum='K1'"));
             f.Close();
@@ -89,7 +99,7 @@ namespace QuadaDor.Tests
         {
             Vip("K2", "计次卡", 0, 10);
             Frm_CustExpense f = Sale("K2", "剪发", 50, 1);
-            Pay(f, "btnAccount");
+            Pay(f, pay => Ui.Click(pay, "btnAccount"));
             Assert.Equal(9m, Field("select CardTimes from VipInfo where CardNum='K2'"));
             Assert.Equal(1m, Field("select count(*) from SaleMain where CardNum='K2'"));
             f.Close();
@@ -101,7 +111,7 @@ namespace QuadaDor.Tests
             Vip("K3", "储折卡", 10, 0);
             decimal stock = Field("select GoodsAmount from StockInfo where GoodsCode='G01'");
             Frm_CustExpense f = Sale("K3", "洗发水", 50, 1);
-            Ui.Drive = pay =>
+            Pay(f, pay =>
             {
                 Ui.Get<NumericUpDown>(pay, "txtCard").Value = 50;
                 Ui.Get<NumericUpDown>(pay, "nudCash").Value = 0;
@@ -109,8 +119,7 @@ namespace QuadaDor.Tests
                 Ui.Click(pay, "button1");
                 Ui.Answer = DialogResult.OK;
                 pay.Close();
-            };
-            Ui.Click(f, "btnAccount");
+            });
             Assert.Contains("您卡内余额不足   是否要充值？", Ui.Messages);
             Assert.Equal(10m, Field("select CardMoney from VipInfo where CardNum='K3'"));
             Assert.Equal(0m, Field("select count(*) from SaleDetail where CardNum='K3'"));
@@ -123,7 +132,7 @@ namespace QuadaDor.Tests
         {
             DbHelperSQL.ExecuteSql("insert into EmpDeduct(EmpCode,CreateTime) values('e01',?)", DateTime.Now.ToString());
             Frm_CustExpense f = Sale(null, "剪发", 50, 2, "张三");
-            Pay(f, "button1");
+            Pay(f, pay => Ui.Click(pay, "button1"));
             Assert.Equal(20m, Field("select XfDeductMoney from EmpDeduct where EmpCode='e01'"));
             Assert.Equal(20m, Field("select TotalDeduct from EmpDeduct where EmpCode='e01'"));
             f.Close();

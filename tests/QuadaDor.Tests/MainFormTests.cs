@@ -12,8 +12,13 @@ using Xunit;
 namespace QuadaDor.Tests
 {
     /// <summary>The start on a fresh database: the main form's Load.</summary>
-    public class MainFormStartTests : IClassFixture<TestDb>
+    public class MainFormStartTests : IClassFixture<TestDb>, IDisposable
     {
+        public void Dispose()
+        {
+            Ui.Stop();
+        }
+
         [Fact]
         public void LoadCountsUsageDaysShowsTheRightsMenusAndTheCounters()
         {
@@ -37,8 +42,13 @@ namespace QuadaDor.Tests
         }
     }
 
-    public class MainFormTests : IClassFixture<TestDb>
+    public class MainFormTests : IClassFixture<TestDb>, IDisposable
     {
+        public void Dispose()
+        {
+            Ui.Stop();
+        }
+
         /// <summary>The start (culture, database, the last-login key), then the main form shown.</summary>
         internal static Frm_MainForm Open(string id, string name)
         {
@@ -296,11 +306,10 @@ namespace QuadaDor.Tests
         public void CloudBackupMailsTheCompressedDatabase()
         {
             string folder = Path.Combine(Path.GetTempPath(), "quadador-mail-" + Guid.NewGuid().ToString("N"));
-            var receiver = new Stubs.Mail.SmtpReceiver(0, folder);
+            var receiver = new Stubs.Mail.SmtpReceiver(int.Parse(System.Configuration.ConfigurationManager.AppSettings["YYZMSmtp"].Split(':')[1]), folder);
             receiver.Start();
             try
             {
-                GongGongData.SaveAppSettingConfig("YYZMSmtp", "127.0.0.1:" + receiver.Port);
                 DbHelperSQL.ExecuteSql("insert into OldYouXiang(YouXName,YouXAPwd,IsJieShou) values('shop@example.com','pw',0)");
                 Ui.AutoAnswer();
                 FrmYunBeiFen frm = Shown(new FrmYunBeiFen());
@@ -309,7 +318,7 @@ namespace QuadaDor.Tests
                 Assert.True(Pump(() => !frm.Visible, 10000));
                 string mail = File.ReadAllText(Directory.GetFiles(folder).Single());
                 Assert.Contains("boss@example.com", mail);
-                Assert.Contains("Content-Disposition: attachment", mail);
+                Assert.Contains("content-disposition: attachment", mail.ToLowerInvariant());
             }
             finally { receiver.Stop(); Directory.Delete(folder, true); }
         }
