@@ -13,7 +13,7 @@ namespace QuadaDor.Tests
         /// <summary>Stops answering dialogs, so a later test class can drive its own dialogs.</summary>
         public void Dispose()
         {
-            ((Timer)typeof(Ui).GetField("timer", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Stop();
+            Ui.Stop();
         }
 
         static T Open<T>() where T : Form
