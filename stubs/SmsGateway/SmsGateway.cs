@@ -3,7 +3,8 @@
 // mobile (one or more numbers, comma-separated) and content sends the message: it checks the
 // account against the settings User/Pwd, writes one line per number to the log (setting "Log":
 // local time, "gateway", number, text) and answers "result=0&msgid=N&mobile=numbers", or
-// "result=code&msg=reason" when it sends nothing.
+// "result=code&msg=reason" when it sends nothing. Run as a program, it also starts the mail server
+// stand-in (Stubs.Mail.SmtpReceiver) on the settings MailPort/MailFolder, where the program's mail goes.
 using System;
 using System.Collections.Generic;
 using System.Configuration;
@@ -34,6 +35,9 @@ namespace Stubs.SmsGateway
             var gateway = new SmsGateway(int.Parse(s["Port"]), s["User"], s["Pwd"], s["Log"]);
             gateway.Start();
             Console.WriteLine("SMS gateway on 127.0.0.1:" + s["Port"] + ", log " + gateway.log);
+            var mail = new Stubs.Mail.SmtpReceiver(int.Parse(s["MailPort"]), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, s["MailFolder"]));
+            mail.Start();
+            Console.WriteLine("Mail server on 127.0.0.1:" + s["MailPort"] + ", messages in " + s["MailFolder"]);
             Thread.Sleep(Timeout.Infinite);
         }
 
