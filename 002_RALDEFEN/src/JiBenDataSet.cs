@@ -11,6 +11,22 @@ namespace RALDEFEN
     public class JiBenDataSet
     {
         /// <summary>
+        /// 增加一条数据
+        /// </summary>
+        public int Add(MRMFMDL.JiBenDataSet model)
+        {
+            return DbHelperSQL.ExecuteSql("insert into JiBenDataSet(BenDianDaiMa,PingJiaQi) values (?,?)", model.BenDianDaiMa, model.PingJiaQi);
+        }
+
+        /// <summary>
+        /// 更新一条数据
+        /// </summary>
+        public bool Update(MRMFMDL.JiBenDataSet model)
+        {
+            return DbHelperSQL.ExecuteSql("update JiBenDataSet set BenDianDaiMa=?,PingJiaQi=? where ID=?", model.BenDianDaiMa, model.PingJiaQi, model.ID) > 0;
+        }
+
+        /// <summary>
         /// 获得数据列表
         /// </summary>
         public DataSet GetList(string strWhere)

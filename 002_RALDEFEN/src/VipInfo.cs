@@ -273,6 +273,14 @@ namespace RALDEFEN
 				return false;
 			}
 		}
+		/// <summary>
+		/// 增加一条补卡记录 (VipChange: the card number before and after, the fee due and paid)
+		/// </summary>
+		public int AddChange(string vipCode, string oldCardNum, string newCardNum, decimal shouldMoney, decimal factMoney, string createID, string createName, DateTime createTime)
+		{
+			return DbHelperSQL.ExecuteSql("insert into VipChange(VipCode,OldCardNum,NewCardNum,ShouldMoney,FactMoney,CreateID,CreateName,CreateTime) values (?,?,?,?,?,?,?,?)",
+				vipCode, oldCardNum, newCardNum, shouldMoney, factMoney, createID, createName, createTime.ToString());
+		}
 		public bool Update(MRMFMDL.VipInfo model)
 		{
 			StringBuilder strSql=new StringBuilder();

@@ -1,0 +1,550 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Data;
+using System.Drawing;
+using System.Windows.Forms;
+using MITARA;
+
+namespace QuadaDor
+{
+	/// <summary>
+	/// 会员办卡: a new member and card (VipInfo.Add) of one of the card kinds set up in 卡类设置
+	/// (储折卡 DiscountCard, 赠款卡 GrantCard, 计次卡 TimesCard, 积分卡 IntegralCard, 套餐卡
+	/// PackageCard): the card-opening money due and paid and how it was paid, the balance, visits or
+	/// package items the card starts with, and the commission of the employees who sold it.
+	/// Checkout opens it with the customer's phone and name filled in (VIPPhone, VIPName).
+	/// </summary>
+	public class Frm_CreateCard : Form
+	{
+		private IContainer components = null;
+
+		private GroupBox groupBox1;
+
+		private GroupBox groupBox2;
+
+		private Label label1;
+
+		private TextBox txtNum;
+
+		private Label label2;
+
+		private TextBox txtPwd;
+
+		private Label label3;
+
+		private TextBox txtname;
+
+		private Label label4;
+
+		private TextBox txtSpell;
+
+		private Label label5;
+
+		private TextBox txtmobile;
+
+		private Label label6;
+
+		private TextBox txtbirth;
+
+		private Label label7;
+
+		private ComboBox cmbBirthNote;
+
+		private Label label8;
+
+		private ComboBox cmbIsshow;
+
+		private Label label9;
+
+		private TextBox txtNote;
+
+		private Label label10;
+
+		private ComboBox cmbCardType;
+
+		private Label label11;
+
+		private ComboBox cmbName;
+
+		private Label label12;
+
+		private TextBox txtCreate;
+
+		private Label label13;
+
+		private TextBox txtGrant;
+
+		private Label label14;
+
+		private TextBox txtTimes;
+
+		private Label label15;
+
+		private NumericUpDown nudFact;
+
+		private Label label16;
+
+		private NumericUpDown nudXianJin;
+
+		private Label label17;
+
+		private NumericUpDown nudYinLian;
+
+		private Label label18;
+
+		private NumericUpDown nudQuan;
+
+		private Label label19;
+
+		private NumericUpDown nudQiTa;
+
+		private Label label20;
+
+		private TextBox txtDeduct;
+
+		private Button btnEmp;
+
+		private Button btnSave;
+
+		private Button btnClose;
+
+		private RALDEFEN.VipInfo dalvip = new RALDEFEN.VipInfo();
+
+		private ComLib uf = new ComLib();
+
+		/// <summary>The chosen card kind's row of its settings table, or null.</summary>
+		private DataRow cardRow = null;
+
+		/// <summary>The codes of the employees who share the commission, each followed by '/'.</summary>
+		private string GetECode = "";
+
+		public string VIPPhone { get; set; }
+
+		public string VIPName { get; set; }
+
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && this.components != null)
+			{
+				this.components.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		private void Field(GroupBox group, Label label, string caption, Control box, int x, int y)
+		{
+			label.AutoSize = true;
+			label.Location = new Point(x, y + 4);
+			label.Text = caption;
+			box.Location = new Point(x + 80, y);
+			box.Size = new Size(140, 23);
+			group.Controls.Add(label);
+			group.Controls.Add(box);
+		}
+
+		private NumericUpDown Money(string name)
+		{
+			NumericUpDown nud = new NumericUpDown();
+			nud.DecimalPlaces = 2;
+			nud.Maximum = 9999999m;
+			nud.Name = name;
+			return nud;
+		}
+
+		private void InitializeComponent()
+		{
+			this.groupBox1 = new GroupBox();
+			this.groupBox2 = new GroupBox();
+			this.label1 = new Label();
+			this.txtNum = new TextBox();
+			this.label2 = new Label();
+			this.txtPwd = new TextBox();
+			this.label3 = new Label();
+			this.txtname = new TextBox();
+			this.label4 = new Label();
+			this.txtSpell = new TextBox();
+			this.label5 = new Label();
+			this.txtmobile = new TextBox();
+			this.label6 = new Label();
+			this.txtbirth = new TextBox();
+			this.label7 = new Label();
+			this.cmbBirthNote = new ComboBox();
+			this.label8 = new Label();
+			this.cmbIsshow = new ComboBox();
+			this.label9 = new Label();
+			this.txtNote = new TextBox();
+			this.label10 = new Label();
+			this.cmbCardType = new ComboBox();
+			this.label11 = new Label();
+			this.cmbName = new ComboBox();
+			this.label12 = new Label();
+			this.txtCreate = new TextBox();
+			this.label13 = new Label();
+			this.txtGrant = new TextBox();
+			this.label14 = new Label();
+			this.txtTimes = new TextBox();
+			this.label15 = new Label();
+			this.nudFact = this.Money("nudFact");
+			this.label16 = new Label();
+			this.nudXianJin = this.Money("nudXianJin");
+			this.label17 = new Label();
+			this.nudYinLian = this.Money("nudYinLian");
+			this.label18 = new Label();
+			this.nudQuan = this.Money("nudQuan");
+			this.label19 = new Label();
+			this.nudQiTa = this.Money("nudQiTa");
+			this.label20 = new Label();
+			this.txtDeduct = new TextBox();
+			this.btnEmp = new Button();
+			this.btnSave = new Button();
+			this.btnClose = new Button();
+			this.groupBox1.SuspendLayout();
+			this.groupBox2.SuspendLayout();
+			base.SuspendLayout();
+			this.groupBox1.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+			this.groupBox1.Location = new Point(12, 12);
+			this.groupBox1.Name = "groupBox1";
+			this.groupBox1.Size = new Size(496, 200);
+			this.groupBox1.Text = "会员信息";
+			this.txtNum.Name = "txtNum";
+			this.Field(this.groupBox1, this.label1, "会员卡号：", this.txtNum, 10, 25);
+			this.txtPwd.Name = "txtPwd";
+			this.txtPwd.PasswordChar = '*';
+			this.Field(this.groupBox1, this.label2, "卡 密 码：", this.txtPwd, 250, 25);
+			this.txtname.Name = "txtname";
+			this.Field(this.groupBox1, this.label3, "会员姓名：", this.txtname, 10, 60);
+			this.txtSpell.Name = "txtSpell";
+			this.Field(this.groupBox1, this.label4, "助 记 符：", this.txtSpell, 250, 60);
+			this.txtmobile.Name = "txtmobile";
+			this.txtmobile.KeyPress += this.uf.txt_KeyPressInt;
+			this.Field(this.groupBox1, this.label5, "手机号码：", this.txtmobile, 10, 95);
+			this.txtbirth.Name = "txtbirth";
+			this.Field(this.groupBox1, this.label6, "会员生日：", this.txtbirth, 250, 95);
+			this.cmbBirthNote.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbBirthNote.Items.AddRange(new object[] { "阳历", "阴历" });
+			this.cmbBirthNote.Name = "cmbBirthNote";
+			this.Field(this.groupBox1, this.label7, "生日类型：", this.cmbBirthNote, 10, 130);
+			this.cmbIsshow.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbIsshow.Items.AddRange(new object[] { "消费弹出备注", "消费不显备注" });
+			this.cmbIsshow.Name = "cmbIsshow";
+			this.Field(this.groupBox1, this.label8, "备注显示：", this.cmbIsshow, 250, 130);
+			this.txtNote.Name = "txtNote";
+			this.Field(this.groupBox1, this.label9, "会员备注：", this.txtNote, 10, 165);
+			this.txtNote.Width = 380;
+			this.groupBox2.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
+			this.groupBox2.Location = new Point(12, 220);
+			this.groupBox2.Name = "groupBox2";
+			this.groupBox2.Size = new Size(496, 235);
+			this.groupBox2.Text = "卡信息";
+			this.cmbCardType.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbCardType.Items.AddRange(new object[] { "储折卡", "赠款卡", "计次卡", "积分卡", "套餐卡" });
+			this.cmbCardType.Name = "cmbCardType";
+			this.cmbCardType.SelectedIndexChanged += this.cmbCardType_SelectedIndexChanged;
+			this.Field(this.groupBox2, this.label10, "卡 类 型：", this.cmbCardType, 10, 25);
+			this.cmbName.DropDownStyle = ComboBoxStyle.DropDownList;
+			this.cmbName.Name = "cmbName";
+			this.cmbName.SelectedIndexChanged += this.cmbName_SelectedIndexChanged;
+			this.Field(this.groupBox2, this.label11, "卡 名 称：", this.cmbName, 250, 25);
+			this.txtCreate.Name = "txtCreate";
+			this.txtCreate.ReadOnly = true;
+			this.Field(this.groupBox2, this.label12, "办卡金额：", this.txtCreate, 10, 60);
+			this.txtGrant.Name = "txtGrant";
+			this.txtGrant.ReadOnly = true;
+			this.Field(this.groupBox2, this.label13, "赠送金额：", this.txtGrant, 250, 60);
+			this.txtTimes.Name = "txtTimes";
+			this.txtTimes.ReadOnly = true;
+			this.Field(this.groupBox2, this.label14, "卡内次数：", this.txtTimes, 10, 95);
+			this.nudFact.ValueChanged += this.PayMoney_ValueChanged;
+			this.Field(this.groupBox2, this.label15, "实收金额：", this.nudFact, 250, 95);
+			this.Field(this.groupBox2, this.label16, "现    金：", this.nudXianJin, 10, 130);
+			this.nudYinLian.ValueChanged += this.PayMoney_ValueChanged;
+			this.Field(this.groupBox2, this.label17, "银    联：", this.nudYinLian, 250, 130);
+			this.nudQuan.ValueChanged += this.PayMoney_ValueChanged;
+			this.Field(this.groupBox2, this.label18, "代 金 券：", this.nudQuan, 10, 165);
+			this.nudQiTa.ValueChanged += this.PayMoney_ValueChanged;
+			this.Field(this.groupBox2, this.label19, "其    它：", this.nudQiTa, 250, 165);
+			this.txtDeduct.Name = "txtDeduct";
+			this.txtDeduct.ReadOnly = true;
+			this.Field(this.groupBox2, this.label20, "提成员工：", this.txtDeduct, 10, 200);
+			this.txtDeduct.Width = 300;
+			this.btnEmp.Location = new Point(400, 199);
+			this.btnEmp.Name = "btnEmp";
+			this.btnEmp.Size = new Size(56, 25);
+			this.btnEmp.Text = "选择";
+			this.btnEmp.UseVisualStyleBackColor = true;
+			this.btnEmp.Click += this.btnEmp_Click;
+			this.groupBox2.Controls.Add(this.btnEmp);
+			this.btnSave.Location = new Point(340, 465);
+			this.btnSave.Name = "btnSave";
+			this.btnSave.Size = new Size(75, 28);
+			this.btnSave.Text = "办卡";
+			this.btnSave.UseVisualStyleBackColor = true;
+			this.btnSave.Click += this.btnSave_Click;
+			this.btnClose.Location = new Point(430, 465);
+			this.btnClose.Name = "btnClose";
+			this.btnClose.Size = new Size(75, 28);
+			this.btnClose.Text = "退出";
+			this.btnClose.UseVisualStyleBackColor = true;
+			this.btnClose.Click += this.btnClose_Click;
+			base.AutoScaleDimensions = new SizeF(6f, 12f);
+			base.AutoScaleMode = AutoScaleMode.Font;
+			this.BackColor = Color.WhiteSmoke;
+			base.ClientSize = new Size(520, 505);
+			base.Controls.Add(this.groupBox1);
+			base.Controls.Add(this.groupBox2);
+			base.Controls.Add(this.btnSave);
+			base.Controls.Add(this.btnClose);
+			base.FormBorderStyle = FormBorderStyle.FixedSingle;
+			base.MaximizeBox = false;
+			base.MinimizeBox = false;
+			base.Name = "Frm_CreateCard";
+			base.StartPosition = FormStartPosition.CenterScreen;
+			this.Text = "会员办卡";
+			base.Load += this.Frm_CreateCard_Load;
+			this.groupBox1.ResumeLayout(false);
+			this.groupBox1.PerformLayout();
+			this.groupBox2.ResumeLayout(false);
+			this.groupBox2.PerformLayout();
+			base.ResumeLayout(false);
+		}
+
+		public Frm_CreateCard()
+		{
+			this.InitializeComponent();
+		}
+
+		private void Frm_CreateCard_Load(object sender, EventArgs e)
+		{
+			this.txtmobile.Text = this.VIPPhone;
+			this.txtname.Text = this.VIPName;
+			this.cmbBirthNote.SelectedIndex = 0;
+			this.cmbIsshow.SelectedIndex = 1;
+			this.cmbCardType.SelectedIndex = 0;
+			this.uf.SetIme(this);
+			this.txtNum.Focus();
+		}
+
+		/// <summary>The settings of one card kind: its table's rows, all or of one card name.</summary>
+		private DataSet GetCardList(string cardType, string strWhere)
+		{
+			switch (cardType)
+			{
+				case "储折卡":
+					return new RALDEFEN.DiscountCard().GetList(strWhere);
+				case "赠款卡":
+					return new RALDEFEN.GrantCard().GetList(strWhere);
+				case "计次卡":
+					return new RALDEFEN.TimesCard().GetList(strWhere);
+				case "积分卡":
+					return new RALDEFEN.IntegralCard().GetList(strWhere);
+				default:
+					return new RALDEFEN.PackageCard().GetList(strWhere);
+			}
+		}
+
+		/// <summary>The column of each kind's table that holds its card-opening commission, in percent.</summary>
+		private static string DeductColumn(string cardType)
+		{
+			switch (cardType)
+			{
+				case "储折卡":
+					return "CzDeduct";
+				case "赠款卡":
+					return "ZkDeduct";
+				case "计次卡":
+					return "JcDeduct";
+				case "积分卡":
+					return "JfDeduct";
+				default:
+					return "BcDeduct";
+			}
+		}
+
+		private static decimal Number(DataRow row, string column)
+		{
+			decimal value;
+			return row.Table.Columns.Contains(column) && decimal.TryParse(row[column].ToString(), out value) ? value : 0m;
+		}
+
+		private void cmbCardType_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			this.cmbName.Items.Clear();
+			this.cardRow = null;
+			this.txtCreate.Text = this.txtGrant.Text = this.txtTimes.Text = "0";
+			foreach (DataRow dr in this.GetCardList(this.cmbCardType.Text, "").Tables[0].Rows)
+			{
+				this.cmbName.Items.Add(dr["CardName"].ToString());
+			}
+			if (this.cmbName.Items.Count > 0)
+			{
+				this.cmbName.SelectedIndex = 0;
+			}
+		}
+
+		private void cmbName_SelectedIndexChanged(object sender, EventArgs e)
+		{
+			DataTable dt = this.GetCardList(this.cmbCardType.Text, "CardName='" + this.cmbName.Text.Replace("'", "''") + "'").Tables[0];
+			this.cardRow = dt.Rows.Count > 0 ? dt.Rows[0] : null;
+			if (this.cardRow != null)
+			{
+				this.txtCreate.Text = Number(this.cardRow, "CreateMoney").ToString();
+				this.txtGrant.Text = Number(this.cardRow, "GrantMoney").ToString();
+				this.txtTimes.Text = Number(this.cardRow, "UseTimes").ToString();
+				// The money due is taken as paid until the cashier changes it.
+				this.nudFact.Value = Math.Min(Number(this.cardRow, "CreateMoney"), this.nudFact.Maximum);
+			}
+		}
+
+		/// <summary>Whatever of the money paid is not by card, voucher or other is cash.</summary>
+		private void PayMoney_ValueChanged(object sender, EventArgs e)
+		{
+			decimal cash = this.nudFact.Value - this.nudYinLian.Value - this.nudQuan.Value - this.nudQiTa.Value;
+			this.nudXianJin.Value = cash > 0m ? cash : 0m;
+		}
+
+		/// <summary>
+		/// 办卡时的各种付款结算方式: the four ways of paying must add up to the money paid.
+		/// </summary>
+		private bool FuKuaiMoney(out string message)
+		{
+			decimal paid = this.nudXianJin.Value + this.nudYinLian.Value + this.nudQuan.Value + this.nudQiTa.Value;
+			if (this.nudFact.Value > paid)
+			{
+				message = "付款金额不足！";
+				return false;
+			}
+			if (this.nudFact.Value < paid)
+			{
+				message = "付款金额大于实付金额！";
+				return false;
+			}
+			message = "ok";
+			return true;
+		}
+
+		private void btnSave_Click(object sender, EventArgs e)
+		{
+			string num = this.txtNum.Text.Trim();
+			if (num == "")
+			{
+				this.uf.ShowExclamation("会员卡号不能为空！");
+				this.txtNum.Focus();
+				return;
+			}
+			// A returned card's number may be given out again; a card still held may not.
+			if (this.dalvip.GetList("CardNum='" + num.Replace("'", "''") + "' and IsLoss<>'退卡'").Tables[0].Rows.Count > 0)
+			{
+				this.uf.ShowExclamation("该卡号已经存在 请重新输入！");
+				this.txtNum.Focus();
+				return;
+			}
+			if (this.txtname.Text.Trim() == "")
+			{
+				this.uf.ShowExclamation("会员姓名不能为空！");
+				this.txtname.Focus();
+				return;
+			}
+			if (this.cardRow == null)
+			{
+				this.uf.ShowExclamation("请选择卡类型和卡名称！");
+				this.cmbCardType.Focus();
+				return;
+			}
+			string msg;
+			if (!this.FuKuaiMoney(out msg))
+			{
+				this.uf.ShowExclamation(msg);
+				return;
+			}
+			string cardType = this.cmbCardType.Text;
+			decimal createMoney = Number(this.cardRow, "CreateMoney");
+			decimal grant = cardType == "赠款卡" ? Number(this.cardRow, "GrantMoney") : 0m;
+			MRMFMDL.VipInfo model = new MRMFMDL.VipInfo();
+			model.VipCode = DbHelperSQL.GetMaxNum("VipCode", "VipInfo", "HY");
+			model.VipName = this.txtname.Text.Trim();
+			model.VipSpell = this.txtSpell.Text.Trim();
+			model.VipMobile = this.txtmobile.Text.Trim();
+			model.VipBirth = this.txtbirth.Text.Trim();
+			model.BirthNote = this.cmbBirthNote.Text;
+			model.VipNote = this.txtNote.Text.Trim();
+			model.IsShow = this.cmbIsshow.SelectedIndex == 0 ? "是" : "否";
+			model.CardType = cardType;
+			model.CardName = this.cmbName.Text;
+			model.CardNum = num;
+			model.CardPwd = this.txtPwd.Text;
+			model.KaType = "磁条卡";
+			model.IsLoss = "否";
+			model.IsEnable = "是";
+			model.CreateMoney = createMoney;
+			model.ShouldMoney = createMoney;
+			model.FactMoney = this.nudFact.Value;
+			model.XianJinMoney = this.nudXianJin.Value;
+			model.YinLianMoney = this.nudYinLian.Value;
+			model.QuanMoney = this.nudQuan.Value;
+			model.QiTaMoney = this.nudQiTa.Value;
+			// A stored-value card starts with what was bought, a grant card with that and its
+			// grant; a visit card with its visits; points and package cards hold no money.
+			model.CardMoney = cardType == "储折卡" || cardType == "赠款卡" ? createMoney + grant : 0m;
+			model.CardGrant = grant;
+			model.TotalGrant = grant;
+			model.CardTimes = cardType == "计次卡" ? Number(this.cardRow, "UseTimes") : 0m;
+			// The commission is the money paid times the kind's rate, shared later by the
+			// employees chosen (EmpDeduct); with no one chosen there is none.
+			model.DeductEmp = this.GetECode;
+			model.DeductName = this.txtDeduct.Text.Trim();
+			model.Deductmoney = this.GetECode == "" ? 0m : decimal.Round(this.nudFact.Value * Number(this.cardRow, DeductColumn(cardType)) / 100m, 2);
+			model.CreateID = Frm_MainForm.LoginID;
+			model.CreateName = Frm_MainForm.LoginName;
+			model.CreateTime = DateTime.Now;
+			List<MRMFMDL.VipTcSub> subs = new List<MRMFMDL.VipTcSub>();
+			if (cardType == "套餐卡")
+			{
+				// The package's items, each with its visits and valid for its days from today.
+				foreach (DataRow dr in new RALDEFEN.PackageItems().GetList("PackageNum=" + this.cardRow["ID"]).Tables[0].Rows)
+				{
+					MRMFMDL.VipTcSub sub = new MRMFMDL.VipTcSub();
+					sub.VipCode = model.VipCode;
+					sub.PackageNum = int.Parse(this.cardRow["ID"].ToString());
+					sub.ItemsCode = dr["ItemsCode"].ToString();
+					sub.ItemsName = dr["ItemsName"].ToString();
+					sub.Times = int.Parse(dr["UseTimes"].ToString());
+					sub.ValidTime = DateTime.Now.AddDays(double.Parse(dr["ValidTime"].ToString()));
+					sub.ItemsNote = dr["ItemsNote"].ToString();
+					subs.Add(sub);
+				}
+			}
+			if (this.dalvip.Add(model, subs) > 0)
+			{
+				this.uf.ShowExclamation("会员办卡成功！");
+				this.ClearTxt();
+			}
+			else
+			{
+				this.uf.ShowWarning("发生未知错误 办卡失败！");
+			}
+		}
+
+		private void ClearTxt()
+		{
+			this.txtNum.Text = this.txtPwd.Text = this.txtname.Text = this.txtSpell.Text = this.txtmobile.Text = this.txtbirth.Text = this.txtNote.Text = this.txtDeduct.Text = "";
+			this.GetECode = "";
+			this.nudYinLian.Value = this.nudQuan.Value = this.nudQiTa.Value = 0m;
+			this.cmbName_SelectedIndexChanged(this.cmbName, EventArgs.Empty);
+			this.txtNum.Focus();
+		}
+
+		private void btnEmp_Click(object sender, EventArgs e)
+		{
+			Frm_EmpInfo frm = new Frm_EmpInfo();
+			frm.ShowDialog();
+			this.txtDeduct.Text = ComLib.select.Trim();
+			this.GetECode = ComLib.GetCode.Trim();
+		}
+
+		private void btnClose_Click(object sender, EventArgs e)
+		{
+			base.Close();
+		}
+	}
+}
