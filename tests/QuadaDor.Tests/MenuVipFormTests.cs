@@ -7,8 +7,15 @@ using Xunit;
 namespace QuadaDor.Tests
 {
     /// <summary>The member and shop-settings forms of the main menu, opened by name as the menu does.</summary>
-    public class MenuVipFormTests : IClassFixture<TestDb>
+    public class MenuVipFormTests : IClassFixture<TestDb>, IDisposable
     {
+        /// <summary>Stops the answering of dialogs, so a later test can drive a dialog of its own.</summary>
+        public void Dispose()
+        {
+            Timer auto = (Timer)typeof(Ui).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
+            if (auto != null) auto.Stop();
+        }
+
         static Form Open(string name, Action<Form> before = null)
         {
             Form f = (Form)typeof(Comment).Assembly.CreateInstance("QuadaDor." + name);
