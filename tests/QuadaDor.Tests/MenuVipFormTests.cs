@@ -12,8 +12,7 @@ namespace QuadaDor.Tests
         /// <summary>Stops the answering of dialogs, so a later test can drive a dialog of its own.</summary>
         public void Dispose()
         {
-            Timer auto = (Timer)typeof(Ui).GetField("timer", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            if (auto != null) auto.Stop();
+            Ui.Stop();
         }
 
         static Form Open(string name, Action<Form> before = null)
@@ -62,7 +61,19 @@ namespace QuadaDor.Tests
                 Ui.Get<ComboBox>(f, "cmbCardType").SelectedItem = "赠款卡";
                 Assert.Equal(500m, Ui.Get<NumericUpDown>(f, "nudFact").Value);
                 Ui.Get<NumericUpDown>(f, "nudYinLian").Value = 200;
-                typeof(Frm_CreateCard).GetField("GetECode", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).SetValue(f, "admin/");
+                // The employee picker: the administrator takes the commission.
+                Ui.Stop();
+                using (Timer pick = new Timer { Interval = 10 })
+                {
+                    pick.Tick += delegate
+                    {
+                        foreach (Form p in Application.OpenForms)
+                            if (p is Frm_EmpInfo && p.Visible) { pick.Stop(); Ui.Get<DataGridView>(p, "dgvEmp").Rows[0].Cells[0].Value = true; Ui.Click(p, "btnOK"); return; }
+                    };
+                    pick.Start();
+                    Ui.Click(f, "btnEmp");
+                }
+                Ui.AutoAnswer();
                 Ui.Click(f, "btnSave");
                 Ui.Get<TextBox>(f, "txtNum").Text = "C001";
                 Ui.Get<TextBox>(f, "txtname").Text = "赵六";
@@ -78,6 +89,7 @@ namespace QuadaDor.Tests
             Assert.Equal(100m, Convert.ToDecimal(v["CardGrant"]));
             Assert.Equal(300m, Convert.ToDecimal(v["XianJinMoney"]));
             Assert.Equal(200m, Convert.ToDecimal(v["YinLianMoney"]));
+            Assert.Equal("admin/", v["DeductEmp"]);
             Assert.Equal(50m, Convert.ToDecimal(v["Deductmoney"]));
             Assert.Single(new RALDEFEN.VipInfo().GetList("CardNum='C001'").Tables[0].Rows);
         }
@@ -117,7 +129,7 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void CardLossMarksTheCardLostOnce()
+        public void CardLossMarksTheCardLostOnceAndRechargeThenRefusesIt()
         {
             Card("L001", "郑十", 50);
             using (Form f = Open("Frm_CardLoss"))
@@ -131,6 +143,12 @@ namespace QuadaDor.Tests
             DataRow v = Vip("CardNum='L001'");
             Assert.Equal("是", v["IsLoss"]);
             Assert.NotEqual("", v["LossTime"].ToString());
+            GongGongData.ChongZhiState = false;
+            using (Form f = Open("Frm_VipRecharge"))
+            {
+                Query(f, "L001");
+            }
+            Assert.Equal(new[] { "该卡为已挂失的会员卡 禁止充值！" }, Ui.Messages);
         }
 
         [Fact]
