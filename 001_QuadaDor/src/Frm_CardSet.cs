@@ -1,11 +1,8 @@
 namespace QuadaDor
 {
-    using Com.Data;
-    using Com.Data.BLL;
-    using Com.Data.DAL;
-    using Com.Data.Model;
-    using VelneTec.Util;
-    using VelneTec.Util.StringHandle;
+    using RALDEFEN;
+    using MRMFMDL;
+    using MITARA;
     using System;
     using System.Data;
     using System.Drawing;

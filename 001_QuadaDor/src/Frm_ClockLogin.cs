@@ -182,7 +182,7 @@ namespace QuadaDor
               
                 if (dscs != null && dscs.Tables[0]!=null && dscs.Tables[0].Rows.Count > 0)
                 {
-                    if (System.DateTime.Now < dsWorkTime || System.DateTime.Now > dsvalidEnd)
+                    if (System.DateTime.Now < Convert.ToDateTime(System.DateTime.Now.ToLocalTime().ToShortDateString() + " " + dscs.Tables[0].Rows[0]["validStart"].ToString()) || System.DateTime.Now > dsvalidEnd)
                     {
                         lblCStatus.Text = "无效时间";
                         uf.ShowExclamation("当前时间不在有效的打卡时间内 不能打卡！"); return;
