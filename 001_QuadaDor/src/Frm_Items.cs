@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using MITARA;
-using MRMFMDL;
 using RALDEFEN;
 
 namespace QuadaDor
