@@ -376,7 +376,10 @@ namespace QuadaDor
 
                         DgvGoods.ClearSelection();
                         txtFact.Text = "";
+                        // No row is picked while the note box clears, so no line goes under the new number.
+                        rowindex = -1;
                         txtNote.Text = "";
+                        rowindex = 0;
                         // The reload may bring back values from the data source, so the count,
                         // difference and note cells are blanked for the fresh count.
                         for (int i = 0; i < DgvGoods.Rows.Count; i++)

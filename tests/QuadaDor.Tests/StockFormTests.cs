@@ -13,11 +13,112 @@ namespace QuadaDor.Tests
             return Convert.ToString(DbHelperSQL.GetSingle(sql));
         }
 
-        static void ClickRow(Form form, string grid, string column, int row)
+        /// <summary>Clicks the grid's row whose cell in the column holds the value.</summary>
+        static void ClickRow(Form form, string grid, string column, string value)
         {
             DataGridView g = Ui.Get<DataGridView>(form, grid);
-            g.CurrentCell = g.Rows[row].Cells[column];
-            Ui.Call(form, grid + "_CellClick", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row));
+            foreach (DataGridViewRow row in g.Rows)
+            {
+                if (Convert.ToString(row.Cells[column].Value) != value) continue;
+                g.CurrentCell = row.Cells[column];
+                Ui.Call(form, grid + "_CellClick", g, new DataGridViewCellEventArgs(g.CurrentCell.ColumnIndex, row.Index));
+            }
+        }
+
+        [Fact]
+        public void StockTakingSavesTheCountAndSetsTheStock()
+        {
+            Ui.AutoAnswer();
+            Frm_MainForm.LoginID = "admin";
+            Frm_MainForm.LoginName = "管理员";
+            DbHelperSQL.ExecuteSql("insert into GoodsSort(SortCode, SortName) values('S1', '洗护')");
+            DbHelperSQL.ExecuteSql("insert into GoodsInfo(GoodsCode, GoodsName, SortCode) values('G01', '洗发水', 'S1')");
+            DbHelperSQL.ExecuteSql("insert into StockInfo(GoodsCode, SuppName, GoodsAmount) values('G01', 'GYS1', 12)");
+            using (var form = new Frm_StockCheck())
+            {
+                form.Show();
+                Ui.Click(form, "btnQuery");
+                ClickRow(form, "DgvGoods", "GoodsName", "洗发水");
+                Ui.Get<TextBox>(form, "txtFact").Text = "9";
+                Ui.Get<TextBox>(form, "txtNote").Text = "破损";
+                Ui.Click(form, "btnSave");
+                Assert.Contains("当前数据保存成功！", Ui.Messages);
+            }
+            string num = One("select CheckNum from CheckStockMain");
+            Assert.Equal("-3", One("select DifferAmount from CheckStockDetail where CheckNum='" + num + "' and CheckNote='破损'"));
+            Assert.Equal("9", One("select GoodsAmount from StockInfo where GoodsCode='G01'"));
+            Assert.Equal("-3", One("select ChangeAmount from GoodsChange where ChangeNote='库存盘点'"));
+            // Clearing the boxes after the save leaves no line under the next number.
+            Assert.Equal("1", One("select count(*) from CheckStockDetail where GoodsCode='G01'"));
+        }
+
+        [Fact]
+        public void PurchaseReturnLowersTheStockAndIsSavedAgainstThePurchase()
+        {
+            Ui.AutoAnswer();
+            Frm_MainForm.LoginID = "admin";
+            Frm_MainForm.LoginName = "管理员";
+            DbHelperSQL.ExecuteSql("insert into GoodsInfo(GoodsCode, GoodsName, SortCode, SalePrice) values('G02', '染发膏', 'S2', 50)");
+            DbHelperSQL.ExecuteSql("insert into GoodsSort(SortCode, SortName) values('S2', '染烫')");
+            DbHelperSQL.ExecuteSql("insert into BuyMain(BuyNum, SuppCode, SuppName) values('CG001', 'GYS2', '供应商乙')");
+            DbHelperSQL.ExecuteSql("insert into BuyDetail(BuyNum, GoodsBuyNum, GoodsCode, BuyAmount, BuyPrice) values('CG001', 'CG001-1', 'G02', 10, 20)");
+            DbHelperSQL.ExecuteSql("insert into StockInfo(GoodsCode, SuppName, GoodsAmount) values('G02', 'GYS2', 10)");
+            using (var form = new Frm_BuyCancel())
+            {
+                form.Show();
+                ComboBox name = Ui.Get<ComboBox>(form, "cmbName");
+                name.Text = "染发膏";
+                Ui.Call(form, "cmbName_KeyDown", name, new KeyEventArgs(Keys.Enter));
+                Ui.Get<NumericUpDown>(form, "nudAmount").Value = 3;
+                Ui.Click(form, "btnReturn");
+                Assert.Equal("7", One("select GoodsAmount from StockInfo where GoodsCode='G02'"));
+                Ui.Click(form, "btnSave");
+                Assert.Contains("退货商品信息保存成功！", Ui.Messages);
+            }
+            Assert.Equal("是", One("select IsSave from BuyCancel where GoodsBuyNum='CG001-1' and CancelAmount=3 and CancelMoney=60"));
+            Assert.Equal("7", One("select GoodsAmount from StockInfo where GoodsCode='G02'"));
+        }
+
+        [Fact]
+        public void OperationGuideRefusesALabelTheLoginHasNoRightTo()
+        {
+            Ui.AutoAnswer();
+            DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode, EmpName, EmpLimits) values('E09', '赵六', '商品设置')");
+            Frm_MainForm.LoginID = "E09";
+            using (var form = new Frm_Operate())
+            {
+                form.Show();
+                Ui.Call(form, "PublicLable_Click", Ui.Get<Label>(form, "卡类设置"), EventArgs.Empty);
+                Assert.Contains("请查看是否有足够的权限", Ui.Messages);
+            }
+        }
+
+        [Fact]
+        public void FormsOpenByNameAsTheMainFormOpensThem()
+        {
+            Frm_MainForm.LoginID = "admin";
+            Frm_MainForm.LoginName = "管理员";
+            var errors = new System.Collections.Generic.List<Exception>();
+            System.Threading.ThreadExceptionEventHandler record = (s, e) => errors.Add(e.Exception);
+            Application.ThreadException += record;
+            try
+            {
+                foreach (string name in new[] { "QuadaDor.Frm_BuyCancel", "QuadaDor.Frm_StockCheck", "QuadaDor.Frm_CheckQuery", "QuadaDor.Frm_ClockLogin", "QuadaDor.Frm_CardSet", "QuadaDor.Frm_Operate" })
+                {
+                    Ui.AutoAnswer();
+                    Form form = (Form)typeof(Frm_MainForm).Assembly.CreateInstance(name);
+                    bool shown = false;
+                    form.Shown += delegate { shown = true; };
+                    form.ShowDialog();
+                    form.Dispose();
+                    Assert.True(shown, name);
+                }
+            }
+            finally
+            {
+                Application.ThreadException -= record;
+            }
+            Assert.Empty(errors);
         }
 
         [Fact]
@@ -40,7 +141,7 @@ namespace QuadaDor.Tests
                 Assert.Equal("5", One("select UseTimes from PackageItems where ItemsCode='S01'"));
 
                 Assert.Equal(0, Ui.Get<DataGridView>(form, "dgvMainServers").Rows.Count);
-                ClickRow(form, "dgvTaoCan", "CardName", 0);
+                ClickRow(form, "dgvTaoCan", "CardName", "护理套餐");
                 Assert.Equal("护理套餐", Ui.Get<TextBox>(form, "txtTCName").Text);
                 Assert.Equal(300m, Ui.Get<NumericUpDown>(form, "nudTCBanKa").Value);
                 Assert.Equal(90m, Ui.Get<NumericUpDown>(form, "tcMeiRongZK").Value);
