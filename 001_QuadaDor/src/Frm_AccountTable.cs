@@ -1,285 +1,63 @@
-using System;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuadaDor
 {
-	/// <summary>
-	/// 单据管理: the checkout slips between two dates (SaleMain) with what was paid, and the lines of
-	/// the slip picked (SaleDetail).
-	/// </summary>
-	public class Frm_AccountTable : Form
-	{
-		private IContainer components = null;
+    /// <summary>
+    /// 单据管理: the checkout slips between two dates (SaleMain) with what was paid, and the lines of
+    /// the slip picked (SaleDetail).
+    /// </summary>
+    public class Frm_AccountTable : Frm_RecordQuery
+    {
+        private RALDEFEN.SaleMain dalmain = new RALDEFEN.SaleMain();
+        private RALDEFEN.SaleDetail daldetail = new RALDEFEN.SaleDetail();
 
-		private SplitContainer splitContainer1;
+        public DataGridView DgvMain;
+        public DataGridView DgvDetail;
 
-		private DateTimePicker dtpEnd;
+        protected override void InitializeQuery()
+        {
+            this.Text = "单据管理";
+            ShowRange("结账日期：");
+            ShowTotal("  实收合计：", "TotalFact");
+            this.DgvMain = Grid(Col("SaleNum", "单据号"), Col("CardNum", "会员卡号"), Col("ClientName", "顾客姓名"), Col("ClientTel", "顾客电话"),
+                Col("TotalMoney", "消费金额"), Col("TotalShould", "应收金额"), Col("TotalFact", "实收金额"), Col("CardPay", "卡内支付"),
+                Col("CashPay", "现金支付"), Col("YinLianMoney", "银联"), Col("QuanMoney", "券"), Col("QiTaMoney", "其它"),
+                Col("CreateName", "操作员"), Col("CreateTime", "结账日期"));
+            this.DgvMain.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+            this.DgvMain.MultiSelect = false;
+            this.DgvMain.CellClick += this.DgvMain_CellClick;
+            this.DgvDetail = NewGrid(Col("ItemsName", "项目名称"), Col("SaleAmount", "数量"), Col("SalePrice", "单价"), Col("ItemsRebate", "折扣"),
+                Col("SaleMoney", "金额"), Col("ShouldMoney", "应收金额"), Col("AppointName", "服务员工"), Col("ZlSerName", "助理"));
+            // The slips above, the lines of the slip picked below.
+            SplitContainer splitContainer2 = new SplitContainer();
+            splitContainer2.Orientation = Orientation.Horizontal;
+            splitContainer2.Size = new Size(890, 500);
+            splitContainer2.SplitterDistance = 300;
+            splitContainer2.Panel1.Controls.Add(this.DgvMain);
+            splitContainer2.Panel2.Controls.Add(this.DgvDetail);
+            splitContainer2.Dock = DockStyle.Fill;
+            this.Controls.Add(splitContainer2);
+            splitContainer2.BringToFront();
+        }
 
-		private Label label7;
+        protected override DataSet GetRecords()
+        {
+            // A new query clears the lines of the slip picked before.
+            this.DgvDetail.DataSource = null;
+            return this.dalmain.GetList(Range("CreateTime") + " order by CreateTime desc");
+        }
 
-		private DateTimePicker dtpStart;
-
-		private Label label1;
-
-		private Button btnclose;
-
-		private Button btnQuery;
-
-		public DataGridView DgvMain;
-
-		private StatusStrip statusStrip1;
-
-		private ToolStripStatusLabel toolStripStatusLabel1;
-
-		private ToolStripStatusLabel tlssumamount;
-
-		private ToolStripStatusLabel toolStripStatusLabel2;
-
-		private ToolStripStatusLabel tlssummoney;
-
-		public DataGridView DgvDetail;
-
-		private SplitContainer splitContainer2;
-
-		private RALDEFEN.SaleMain dalmain = new RALDEFEN.SaleMain();
-
-		private RALDEFEN.SaleDetail daldetail = new RALDEFEN.SaleDetail();
-
-		private MITARA.ComLib uf = new MITARA.ComLib();
-
-		private string GetStart;
-
-		private string GetEnd;
-
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && this.components != null)
-			{
-				this.components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private DataGridViewTextBoxColumn Column(string property, string header)
-		{
-			DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-			column.DataPropertyName = property;
-			column.HeaderText = header;
-			column.Name = property;
-			column.ReadOnly = true;
-			return column;
-		}
-
-		private void InitializeComponent()
-		{
-			DataGridViewCellStyle dataGridViewCellStyle = new DataGridViewCellStyle();
-			this.splitContainer1 = new SplitContainer();
-			this.btnclose = new Button();
-			this.btnQuery = new Button();
-			this.dtpEnd = new DateTimePicker();
-			this.label7 = new Label();
-			this.dtpStart = new DateTimePicker();
-			this.label1 = new Label();
-			this.DgvMain = new DataGridView();
-			this.DgvDetail = new DataGridView();
-			this.splitContainer2 = new SplitContainer();
-			this.statusStrip1 = new StatusStrip();
-			this.toolStripStatusLabel1 = new ToolStripStatusLabel();
-			this.tlssumamount = new ToolStripStatusLabel();
-			this.toolStripStatusLabel2 = new ToolStripStatusLabel();
-			this.tlssummoney = new ToolStripStatusLabel();
-			this.splitContainer1.Panel1.SuspendLayout();
-			this.splitContainer1.Panel2.SuspendLayout();
-			this.splitContainer1.SuspendLayout();
-			((ISupportInitialize)this.DgvMain).BeginInit();
-			this.statusStrip1.SuspendLayout();
-			base.SuspendLayout();
-			this.splitContainer1.BorderStyle = BorderStyle.Fixed3D;
-			this.splitContainer1.Dock = DockStyle.Fill;
-			this.splitContainer1.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-			this.splitContainer1.Location = new Point(0, 0);
-			this.splitContainer1.Name = "splitContainer1";
-			this.splitContainer1.Orientation = Orientation.Horizontal;
-			this.splitContainer1.Panel1.BackColor = Color.WhiteSmoke;
-			this.splitContainer1.Panel1.Controls.Add(this.btnclose);
-			this.splitContainer1.Panel1.Controls.Add(this.btnQuery);
-			this.splitContainer1.Panel1.Controls.Add(this.dtpEnd);
-			this.splitContainer1.Panel1.Controls.Add(this.label7);
-			this.splitContainer1.Panel1.Controls.Add(this.dtpStart);
-			this.splitContainer1.Panel1.Controls.Add(this.label1);
-			this.splitContainer1.Panel2.Controls.Add(this.splitContainer2);
-			this.splitContainer1.Panel2.Controls.Add(this.statusStrip1);
-			this.splitContainer1.Size = new Size(894, 575);
-			this.splitContainer1.SplitterDistance = 42;
-			this.splitContainer1.TabIndex = 0;
-			this.label1.AutoSize = true;
-			this.label1.BackColor = Color.Transparent;
-			this.label1.Location = new Point(4, 13);
-			this.label1.Name = "label1";
-			this.label1.Text = "结账日期：";
-			this.dtpStart.CustomFormat = "yyyy-MM-dd";
-			this.dtpStart.Format = DateTimePickerFormat.Custom;
-			this.dtpStart.Location = new Point(82, 9);
-			this.dtpStart.Name = "dtpStart";
-			this.dtpStart.Size = new Size(110, 23);
-			this.dtpStart.TabIndex = 1;
-			this.label7.AutoSize = true;
-			this.label7.BackColor = Color.Transparent;
-			this.label7.Location = new Point(198, 13);
-			this.label7.Name = "label7";
-			this.label7.Text = "至";
-			this.dtpEnd.CustomFormat = "yyyy-MM-dd";
-			this.dtpEnd.Format = DateTimePickerFormat.Custom;
-			this.dtpEnd.Location = new Point(221, 9);
-			this.dtpEnd.Name = "dtpEnd";
-			this.dtpEnd.Size = new Size(110, 23);
-			this.dtpEnd.TabIndex = 2;
-			this.btnQuery.Location = new Point(731, 8);
-			this.btnQuery.Name = "btnQuery";
-			this.btnQuery.Size = new Size(56, 23);
-			this.btnQuery.TabIndex = 3;
-			this.btnQuery.Text = "查询";
-			this.btnQuery.UseVisualStyleBackColor = true;
-			this.btnQuery.Click += this.btnQuery_Click;
-			this.btnclose.Location = new Point(806, 8);
-			this.btnclose.Name = "btnclose";
-			this.btnclose.Size = new Size(56, 23);
-			this.btnclose.TabIndex = 4;
-			this.btnclose.Text = "退出";
-			this.btnclose.UseVisualStyleBackColor = true;
-			this.btnclose.Click += this.btnclose_Click;
-			this.DgvMain.AllowUserToAddRows = false;
-			this.DgvMain.AllowUserToDeleteRows = false;
-			dataGridViewCellStyle.BackColor = SystemColors.Info;
-			this.DgvMain.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle;
-			this.DgvMain.BackgroundColor = Color.WhiteSmoke;
-			this.DgvMain.BorderStyle = BorderStyle.Fixed3D;
-			this.DgvMain.Columns.AddRange(this.Column("SaleNum", "单据号"), this.Column("CardNum", "会员卡号"), this.Column("ClientName", "顾客姓名"), this.Column("ClientTel", "顾客电话"), this.Column("TotalMoney", "消费金额"), this.Column("TotalShould", "应收金额"), this.Column("TotalFact", "实收金额"), this.Column("CardPay", "卡内支付"), this.Column("CashPay", "现金支付"), this.Column("YinLianMoney", "银联"), this.Column("QuanMoney", "券"), this.Column("QiTaMoney", "其它"), this.Column("CreateName", "操作员"), this.Column("CreateTime", "结账日期"));
-			this.DgvMain.Dock = DockStyle.Fill;
-			this.DgvMain.EnableHeadersVisualStyles = false;
-			this.DgvMain.Name = "DgvMain";
-			this.DgvMain.ReadOnly = true;
-			this.DgvMain.RowHeadersVisible = false;
-			this.DgvMain.RowTemplate.Height = 23;
-			this.DgvMain.TabIndex = 5;
-			this.DgvMain.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-			this.DgvMain.MultiSelect = false;
-			this.DgvMain.CellClick += this.DgvMain_CellClick;
-			this.DgvDetail.AllowUserToAddRows = false;
-			this.DgvDetail.AllowUserToDeleteRows = false;
-			this.DgvDetail.AlternatingRowsDefaultCellStyle = dataGridViewCellStyle;
-			this.DgvDetail.BackgroundColor = Color.WhiteSmoke;
-			this.DgvDetail.BorderStyle = BorderStyle.Fixed3D;
-			this.DgvDetail.Columns.AddRange(this.Column("ItemsName", "项目名称"), this.Column("SaleAmount", "数量"), this.Column("SalePrice", "单价"), this.Column("ItemsRebate", "折扣"), this.Column("SaleMoney", "金额"), this.Column("ShouldMoney", "应收金额"), this.Column("AppointName", "服务员工"), this.Column("ZlSerName", "助理"));
-			this.DgvDetail.Dock = DockStyle.Fill;
-			this.DgvDetail.EnableHeadersVisualStyles = false;
-			this.DgvDetail.Name = "DgvDetail";
-			this.DgvDetail.ReadOnly = true;
-			this.DgvDetail.RowHeadersVisible = false;
-			this.DgvDetail.RowTemplate.Height = 23;
-			this.DgvDetail.TabIndex = 6;
-			this.splitContainer2.Dock = DockStyle.Fill;
-			this.splitContainer2.Name = "splitContainer2";
-			this.splitContainer2.Orientation = Orientation.Horizontal;
-			this.splitContainer2.Panel1.Controls.Add(this.DgvMain);
-			this.splitContainer2.Panel2.Controls.Add(this.DgvDetail);
-			this.splitContainer2.Size = new Size(890, 500);
-			this.splitContainer2.SplitterDistance = 300;
-			this.statusStrip1.Items.AddRange(new ToolStripItem[]
-			{
-				this.toolStripStatusLabel1,
-				this.tlssumamount,
-				this.toolStripStatusLabel2,
-				this.tlssummoney
-			});
-			this.statusStrip1.Name = "statusStrip1";
-			this.statusStrip1.Text = "statusStrip1";
-			this.toolStripStatusLabel1.Name = "toolStripStatusLabel1";
-			this.toolStripStatusLabel1.Text = "数据合计：  ";
-			this.tlssumamount.ForeColor = Color.Red;
-			this.tlssumamount.Name = "tlssumamount";
-			this.tlssumamount.Text = "0";
-			this.toolStripStatusLabel2.Name = "toolStripStatusLabel2";
-			this.toolStripStatusLabel2.Text = "   实收合计：  ";
-			this.tlssummoney.ForeColor = Color.Red;
-			this.tlssummoney.Name = "tlssummoney";
-			this.tlssummoney.Text = "0";
-			base.AutoScaleDimensions = new SizeF(6f, 12f);
-			base.AutoScaleMode = AutoScaleMode.Font;
-			base.ClientSize = new Size(894, 575);
-			base.Controls.Add(this.splitContainer1);
-			base.FormBorderStyle = FormBorderStyle.FixedSingle;
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "Frm_AccountTable";
-			base.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "单据管理";
-			base.Load += this.Frm_AccountTable_Load;
-			this.splitContainer1.Panel1.ResumeLayout(false);
-			this.splitContainer1.Panel1.PerformLayout();
-			this.splitContainer1.Panel2.ResumeLayout(false);
-			this.splitContainer1.Panel2.PerformLayout();
-			this.splitContainer1.ResumeLayout(false);
-			((ISupportInitialize)this.DgvMain).EndInit();
-			this.statusStrip1.ResumeLayout(false);
-			this.statusStrip1.PerformLayout();
-			base.ResumeLayout(false);
-		}
-
-		public Frm_AccountTable()
-		{
-			this.InitializeComponent();
-		}
-
-		private void Frm_AccountTable_Load(object sender, EventArgs e)
-		{
-			// The range opens on the current month.
-			this.dtpStart.Value = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
-			this.uf.SetIme(this);
-		}
-
-		private void btnQuery_Click(object sender, EventArgs e)
-		{
-			this.GetStart = this.dtpStart.Value.ToShortDateString() + " 00:00:00";
-			this.GetEnd = this.dtpEnd.Value.ToShortDateString() + " 23:59:59";
-			DataSet dataSet = this.dalmain.GetList("CreateTime between #" + this.GetStart + "# and #" + this.GetEnd + "# order by CreateTime desc");
-			if (dataSet.Tables[0].Rows.Count > 0)
-			{
-				this.DgvMain.AutoGenerateColumns = false;
-				this.DgvMain.DataSource = dataSet.Tables[0];
-				this.DgvMain.ClearSelection();
-				this.DgvDetail.DataSource = null;
-				this.tlssumamount.Text = dataSet.Tables[0].Rows.Count.ToString();
-				this.tlssummoney.Text = dataSet.Tables[0].Compute("Sum(TotalFact)", "1=1").ToString();
-			}
-			else
-			{
-				this.uf.ShowExclamation("没有查询出符合条件的相关信息！");
-				this.DgvMain.DataSource = null;
-				this.DgvDetail.DataSource = null;
-				this.tlssumamount.Text = "0";
-				this.tlssummoney.Text = "0";
-			}
-		}
-
-		private void DgvMain_CellClick(object sender, DataGridViewCellEventArgs e)
-		{
-			// A RowIndex of -1 is the header row, which holds no slip.
-			if (e.RowIndex >= 0)
-			{
-				string saleNum = this.DgvMain.Rows[e.RowIndex].Cells["SaleNum"].Value.ToString();
-				this.DgvDetail.AutoGenerateColumns = false;
-				this.DgvDetail.DataSource = this.daldetail.GetList("SaleNum='" + saleNum.Replace("'", "''") + "'").Tables[0];
-				this.DgvDetail.ClearSelection();
-			}
-		}
-
-		private void btnclose_Click(object sender, EventArgs e)
-		{
-			base.Close();
-		}
-	}
+        private void DgvMain_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // A RowIndex of -1 is the header row, which holds no slip.
+            if (e.RowIndex >= 0)
+            {
+                string saleNum = this.DgvMain.Rows[e.RowIndex].Cells["SaleNum"].Value.ToString();
+                this.DgvDetail.DataSource = this.daldetail.GetList("SaleNum='" + saleNum.Replace("'", "''") + "'").Tables[0];
+                this.DgvDetail.ClearSelection();
+            }
+        }
+    }
 }
