@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -17,89 +16,47 @@ namespace QuadaDor
 	/// </summary>
 	public class Frm_CreateCard : Form
 	{
-		private IContainer components = null;
-
 		private GroupBox groupBox1;
 
 		private GroupBox groupBox2;
 
-		private Label label1;
-
 		private TextBox txtNum;
-
-		private Label label2;
 
 		private TextBox txtPwd;
 
-		private Label label3;
-
 		private TextBox txtname;
-
-		private Label label4;
 
 		private TextBox txtSpell;
 
-		private Label label5;
-
 		private TextBox txtmobile;
-
-		private Label label6;
 
 		private TextBox txtbirth;
 
-		private Label label7;
-
 		private ComboBox cmbBirthNote;
-
-		private Label label8;
 
 		private ComboBox cmbIsshow;
 
-		private Label label9;
-
 		private TextBox txtNote;
-
-		private Label label10;
 
 		private ComboBox cmbCardType;
 
-		private Label label11;
-
 		private ComboBox cmbName;
-
-		private Label label12;
 
 		private TextBox txtCreate;
 
-		private Label label13;
-
 		private TextBox txtGrant;
-
-		private Label label14;
 
 		private TextBox txtTimes;
 
-		private Label label15;
-
 		private NumericUpDown nudFact;
-
-		private Label label16;
 
 		private NumericUpDown nudXianJin;
 
-		private Label label17;
-
 		private NumericUpDown nudYinLian;
-
-		private Label label18;
 
 		private NumericUpDown nudQuan;
 
-		private Label label19;
-
 		private NumericUpDown nudQiTa;
-
-		private Label label20;
 
 		private TextBox txtDeduct;
 
@@ -123,189 +80,92 @@ namespace QuadaDor
 
 		public string VIPName { get; set; }
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && this.components != null)
-			{
-				this.components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void Field(GroupBox group, Label label, string caption, Control box, int x, int y)
-		{
-			label.AutoSize = true;
-			label.Location = new Point(x, y + 4);
-			label.Text = caption;
-			box.Location = new Point(x + 80, y);
-			box.Size = new Size(140, 23);
-			group.Controls.Add(label);
-			group.Controls.Add(box);
-		}
-
-		private NumericUpDown Money(string name)
-		{
-			NumericUpDown nud = new NumericUpDown();
-			nud.DecimalPlaces = 2;
-			nud.Maximum = 9999999m;
-			nud.Name = name;
-			return nud;
-		}
-
 		private void InitializeComponent()
 		{
-			this.groupBox1 = new GroupBox();
-			this.groupBox2 = new GroupBox();
-			this.label1 = new Label();
+			this.groupBox1 = FormParts.Group("groupBox1", "会员信息", 12, 12, 496, 200);
+			this.groupBox2 = FormParts.Group("groupBox2", "卡信息", 12, 220, 496, 235);
 			this.txtNum = new TextBox();
-			this.label2 = new Label();
 			this.txtPwd = new TextBox();
-			this.label3 = new Label();
 			this.txtname = new TextBox();
-			this.label4 = new Label();
 			this.txtSpell = new TextBox();
-			this.label5 = new Label();
 			this.txtmobile = new TextBox();
-			this.label6 = new Label();
 			this.txtbirth = new TextBox();
-			this.label7 = new Label();
 			this.cmbBirthNote = new ComboBox();
-			this.label8 = new Label();
 			this.cmbIsshow = new ComboBox();
-			this.label9 = new Label();
 			this.txtNote = new TextBox();
-			this.label10 = new Label();
 			this.cmbCardType = new ComboBox();
-			this.label11 = new Label();
 			this.cmbName = new ComboBox();
-			this.label12 = new Label();
 			this.txtCreate = new TextBox();
-			this.label13 = new Label();
 			this.txtGrant = new TextBox();
-			this.label14 = new Label();
 			this.txtTimes = new TextBox();
-			this.label15 = new Label();
-			this.nudFact = this.Money("nudFact");
-			this.label16 = new Label();
-			this.nudXianJin = this.Money("nudXianJin");
-			this.label17 = new Label();
-			this.nudYinLian = this.Money("nudYinLian");
-			this.label18 = new Label();
-			this.nudQuan = this.Money("nudQuan");
-			this.label19 = new Label();
-			this.nudQiTa = this.Money("nudQiTa");
-			this.label20 = new Label();
+			this.nudFact = FormParts.Money("nudFact");
+			this.nudXianJin = FormParts.Money("nudXianJin");
+			this.nudYinLian = FormParts.Money("nudYinLian");
+			this.nudQuan = FormParts.Money("nudQuan");
+			this.nudQiTa = FormParts.Money("nudQiTa");
 			this.txtDeduct = new TextBox();
-			this.btnEmp = new Button();
-			this.btnSave = new Button();
-			this.btnClose = new Button();
-			this.groupBox1.SuspendLayout();
-			this.groupBox2.SuspendLayout();
+			this.btnEmp = FormParts.NewButton("btnEmp", "选择", 400, 199, 56, 25, this.btnEmp_Click);
+			this.btnSave = FormParts.NewButton("btnSave", "办卡", 340, 465, 75, 28, this.btnSave_Click);
+			this.btnClose = FormParts.NewButton("btnClose", "退出", 430, 465, 75, 28, this.btnClose_Click);
 			base.SuspendLayout();
-			this.groupBox1.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-			this.groupBox1.Location = new Point(12, 12);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new Size(496, 200);
-			this.groupBox1.Text = "会员信息";
 			this.txtNum.Name = "txtNum";
-			this.Field(this.groupBox1, this.label1, "会员卡号：", this.txtNum, 10, 25);
+			FormParts.Field(this.groupBox1, new Label(), "会员卡号：", this.txtNum, 10, 25, 140);
 			this.txtPwd.Name = "txtPwd";
 			this.txtPwd.PasswordChar = '*';
-			this.Field(this.groupBox1, this.label2, "卡 密 码：", this.txtPwd, 250, 25);
+			FormParts.Field(this.groupBox1, new Label(), "卡 密 码：", this.txtPwd, 250, 25, 140);
 			this.txtname.Name = "txtname";
-			this.Field(this.groupBox1, this.label3, "会员姓名：", this.txtname, 10, 60);
+			FormParts.Field(this.groupBox1, new Label(), "会员姓名：", this.txtname, 10, 60, 140);
 			this.txtSpell.Name = "txtSpell";
-			this.Field(this.groupBox1, this.label4, "助 记 符：", this.txtSpell, 250, 60);
+			FormParts.Field(this.groupBox1, new Label(), "助 记 符：", this.txtSpell, 250, 60, 140);
 			this.txtmobile.Name = "txtmobile";
 			this.txtmobile.KeyPress += this.uf.txt_KeyPressInt;
-			this.Field(this.groupBox1, this.label5, "手机号码：", this.txtmobile, 10, 95);
+			FormParts.Field(this.groupBox1, new Label(), "手机号码：", this.txtmobile, 10, 95, 140);
 			this.txtbirth.Name = "txtbirth";
-			this.Field(this.groupBox1, this.label6, "会员生日：", this.txtbirth, 250, 95);
+			FormParts.Field(this.groupBox1, new Label(), "会员生日：", this.txtbirth, 250, 95, 140);
 			this.cmbBirthNote.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbBirthNote.Items.AddRange(new object[] { "阳历", "阴历" });
 			this.cmbBirthNote.Name = "cmbBirthNote";
-			this.Field(this.groupBox1, this.label7, "生日类型：", this.cmbBirthNote, 10, 130);
+			FormParts.Field(this.groupBox1, new Label(), "生日类型：", this.cmbBirthNote, 10, 130, 140);
 			this.cmbIsshow.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbIsshow.Items.AddRange(new object[] { "消费弹出备注", "消费不显备注" });
 			this.cmbIsshow.Name = "cmbIsshow";
-			this.Field(this.groupBox1, this.label8, "备注显示：", this.cmbIsshow, 250, 130);
+			FormParts.Field(this.groupBox1, new Label(), "备注显示：", this.cmbIsshow, 250, 130, 140);
 			this.txtNote.Name = "txtNote";
-			this.Field(this.groupBox1, this.label9, "会员备注：", this.txtNote, 10, 165);
-			this.txtNote.Width = 380;
-			this.groupBox2.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-			this.groupBox2.Location = new Point(12, 220);
-			this.groupBox2.Name = "groupBox2";
-			this.groupBox2.Size = new Size(496, 235);
-			this.groupBox2.Text = "卡信息";
+			FormParts.Field(this.groupBox1, new Label(), "会员备注：", this.txtNote, 10, 165, 380);
 			this.cmbCardType.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbCardType.Items.AddRange(new object[] { "储折卡", "赠款卡", "计次卡", "积分卡", "套餐卡" });
 			this.cmbCardType.Name = "cmbCardType";
 			this.cmbCardType.SelectedIndexChanged += this.cmbCardType_SelectedIndexChanged;
-			this.Field(this.groupBox2, this.label10, "卡 类 型：", this.cmbCardType, 10, 25);
+			FormParts.Field(this.groupBox2, new Label(), "卡 类 型：", this.cmbCardType, 10, 25, 140);
 			this.cmbName.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbName.Name = "cmbName";
 			this.cmbName.SelectedIndexChanged += this.cmbName_SelectedIndexChanged;
-			this.Field(this.groupBox2, this.label11, "卡 名 称：", this.cmbName, 250, 25);
+			FormParts.Field(this.groupBox2, new Label(), "卡 名 称：", this.cmbName, 250, 25, 140);
 			this.txtCreate.Name = "txtCreate";
 			this.txtCreate.ReadOnly = true;
-			this.Field(this.groupBox2, this.label12, "办卡金额：", this.txtCreate, 10, 60);
+			FormParts.Field(this.groupBox2, new Label(), "办卡金额：", this.txtCreate, 10, 60, 140);
 			this.txtGrant.Name = "txtGrant";
 			this.txtGrant.ReadOnly = true;
-			this.Field(this.groupBox2, this.label13, "赠送金额：", this.txtGrant, 250, 60);
+			FormParts.Field(this.groupBox2, new Label(), "赠送金额：", this.txtGrant, 250, 60, 140);
 			this.txtTimes.Name = "txtTimes";
 			this.txtTimes.ReadOnly = true;
-			this.Field(this.groupBox2, this.label14, "卡内次数：", this.txtTimes, 10, 95);
+			FormParts.Field(this.groupBox2, new Label(), "卡内次数：", this.txtTimes, 10, 95, 140);
 			this.nudFact.ValueChanged += this.PayMoney_ValueChanged;
-			this.Field(this.groupBox2, this.label15, "实收金额：", this.nudFact, 250, 95);
-			this.Field(this.groupBox2, this.label16, "现    金：", this.nudXianJin, 10, 130);
+			FormParts.Field(this.groupBox2, new Label(), "实收金额：", this.nudFact, 250, 95, 140);
+			FormParts.Field(this.groupBox2, new Label(), "现    金：", this.nudXianJin, 10, 130, 140);
 			this.nudYinLian.ValueChanged += this.PayMoney_ValueChanged;
-			this.Field(this.groupBox2, this.label17, "银    联：", this.nudYinLian, 250, 130);
+			FormParts.Field(this.groupBox2, new Label(), "银    联：", this.nudYinLian, 250, 130, 140);
 			this.nudQuan.ValueChanged += this.PayMoney_ValueChanged;
-			this.Field(this.groupBox2, this.label18, "代 金 券：", this.nudQuan, 10, 165);
+			FormParts.Field(this.groupBox2, new Label(), "代 金 券：", this.nudQuan, 10, 165, 140);
 			this.nudQiTa.ValueChanged += this.PayMoney_ValueChanged;
-			this.Field(this.groupBox2, this.label19, "其    它：", this.nudQiTa, 250, 165);
+			FormParts.Field(this.groupBox2, new Label(), "其    它：", this.nudQiTa, 250, 165, 140);
 			this.txtDeduct.Name = "txtDeduct";
 			this.txtDeduct.ReadOnly = true;
-			this.Field(this.groupBox2, this.label20, "提成员工：", this.txtDeduct, 10, 200);
-			this.txtDeduct.Width = 300;
-			this.btnEmp.Location = new Point(400, 199);
-			this.btnEmp.Name = "btnEmp";
-			this.btnEmp.Size = new Size(56, 25);
-			this.btnEmp.Text = "选择";
-			this.btnEmp.UseVisualStyleBackColor = true;
-			this.btnEmp.Click += this.btnEmp_Click;
+			FormParts.Field(this.groupBox2, new Label(), "提成员工：", this.txtDeduct, 10, 200, 300);
 			this.groupBox2.Controls.Add(this.btnEmp);
-			this.btnSave.Location = new Point(340, 465);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Size = new Size(75, 28);
-			this.btnSave.Text = "办卡";
-			this.btnSave.UseVisualStyleBackColor = true;
-			this.btnSave.Click += this.btnSave_Click;
-			this.btnClose.Location = new Point(430, 465);
-			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new Size(75, 28);
-			this.btnClose.Text = "退出";
-			this.btnClose.UseVisualStyleBackColor = true;
-			this.btnClose.Click += this.btnClose_Click;
-			base.AutoScaleDimensions = new SizeF(6f, 12f);
-			base.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.WhiteSmoke;
-			base.ClientSize = new Size(520, 505);
-			base.Controls.Add(this.groupBox1);
-			base.Controls.Add(this.groupBox2);
-			base.Controls.Add(this.btnSave);
-			base.Controls.Add(this.btnClose);
-			base.FormBorderStyle = FormBorderStyle.FixedSingle;
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "Frm_CreateCard";
-			base.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "会员办卡";
+			FormParts.Dialog(this, "会员办卡", 520, 505, this.groupBox1, this.groupBox2, this.btnSave, this.btnClose);
 			base.Load += this.Frm_CreateCard_Load;
-			this.groupBox1.ResumeLayout(false);
-			this.groupBox1.PerformLayout();
-			this.groupBox2.ResumeLayout(false);
-			this.groupBox2.PerformLayout();
 			base.ResumeLayout(false);
 		}
 
@@ -426,35 +286,14 @@ namespace QuadaDor
 		private void btnSave_Click(object sender, EventArgs e)
 		{
 			string num = this.txtNum.Text.Trim();
-			if (num == "")
-			{
-				this.uf.ShowExclamation("会员卡号不能为空！");
-				this.txtNum.Focus();
-				return;
-			}
-			// A returned card's number may be given out again; a card still held may not.
-			if (this.dalvip.GetList("CardNum='" + num.Replace("'", "''") + "' and IsLoss<>'退卡'").Tables[0].Rows.Count > 0)
-			{
-				this.uf.ShowExclamation("该卡号已经存在 请重新输入！");
-				this.txtNum.Focus();
-				return;
-			}
-			if (this.txtname.Text.Trim() == "")
-			{
-				this.uf.ShowExclamation("会员姓名不能为空！");
-				this.txtname.Focus();
-				return;
-			}
-			if (this.cardRow == null)
-			{
-				this.uf.ShowExclamation("请选择卡类型和卡名称！");
-				this.cmbCardType.Focus();
-				return;
-			}
 			string msg;
-			if (!this.FuKuaiMoney(out msg))
+			// A returned card's number may be given out again; a card still held may not.
+			if (FormParts.Empty(this.uf, this.txtNum, "会员卡号不能为空！")
+				|| FormParts.Fault(this.uf, this.dalvip.GetList("CardNum='" + num.Replace("'", "''") + "' and IsLoss<>'退卡'").Tables[0].Rows.Count > 0, "该卡号已经存在 请重新输入！", this.txtNum)
+				|| FormParts.Empty(this.uf, this.txtname, "会员姓名不能为空！")
+				|| FormParts.Fault(this.uf, this.cardRow == null, "请选择卡类型和卡名称！", this.cmbCardType)
+				|| FormParts.Fault(this.uf, !this.FuKuaiMoney(out msg), msg))
 			{
-				this.uf.ShowExclamation(msg);
 				return;
 			}
 			string cardType = this.cmbCardType.Text;

@@ -102,27 +102,11 @@ namespace QuadaDor
 
         private bool VaildateInfo()
         {
-            if (txtEmpCode.Text.Trim() == "")
-            {
-                uf.ShowExclamation("员工编号不能为空！");
-                txtEmpCode.Focus();
+            if (FormParts.Empty(uf, txtEmpCode, "员工编号不能为空！") || FormParts.Empty(uf, txtEmpName, "员工姓名不能为空！"))
                 return false;
-            }
-            if (txtEmpName.Text.Trim() == "")
-            {
-                uf.ShowExclamation("员工姓名不能为空！");
-                txtEmpName.Focus();
-                return false;
-            }
             // Attendance finds an employee by code or by name, so a name is held by one employee.
             MRMFMDL.EmpInfo same = dalemp.getModelByName("EmpName='" + SqlText(txtEmpName.Text.Trim()) + "' and ID<>" + GetID);
-            if (same != null)
-            {
-                uf.ShowExclamation("员工姓名重复，请重新填写！");
-                txtEmpName.Focus();
-                return false;
-            }
-            return true;
+            return !FormParts.Fault(uf, same != null, "员工姓名重复，请重新填写！", txtEmpName);
         }
 
         private string CheckedLimits()
@@ -150,101 +134,40 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateInfo())
+            if (!VaildateInfo() || FormParts.Fault(uf, dalemp.GetList("EmpCode='" + SqlText(txtEmpCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "员工编号重复，请重新填写！", txtEmpCode))
                 return;
-            if (dalemp.GetList("EmpCode='" + SqlText(txtEmpCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("员工编号重复，请重新填写！");
-                txtEmpCode.Focus();
-                return;
-            }
             mdlemp = new MRMFMDL.EmpInfo();
             GetEmpModel();
             mdlemp.EmpLimits = CheckedLimits();
             mdlemp.CreateID = Frm_MainForm.LoginID;
             mdlemp.CreateName = Frm_MainForm.LoginName;
             mdlemp.CreateTime = DateTime.Now;
-            if (dalemp.Add(mdlemp) > 0)
-            {
-                uf.ShowExclamation("当前信息添加成功！");
-                ClearInfo();
-                InitInfo();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalemp.Add(mdlemp) > 0, "当前信息添加成功！", InitInfo, ClearInfo);
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (GetID == 0)
-            {
-                uf.ShowExclamation("请选择要修改的员工信息！");
-                return;
-            }
-            if (!VaildateInfo())
+            if (FormParts.Fault(uf, GetID == 0, "请选择要修改的员工信息！") || !VaildateInfo())
                 return;
             mdlemp = dalemp.GetModel(GetID);
             GetEmpModel();
-            if (dalemp.Update(mdlemp))
-            {
-                InitInfo();
-                uf.ShowExclamation("当前信息修改成功！");
-                ClearInfo();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalemp.Update(mdlemp), "当前信息修改成功！", InitInfo, ClearInfo);
         }
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (GetID == 0)
-            {
-                uf.ShowExclamation("请选择要删除的员工信息！");
+            if (FormParts.Fault(uf, GetID == 0, "请选择要删除的员工信息！") || FormParts.Fault(uf, txtEmpCode.Text.Trim() == Frm_MainForm.LoginID, "当前登录的员工 不能删除！"))
                 return;
-            }
-            if (txtEmpCode.Text.Trim() == Frm_MainForm.LoginID)
-            {
-                uf.ShowExclamation("当前登录的员工 不能删除！");
-                return;
-            }
-            if (MessageBox.Show("确实要删除所选的员工信息吗？", "信息提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-            {
-                if (dalemp.Delete(GetID))
-                {
-                    InitInfo();
-                    uf.ShowExclamation("所选信息删除成功！");
-                    ClearInfo();
-                }
-                else
-                {
-                    uf.ShowWarning("发生未知错误 信息删除失败！");
-                }
-            }
+            FormParts.Delete(uf, "员工", () => dalemp.Delete(GetID), InitInfo, ClearInfo);
         }
 
         private void btnLimits_Click(object sender, EventArgs e)
         {
-            if (GetID == 0)
-            {
-                uf.ShowExclamation("请选择要设置权限的员工！");
+            if (FormParts.Fault(uf, GetID == 0, "请选择要设置权限的员工！"))
                 return;
-            }
             mdlemp = dalemp.GetModel(GetID);
             mdlemp.EmpLimits = CheckedLimits();
-            if (dalemp.UpdateEmpLimits(mdlemp))
-            {
-                InitInfo();
-                uf.ShowExclamation("员工权限设置成功！");
-                ClearInfo();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalemp.UpdateEmpLimits(mdlemp), "员工权限设置成功！", InitInfo, ClearInfo);
         }
 
         private void dgvEmp_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -282,24 +205,6 @@ namespace QuadaDor
             Close();
         }
 
-        private static DataGridViewTextBoxColumn Col(string name, string header)
-        {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = name;
-            col.DataPropertyName = name;
-            col.HeaderText = header;
-            col.ReadOnly = true;
-            return col;
-        }
-
-        private static void Place(Control c, string name, string text, int x, int y, int width)
-        {
-            c.Name = name;
-            c.Text = text;
-            c.Location = new Point(x, y);
-            c.Size = new Size(width, 23);
-        }
-
         private void InitializeComponent()
         {
             this.label1 = new Label();
@@ -321,56 +226,43 @@ namespace QuadaDor
             this.btnUpdate = new Button();
             this.btnDel = new Button();
             this.btnClose = new Button();
-            this.dgvEmp = new DataGridView();
+            this.dgvEmp = FormParts.Grid("dgvEmp", FormParts.Col("ID", "ID", false), FormParts.Col("EmpCode", "员工编号"), FormParts.Col("EmpName", "员工姓名"), FormParts.Col("EmpSpell", "姓名简拼"),
+                FormParts.Col("EmpMobile", "手机号码"), FormParts.Col("EmpBirth", "员工生日"), FormParts.Col("BirthNote", "生日类型"), FormParts.Col("EmpNote", "备注"));
             this.groupBox1 = new GroupBox();
             this.clbLimits = new CheckedListBox();
             this.btnLimits = new Button();
             ((System.ComponentModel.ISupportInitialize)this.dgvEmp).BeginInit();
             this.SuspendLayout();
-            Place(this.label1, "label1", "员工编号：", 10, 14, 80);
-            Place(this.txtEmpCode, "txtEmpCode", "", 90, 10, 120);
-            Place(this.label2, "label2", "员工姓名：", 220, 14, 80);
-            Place(this.txtEmpName, "txtEmpName", "", 300, 10, 120);
-            Place(this.label3, "label3", "姓名简拼：", 430, 14, 80);
-            Place(this.txtEmpSpell, "txtEmpSpell", "", 510, 10, 120);
-            Place(this.label4, "label4", "手机号码：", 10, 48, 80);
-            Place(this.txtEmpMobile, "txtEmpMobile", "", 90, 44, 120);
-            Place(this.label5, "label5", "员工生日：", 220, 48, 80);
-            Place(this.dtpEmpBirth, "dtpEmpBirth", "", 300, 44, 130);
+            FormParts.Place(this.label1, "label1", "员工编号：", 10, 14, 80);
+            FormParts.Place(this.txtEmpCode, "txtEmpCode", "", 90, 10, 120);
+            FormParts.Place(this.label2, "label2", "员工姓名：", 220, 14, 80);
+            FormParts.Place(this.txtEmpName, "txtEmpName", "", 300, 10, 120);
+            FormParts.Place(this.label3, "label3", "姓名简拼：", 430, 14, 80);
+            FormParts.Place(this.txtEmpSpell, "txtEmpSpell", "", 510, 10, 120);
+            FormParts.Place(this.label4, "label4", "手机号码：", 10, 48, 80);
+            FormParts.Place(this.txtEmpMobile, "txtEmpMobile", "", 90, 44, 120);
+            FormParts.Place(this.label5, "label5", "员工生日：", 220, 48, 80);
+            FormParts.Place(this.dtpEmpBirth, "dtpEmpBirth", "", 300, 44, 130);
             this.dtpEmpBirth.CustomFormat = "yyyy-MM-dd";
             this.dtpEmpBirth.Format = DateTimePickerFormat.Custom;
             this.dtpEmpBirth.ShowCheckBox = true;
             this.dtpEmpBirth.Checked = false;
-            Place(this.cmbBirthNote, "cmbBirthNote", "", 436, 44, 60);
+            FormParts.Place(this.cmbBirthNote, "cmbBirthNote", "", 436, 44, 60);
             this.cmbBirthNote.DropDownStyle = ComboBoxStyle.DropDownList;
-            Place(this.label6, "label6", "登录密码：", 10, 82, 80);
-            Place(this.txtEmpPwd, "txtEmpPwd", "", 90, 78, 120);
+            FormParts.Place(this.label6, "label6", "登录密码：", 10, 82, 80);
+            FormParts.Place(this.txtEmpPwd, "txtEmpPwd", "", 90, 78, 120);
             this.txtEmpPwd.PasswordChar = '*';
-            Place(this.label7, "label7", "备注：", 220, 82, 80);
-            Place(this.txtEmpNote, "txtEmpNote", "", 300, 78, 330);
-            Place(this.btnAdd, "btnAdd", "添加", 320, 112, 70);
-            Place(this.btnUpdate, "btnUpdate", "修改", 400, 112, 70);
-            Place(this.btnDel, "btnDel", "删除", 480, 112, 70);
-            Place(this.btnClose, "btnClose", "退出", 560, 112, 70);
+            FormParts.Place(this.label7, "label7", "备注：", 220, 82, 80);
+            FormParts.Place(this.txtEmpNote, "txtEmpNote", "", 300, 78, 330);
+            FormParts.Place(this.btnAdd, "btnAdd", "添加", 320, 112, 70);
+            FormParts.Place(this.btnUpdate, "btnUpdate", "修改", 400, 112, 70);
+            FormParts.Place(this.btnDel, "btnDel", "删除", 480, 112, 70);
+            FormParts.Place(this.btnClose, "btnClose", "退出", 560, 112, 70);
             this.btnAdd.Click += this.btnAdd_Click;
             this.btnUpdate.Click += this.btnUpdate_Click;
             this.btnDel.Click += this.btnDel_Click;
             this.btnClose.Click += this.btnClose_Click;
-            this.dgvEmp.AllowUserToAddRows = false;
-            this.dgvEmp.AllowUserToDeleteRows = false;
-            this.dgvEmp.AlternatingRowsDefaultCellStyle.BackColor = SystemColors.Info;
-            this.dgvEmp.AutoGenerateColumns = false;
-            this.dgvEmp.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvEmp.BackgroundColor = Color.WhiteSmoke;
-            DataGridViewTextBoxColumn id = Col("ID", "ID");
-            id.Visible = false;
-            this.dgvEmp.Columns.AddRange(id, Col("EmpCode", "员工编号"), Col("EmpName", "员工姓名"), Col("EmpSpell", "姓名简拼"), Col("EmpMobile", "手机号码"),
-                Col("EmpBirth", "员工生日"), Col("BirthNote", "生日类型"), Col("EmpNote", "备注"));
             this.dgvEmp.Location = new Point(8, 146);
-            this.dgvEmp.Name = "dgvEmp";
-            this.dgvEmp.ReadOnly = true;
-            this.dgvEmp.RowHeadersVisible = false;
-            this.dgvEmp.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvEmp.Size = new Size(626, 400);
             this.dgvEmp.CellClick += this.dgvEmp_CellClick;
             this.groupBox1.Text = "员工权限";
@@ -381,19 +273,10 @@ namespace QuadaDor
             this.clbLimits.Location = new Point(8, 24);
             this.clbLimits.Name = "clbLimits";
             this.clbLimits.Size = new Size(184, 470);
-            Place(this.btnLimits, "btnLimits", "保存权限", 60, 506, 90);
+            FormParts.Place(this.btnLimits, "btnLimits", "保存权限", 60, 506, 90);
             this.btnLimits.Click += this.btnLimits_Click;
-            this.AutoScaleDimensions = new SizeF(6f, 12f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(850, 552);
-            this.Controls.AddRange(new Control[] { this.label1, this.txtEmpCode, this.label2, this.txtEmpName, this.label3, this.txtEmpSpell, this.label4, this.txtEmpMobile,
-                this.label5, this.dtpEmpBirth, this.cmbBirthNote, this.label6, this.txtEmpPwd, this.label7, this.txtEmpNote, this.btnAdd, this.btnUpdate, this.btnDel, this.btnClose, this.dgvEmp, this.groupBox1 });
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "Frm_EmpBaseSet";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "员工设置";
+            FormParts.Dialog(this, "员工设置", 850, 552, this.label1, this.txtEmpCode, this.label2, this.txtEmpName, this.label3, this.txtEmpSpell, this.label4, this.txtEmpMobile,
+                this.label5, this.dtpEmpBirth, this.cmbBirthNote, this.label6, this.txtEmpPwd, this.label7, this.txtEmpNote, this.btnAdd, this.btnUpdate, this.btnDel, this.btnClose, this.dgvEmp, this.groupBox1);
             this.Load += this.Frm_EmpBaseSet_Load;
             ((System.ComponentModel.ISupportInitialize)this.dgvEmp).EndInit();
             this.ResumeLayout(false);

@@ -100,18 +100,8 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (cmbName.SelectedIndex < 0)
-            {
-                uf.ShowExclamation("采购商品名称不能为空！");
-                cmbName.Focus();
+            if (FormParts.Fault(uf, cmbName.SelectedIndex < 0, "采购商品名称不能为空！", cmbName) || FormParts.Fault(uf, nudAmount.Value == 0, "请输入采购商品的数量！", nudAmount))
                 return;
-            }
-            if (nudAmount.Value == 0)
-            {
-                uf.ShowExclamation("请输入采购商品的数量！");
-                nudAmount.Focus();
-                return;
-            }
             DataRow dr = dtBuy.NewRow();
             dr["GoodsCode"] = cmbName.SelectedValue.ToString();
             dr["GoodsName"] = cmbName.Text;
@@ -127,34 +117,16 @@ namespace QuadaDor
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (DgvGoods.CurrentRow == null)
-            {
-                uf.ShowExclamation("请选择要删除的采购商品！");
+            if (FormParts.Fault(uf, DgvGoods.CurrentRow == null, "请选择要删除的采购商品！"))
                 return;
-            }
             dtBuy.Rows.RemoveAt(DgvGoods.CurrentRow.Index);
             SumInfo();
         }
 
         private void btnSave_Click(object sender, EventArgs e)
         {
-            if (dtBuy.Rows.Count == 0)
-            {
-                uf.ShowExclamation("请录入要采购的商品信息！");
+            if (FormParts.Fault(uf, dtBuy.Rows.Count == 0, "请录入要采购的商品信息！") || FormParts.Empty(uf, txtSuppCode, "供应商编号不能为空！") || FormParts.Empty(uf, txtSuppName, "供应商名称不能为空！"))
                 return;
-            }
-            if (txtSuppCode.Text.Trim() == "")
-            {
-                uf.ShowExclamation("供应商编号不能为空！");
-                txtSuppCode.Focus();
-                return;
-            }
-            if (txtSuppName.Text.Trim() == "")
-            {
-                uf.ShowExclamation("供应商名称不能为空！");
-                txtSuppName.Focus();
-                return;
-            }
             string suppcode = txtSuppCode.Text.Trim();
             mdlmain.BuyNum = txtNum.Text.Trim();
             mdlmain.BuyDate = dtpBuyDate.Value;
@@ -220,24 +192,6 @@ namespace QuadaDor
             Close();
         }
 
-        private static DataGridViewTextBoxColumn Col(string name, string header)
-        {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = name;
-            col.DataPropertyName = name;
-            col.HeaderText = header;
-            col.ReadOnly = true;
-            return col;
-        }
-
-        private static void Place(Control c, string name, string text, int x, int y, int width)
-        {
-            c.Name = name;
-            c.Text = text;
-            c.Location = new Point(x, y);
-            c.Size = new Size(width, 23);
-        }
-
         private void InitializeComponent()
         {
             this.panel1 = new Panel();
@@ -261,7 +215,7 @@ namespace QuadaDor
             this.btnDel = new Button();
             this.btnSave = new Button();
             this.btnClose = new Button();
-            this.DgvGoods = new DataGridView();
+            this.DgvGoods = FormParts.Grid("DgvGoods", FormParts.Col("GoodsCode", "商品编号"), FormParts.Col("GoodsName", "商品名称"), FormParts.Col("BuyAmount", "采购数量"), FormParts.Col("BuyPrice", "采购单价"), FormParts.Col("BuyMoney", "商品金额"));
             this.statusStrip1 = new StatusStrip();
             this.toolStripStatusLabel1 = new ToolStripStatusLabel();
             this.tlssumamount = new ToolStripStatusLabel();
@@ -276,50 +230,39 @@ namespace QuadaDor
             this.panel1.Size = new Size(800, 112);
             this.panel1.Controls.AddRange(new Control[] { this.label1, this.txtNum, this.label2, this.dtpBuyDate, this.label3, this.cmbBuyer, this.label4, this.txtSuppCode, this.label5, this.txtSuppName,
                 this.label6, this.cmbName, this.label7, this.nudAmount, this.label8, this.nudPrice, this.btnAdd, this.btnDel, this.btnSave, this.btnClose });
-            Place(this.label1, "label1", "采购单号：", 10, 14, 80);
-            Place(this.txtNum, "txtNum", "", 90, 10, 150);
+            FormParts.Place(this.label1, "label1", "采购单号：", 10, 14, 80);
+            FormParts.Place(this.txtNum, "txtNum", "", 90, 10, 150);
             this.txtNum.ReadOnly = true;
-            Place(this.label2, "label2", "采购日期：", 260, 14, 80);
-            Place(this.dtpBuyDate, "dtpBuyDate", "", 340, 10, 120);
+            FormParts.Place(this.label2, "label2", "采购日期：", 260, 14, 80);
+            FormParts.Place(this.dtpBuyDate, "dtpBuyDate", "", 340, 10, 120);
             this.dtpBuyDate.CustomFormat = "yyyy-MM-dd";
             this.dtpBuyDate.Format = DateTimePickerFormat.Custom;
-            Place(this.label3, "label3", "采购人员：", 480, 14, 80);
-            Place(this.cmbBuyer, "cmbBuyer", "", 560, 10, 120);
+            FormParts.Place(this.label3, "label3", "采购人员：", 480, 14, 80);
+            FormParts.Place(this.cmbBuyer, "cmbBuyer", "", 560, 10, 120);
             this.cmbBuyer.DropDownStyle = ComboBoxStyle.DropDownList;
-            Place(this.label4, "label4", "供应商编号：", 10, 46, 80);
-            Place(this.txtSuppCode, "txtSuppCode", "", 90, 42, 150);
-            Place(this.label5, "label5", "供应商名称：", 260, 46, 80);
-            Place(this.txtSuppName, "txtSuppName", "", 340, 42, 340);
-            Place(this.label6, "label6", "商品名称：", 10, 78, 80);
-            Place(this.cmbName, "cmbName", "", 90, 74, 150);
+            FormParts.Place(this.label4, "label4", "供应商编号：", 10, 46, 80);
+            FormParts.Place(this.txtSuppCode, "txtSuppCode", "", 90, 42, 150);
+            FormParts.Place(this.label5, "label5", "供应商名称：", 260, 46, 80);
+            FormParts.Place(this.txtSuppName, "txtSuppName", "", 340, 42, 340);
+            FormParts.Place(this.label6, "label6", "商品名称：", 10, 78, 80);
+            FormParts.Place(this.cmbName, "cmbName", "", 90, 74, 150);
             this.cmbName.DropDownStyle = ComboBoxStyle.DropDownList;
-            Place(this.label7, "label7", "采购数量：", 260, 78, 80);
-            Place(this.nudAmount, "nudAmount", "", 340, 74, 80);
+            FormParts.Place(this.label7, "label7", "采购数量：", 260, 78, 80);
+            FormParts.Place(this.nudAmount, "nudAmount", "", 340, 74, 80);
             this.nudAmount.Maximum = 100000;
-            Place(this.label8, "label8", "采购单价：", 430, 78, 80);
-            Place(this.nudPrice, "nudPrice", "", 510, 74, 90);
+            FormParts.Place(this.label8, "label8", "采购单价：", 430, 78, 80);
+            FormParts.Place(this.nudPrice, "nudPrice", "", 510, 74, 90);
             this.nudPrice.DecimalPlaces = 2;
             this.nudPrice.Maximum = 1000000;
-            Place(this.btnAdd, "btnAdd", "添加", 610, 74, 56);
-            Place(this.btnDel, "btnDel", "删除", 670, 74, 56);
-            Place(this.btnSave, "btnSave", "保存", 700, 10, 56);
-            Place(this.btnClose, "btnClose", "退出", 700, 42, 56);
+            FormParts.Place(this.btnAdd, "btnAdd", "添加", 610, 74, 56);
+            FormParts.Place(this.btnDel, "btnDel", "删除", 670, 74, 56);
+            FormParts.Place(this.btnSave, "btnSave", "保存", 700, 10, 56);
+            FormParts.Place(this.btnClose, "btnClose", "退出", 700, 42, 56);
             this.btnAdd.Click += this.btnAdd_Click;
             this.btnDel.Click += this.btnDel_Click;
             this.btnSave.Click += this.btnSave_Click;
             this.btnClose.Click += this.btnClose_Click;
-            this.DgvGoods.AllowUserToAddRows = false;
-            this.DgvGoods.AllowUserToDeleteRows = false;
-            this.DgvGoods.AlternatingRowsDefaultCellStyle.BackColor = SystemColors.Info;
-            this.DgvGoods.AutoGenerateColumns = false;
-            this.DgvGoods.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.DgvGoods.BackgroundColor = Color.WhiteSmoke;
-            this.DgvGoods.Columns.AddRange(Col("GoodsCode", "商品编号"), Col("GoodsName", "商品名称"), Col("BuyAmount", "采购数量"), Col("BuyPrice", "采购单价"), Col("BuyMoney", "商品金额"));
             this.DgvGoods.Dock = DockStyle.Fill;
-            this.DgvGoods.Name = "DgvGoods";
-            this.DgvGoods.ReadOnly = true;
-            this.DgvGoods.RowHeadersVisible = false;
-            this.DgvGoods.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { this.toolStripStatusLabel1, this.tlssumamount, this.toolStripStatusLabel2, this.tlssummoney });
             this.toolStripStatusLabel1.Text = "合计数量：";
             this.tlssumamount.ForeColor = Color.Red;
@@ -327,18 +270,7 @@ namespace QuadaDor
             this.toolStripStatusLabel2.Text = "  合计金额：";
             this.tlssummoney.ForeColor = Color.Red;
             this.tlssummoney.Text = "0";
-            this.AutoScaleDimensions = new SizeF(6f, 12f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(800, 500);
-            this.Controls.Add(this.DgvGoods);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.statusStrip1);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "Frm_GoodsBuy";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "商品采购";
+            FormParts.Dialog(this, "商品采购", 800, 500, this.DgvGoods, this.panel1, this.statusStrip1);
             this.Load += this.Frm_GoodsBuy_Load;
             ((System.ComponentModel.ISupportInitialize)this.nudAmount).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.nudPrice).EndInit();

@@ -93,101 +93,36 @@ namespace QuadaDor
 
         private bool VaildateSort()
         {
-            if (txtSortCode.Text.Trim() == "")
-            {
-                uf.ShowExclamation("类别编号不能为空！");
-                txtSortCode.Focus();
-                return false;
-            }
-            if (txtSortName.Text.Trim() == "")
-            {
-                uf.ShowExclamation("类别名称不能为空！");
-                txtSortName.Focus();
-                return false;
-            }
             // The other forms find a category by its name, so two categories may not share one.
-            if (dalsort.GetList("SortName='" + SqlText(txtSortName.Text.Trim()) + "' and ID<>" + GetSortID).Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("类别名称重复，请重新填写！");
-                txtSortName.Focus();
-                return false;
-            }
-            return true;
+            return !(FormParts.Empty(uf, txtSortCode, "类别编号不能为空！") || FormParts.Empty(uf, txtSortName, "类别名称不能为空！")
+                || FormParts.Fault(uf, dalsort.GetList("SortName='" + SqlText(txtSortName.Text.Trim()) + "' and ID<>" + GetSortID).Tables[0].Rows.Count > 0, "类别名称重复，请重新填写！", txtSortName));
         }
 
         private void btnSortAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateSort())
+            if (!VaildateSort() || FormParts.Fault(uf, dalsort.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "类别编号重复，请重新填写！", txtSortCode))
                 return;
-            if (dalsort.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("类别编号重复，请重新填写！");
-                txtSortCode.Focus();
-                return;
-            }
             mdlsort.SortCode = txtSortCode.Text.Trim();
             mdlsort.SortName = txtSortName.Text.Trim();
-            if (dalsort.Add(mdlsort) > 0)
-            {
-                uf.ShowExclamation("当前信息添加成功！");
-                ClearSort();
-                InitSort();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalsort.Add(mdlsort) > 0, "当前信息添加成功！", InitSort, ClearSort);
         }
 
         private void btnSortUpdate_Click(object sender, EventArgs e)
         {
-            if (GetSortID == 0)
-            {
-                uf.ShowExclamation("请选择要修改的类别信息！");
-                return;
-            }
-            if (!VaildateSort())
+            if (FormParts.Fault(uf, GetSortID == 0, "请选择要修改的类别信息！") || !VaildateSort())
                 return;
             mdlsort.ID = GetSortID;
             mdlsort.SortCode = txtSortCode.Text.Trim();
             mdlsort.SortName = txtSortName.Text.Trim();
-            if (dalsort.Update(mdlsort))
-            {
-                InitSort();
-                uf.ShowExclamation("当前信息修改成功！");
-                ClearSort();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalsort.Update(mdlsort), "当前信息修改成功！", InitSort, ClearSort);
         }
 
         private void btnSortDel_Click(object sender, EventArgs e)
         {
-            if (GetSortID == 0)
-            {
-                uf.ShowExclamation("请选择要删除的类别信息！");
+            if (FormParts.Fault(uf, GetSortID == 0, "请选择要删除的类别信息！")
+                || FormParts.Fault(uf, dalgoods.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "此类别存在商品信息 不能删除！"))
                 return;
-            }
-            if (dalgoods.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("此类别存在商品信息 不能删除！");
-                return;
-            }
-            if (MessageBox.Show("确实要删除所选的类别信息吗？", "信息提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-            {
-                if (dalsort.Delete(GetSortID))
-                {
-                    InitSort();
-                    uf.ShowExclamation("所选信息删除成功！");
-                    ClearSort();
-                }
-                else
-                {
-                    uf.ShowWarning("发生未知错误 信息删除失败！");
-                }
-            }
+            FormParts.Delete(uf, "类别", () => dalsort.Delete(GetSortID), InitSort, ClearSort);
         }
 
         private void dgvSort_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -230,25 +165,8 @@ namespace QuadaDor
 
         private bool VaildateGoods()
         {
-            if (txtGoodsCode.Text.Trim() == "")
-            {
-                uf.ShowExclamation("商品编号不能为空！");
-                txtGoodsCode.Focus();
-                return false;
-            }
-            if (txtGoodsName.Text.Trim() == "")
-            {
-                uf.ShowExclamation("商品名称不能为空！");
-                txtGoodsName.Focus();
-                return false;
-            }
-            if (cmbSort.SelectedIndex < 0)
-            {
-                uf.ShowExclamation("请选择商品类别！");
-                cmbSort.Focus();
-                return false;
-            }
-            return true;
+            return !(FormParts.Empty(uf, txtGoodsCode, "商品编号不能为空！") || FormParts.Empty(uf, txtGoodsName, "商品名称不能为空！")
+                || FormParts.Fault(uf, cmbSort.SelectedIndex < 0, "请选择商品类别！", cmbSort));
         }
 
         private void GetGoodsModel()
@@ -265,74 +183,26 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateGoods())
+            if (!VaildateGoods() || FormParts.Fault(uf, dalgoods.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "商品编号重复，请重新填写！", txtGoodsCode))
                 return;
-            if (dalgoods.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("商品编号重复，请重新填写！");
-                txtGoodsCode.Focus();
-                return;
-            }
             GetGoodsModel();
-            if (dalgoods.Add(mdlgoods) > 0)
-            {
-                uf.ShowExclamation("当前信息添加成功！");
-                ClearGoods();
-                InitGoods();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalgoods.Add(mdlgoods) > 0, "当前信息添加成功！", InitGoods, ClearGoods);
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (GetGoodsID == 0)
-            {
-                uf.ShowExclamation("请选择要修改的商品信息！");
-                return;
-            }
-            if (!VaildateGoods())
+            if (FormParts.Fault(uf, GetGoodsID == 0, "请选择要修改的商品信息！") || !VaildateGoods())
                 return;
             GetGoodsModel();
-            if (dalgoods.Update(mdlgoods))
-            {
-                InitGoods();
-                uf.ShowExclamation("当前信息修改成功！");
-                ClearGoods();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalgoods.Update(mdlgoods), "当前信息修改成功！", InitGoods, ClearGoods);
         }
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (GetGoodsID == 0)
-            {
-                uf.ShowExclamation("请选择要删除的商品信息！");
+            if (FormParts.Fault(uf, GetGoodsID == 0, "请选择要删除的商品信息！")
+                || FormParts.Fault(uf, dalstock.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "此商品存在库存信息 不能删除！"))
                 return;
-            }
-            if (dalstock.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("此商品存在库存信息 不能删除！");
-                return;
-            }
-            if (MessageBox.Show("确实要删除所选的商品信息吗？", "信息提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-            {
-                if (dalgoods.Delete(GetGoodsID))
-                {
-                    InitGoods();
-                    uf.ShowExclamation("所选信息删除成功！");
-                    ClearGoods();
-                }
-                else
-                {
-                    uf.ShowWarning("发生未知错误 信息删除失败！");
-                }
-            }
+            FormParts.Delete(uf, "商品", () => dalgoods.Delete(GetGoodsID), InitGoods, ClearGoods);
         }
 
         private void dgvGoods_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -360,40 +230,6 @@ namespace QuadaDor
             Close();
         }
 
-        private static DataGridViewTextBoxColumn Col(string name, string property, string header)
-        {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = name;
-            col.DataPropertyName = property;
-            col.HeaderText = header;
-            col.ReadOnly = true;
-            return col;
-        }
-
-        private static DataGridView Grid(string name)
-        {
-            DataGridView dgv = new DataGridView();
-            dgv.AllowUserToAddRows = false;
-            dgv.AllowUserToDeleteRows = false;
-            dgv.AlternatingRowsDefaultCellStyle.BackColor = SystemColors.Info;
-            dgv.AutoGenerateColumns = false;
-            dgv.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            dgv.BackgroundColor = Color.WhiteSmoke;
-            dgv.Name = name;
-            dgv.ReadOnly = true;
-            dgv.RowHeadersVisible = false;
-            dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            return dgv;
-        }
-
-        private static void Place(Control c, string name, string text, int x, int y, int width)
-        {
-            c.Name = name;
-            c.Text = text;
-            c.Location = new Point(x, y);
-            c.Size = new Size(width, 23);
-        }
-
         private void InitializeComponent()
         {
             this.groupBox1 = new GroupBox();
@@ -404,7 +240,7 @@ namespace QuadaDor
             this.btnSortAdd = new Button();
             this.btnSortUpdate = new Button();
             this.btnSortDel = new Button();
-            this.dgvSort = Grid("dgvSort");
+            this.dgvSort = FormParts.Grid("dgvSort", FormParts.Col("ID", "ID", false), FormParts.Col("SortCode", "类别编号"), FormParts.Col("SortName", "类别名称"));
             this.groupBox2 = new GroupBox();
             this.label3 = new Label();
             this.txtGoodsCode = new TextBox();
@@ -424,26 +260,25 @@ namespace QuadaDor
             this.btnUpdate = new Button();
             this.btnDel = new Button();
             this.btnClose = new Button();
-            this.dgvGoods = Grid("dgvGoods");
+            this.dgvGoods = FormParts.Grid("dgvGoods", FormParts.Col("ID", "ID", false), FormParts.Col("GoodsCode", "商品编号"), FormParts.Col("GoodsName", "商品名称"), FormParts.Col("GoodsSpell", "商品简拼"),
+                FormParts.Col("SortCode", "类别编号"), FormParts.Col("SalePrice", "销售价格"), FormParts.Col("sfDeduct", "师傅提成"), FormParts.Col("zlDeduct", "助理提成"));
             this.SuspendLayout();
             // 商品类别
             this.groupBox1.Text = "商品类别";
             this.groupBox1.Location = new Point(6, 4);
             this.groupBox1.Size = new Size(270, 540);
             this.groupBox1.Controls.AddRange(new Control[] { this.label1, this.txtSortCode, this.label2, this.txtSortName, this.btnSortAdd, this.btnSortUpdate, this.btnSortDel, this.dgvSort });
-            Place(this.label1, "label1", "类别编号：", 10, 28, 80);
-            Place(this.txtSortCode, "txtSortCode", "", 90, 24, 165);
-            Place(this.label2, "label2", "类别名称：", 10, 62, 80);
-            Place(this.txtSortName, "txtSortName", "", 90, 58, 165);
-            Place(this.btnSortAdd, "btnSortAdd", "添加", 60, 92, 60);
-            Place(this.btnSortUpdate, "btnSortUpdate", "修改", 126, 92, 60);
-            Place(this.btnSortDel, "btnSortDel", "删除", 192, 92, 60);
+            FormParts.Place(this.label1, "label1", "类别编号：", 10, 28, 80);
+            FormParts.Place(this.txtSortCode, "txtSortCode", "", 90, 24, 165);
+            FormParts.Place(this.label2, "label2", "类别名称：", 10, 62, 80);
+            FormParts.Place(this.txtSortName, "txtSortName", "", 90, 58, 165);
+            FormParts.Place(this.btnSortAdd, "btnSortAdd", "添加", 60, 92, 60);
+            FormParts.Place(this.btnSortUpdate, "btnSortUpdate", "修改", 126, 92, 60);
+            FormParts.Place(this.btnSortDel, "btnSortDel", "删除", 192, 92, 60);
             this.btnSortAdd.Click += this.btnSortAdd_Click;
             this.btnSortUpdate.Click += this.btnSortUpdate_Click;
             this.btnSortDel.Click += this.btnSortDel_Click;
-            DataGridViewTextBoxColumn sortId = Col("SortID", "ID", "ID");
-            sortId.Visible = false;
-            this.dgvSort.Columns.AddRange(sortId, Col("SortCode", "SortCode", "类别编号"), Col("SortName", "SortName", "类别名称"));
+            this.dgvSort.Columns["ID"].Name = "SortID";
             this.dgvSort.Location = new Point(8, 126);
             this.dgvSort.Size = new Size(254, 406);
             this.dgvSort.CellClick += this.dgvSort_CellClick;
@@ -453,52 +288,38 @@ namespace QuadaDor
             this.groupBox2.Size = new Size(610, 540);
             this.groupBox2.Controls.AddRange(new Control[] { this.label3, this.txtGoodsCode, this.label4, this.txtGoodsName, this.label5, this.txtGoodsSpell, this.label6, this.cmbSort,
                 this.label7, this.nudSalePrice, this.label8, this.nudsfDeduct, this.label9, this.nudzlDeduct, this.btnAdd, this.btnUpdate, this.btnDel, this.btnClose, this.dgvGoods });
-            Place(this.label3, "label3", "商品编号：", 10, 28, 80);
-            Place(this.txtGoodsCode, "txtGoodsCode", "", 90, 24, 110);
-            Place(this.label4, "label4", "商品名称：", 210, 28, 80);
-            Place(this.txtGoodsName, "txtGoodsName", "", 290, 24, 110);
-            Place(this.label5, "label5", "商品简拼：", 410, 28, 80);
-            Place(this.txtGoodsSpell, "txtGoodsSpell", "", 490, 24, 110);
-            Place(this.label6, "label6", "商品类别：", 10, 62, 80);
-            Place(this.cmbSort, "cmbSort", "", 90, 58, 110);
+            FormParts.Place(this.label3, "label3", "商品编号：", 10, 28, 80);
+            FormParts.Place(this.txtGoodsCode, "txtGoodsCode", "", 90, 24, 110);
+            FormParts.Place(this.label4, "label4", "商品名称：", 210, 28, 80);
+            FormParts.Place(this.txtGoodsName, "txtGoodsName", "", 290, 24, 110);
+            FormParts.Place(this.label5, "label5", "商品简拼：", 410, 28, 80);
+            FormParts.Place(this.txtGoodsSpell, "txtGoodsSpell", "", 490, 24, 110);
+            FormParts.Place(this.label6, "label6", "商品类别：", 10, 62, 80);
+            FormParts.Place(this.cmbSort, "cmbSort", "", 90, 58, 110);
             this.cmbSort.DropDownStyle = ComboBoxStyle.DropDownList;
-            Place(this.label7, "label7", "销售价格：", 210, 62, 80);
-            Place(this.nudSalePrice, "nudSalePrice", "", 290, 58, 110);
-            Place(this.label8, "label8", "师傅提成：", 410, 62, 80);
-            Place(this.nudsfDeduct, "nudsfDeduct", "", 490, 58, 110);
-            Place(this.label9, "label9", "助理提成：", 10, 96, 80);
-            Place(this.nudzlDeduct, "nudzlDeduct", "", 90, 92, 110);
+            FormParts.Place(this.label7, "label7", "销售价格：", 210, 62, 80);
+            FormParts.Place(this.nudSalePrice, "nudSalePrice", "", 290, 58, 110);
+            FormParts.Place(this.label8, "label8", "师傅提成：", 410, 62, 80);
+            FormParts.Place(this.nudsfDeduct, "nudsfDeduct", "", 490, 58, 110);
+            FormParts.Place(this.label9, "label9", "助理提成：", 10, 96, 80);
+            FormParts.Place(this.nudzlDeduct, "nudzlDeduct", "", 90, 92, 110);
             foreach (NumericUpDown nud in new NumericUpDown[] { this.nudSalePrice, this.nudsfDeduct, this.nudzlDeduct })
             {
                 nud.DecimalPlaces = 2;
                 nud.Maximum = 1000000;
             }
-            Place(this.btnAdd, "btnAdd", "添加", 290, 92, 60);
-            Place(this.btnUpdate, "btnUpdate", "修改", 356, 92, 60);
-            Place(this.btnDel, "btnDel", "删除", 422, 92, 60);
-            Place(this.btnClose, "btnClose", "退出", 540, 92, 60);
+            FormParts.Place(this.btnAdd, "btnAdd", "添加", 290, 92, 60);
+            FormParts.Place(this.btnUpdate, "btnUpdate", "修改", 356, 92, 60);
+            FormParts.Place(this.btnDel, "btnDel", "删除", 422, 92, 60);
+            FormParts.Place(this.btnClose, "btnClose", "退出", 540, 92, 60);
             this.btnAdd.Click += this.btnAdd_Click;
             this.btnUpdate.Click += this.btnUpdate_Click;
             this.btnDel.Click += this.btnDel_Click;
             this.btnClose.Click += this.btnClose_Click;
-            DataGridViewTextBoxColumn goodsId = Col("ID", "ID", "ID");
-            goodsId.Visible = false;
-            this.dgvGoods.Columns.AddRange(goodsId, Col("GoodsCode", "GoodsCode", "商品编号"), Col("GoodsName", "GoodsName", "商品名称"), Col("GoodsSpell", "GoodsSpell", "商品简拼"),
-                Col("SortCode", "SortCode", "类别编号"), Col("SalePrice", "SalePrice", "销售价格"), Col("sfDeduct", "sfDeduct", "师傅提成"), Col("zlDeduct", "zlDeduct", "助理提成"));
             this.dgvGoods.Location = new Point(8, 126);
             this.dgvGoods.Size = new Size(594, 406);
             this.dgvGoods.CellClick += this.dgvGoods_CellClick;
-            this.AutoScaleDimensions = new SizeF(6f, 12f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(900, 550);
-            this.Controls.Add(this.groupBox1);
-            this.Controls.Add(this.groupBox2);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "Frm_GoodsSet";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "商品设置";
+            FormParts.Dialog(this, "商品设置", 900, 550, this.groupBox1, this.groupBox2);
             this.Load += this.Frm_GoodsSet_Load;
             this.ResumeLayout(false);
         }

@@ -19,13 +19,9 @@ namespace QuadaDor
         private int GetID = 0;
 
         private GroupBox groupBox1;
-        private Label label1;
         private TextBox txtServeCode;
-        private Label label2;
         private TextBox txtServeName;
-        private Label label3;
         private NumericUpDown nudsfDeduct;
-        private Label label4;
         private NumericUpDown nudzlDeduct;
         private Button btnAdd;
         private Button btnUpdate;
@@ -64,19 +60,7 @@ namespace QuadaDor
 
         private bool VaildateInfo()
         {
-            if (txtServeCode.Text.Trim() == "")
-            {
-                uf.ShowExclamation("服务编号不能为空！");
-                txtServeCode.Focus();
-                return false;
-            }
-            if (txtServeName.Text.Trim() == "")
-            {
-                uf.ShowExclamation("服务名称不能为空！");
-                txtServeName.Focus();
-                return false;
-            }
-            return true;
+            return !(FormParts.Empty(uf, txtServeCode, "服务编号不能为空！") || FormParts.Empty(uf, txtServeName, "服务名称不能为空！"));
         }
 
         private void GetServeModel()
@@ -90,69 +74,25 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateInfo())
+            if (!VaildateInfo() || FormParts.Fault(uf, dalserve.GetList("ServeCode='" + txtServeCode.Text.Trim().Replace("'", "''") + "'").Tables[0].Rows.Count > 0, "服务编号重复，请重新填写！", txtServeCode))
                 return;
-            if (dalserve.GetList("ServeCode='" + txtServeCode.Text.Trim().Replace("'", "''") + "'").Tables[0].Rows.Count > 0)
-            {
-                uf.ShowExclamation("服务编号重复，请重新填写！");
-                txtServeCode.Focus();
-                return;
-            }
             GetServeModel();
-            if (dalserve.Add(mdlserve) > 0)
-            {
-                uf.ShowExclamation("当前信息添加成功！");
-                ClearInfo();
-                InitInfo();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalserve.Add(mdlserve) > 0, "当前信息添加成功！", InitInfo, ClearInfo);
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)
         {
-            if (GetID == 0)
-            {
-                uf.ShowExclamation("请选择要修改的服务信息！");
-                return;
-            }
-            if (!VaildateInfo())
+            if (FormParts.Fault(uf, GetID == 0, "请选择要修改的服务信息！") || !VaildateInfo())
                 return;
             GetServeModel();
-            if (dalserve.Update(mdlserve))
-            {
-                InitInfo();
-                uf.ShowExclamation("当前信息修改成功！");
-                ClearInfo();
-            }
-            else
-            {
-                uf.ShowWarning("发生未知错误 信息保存失败！");
-            }
+            FormParts.Saved(uf, dalserve.Update(mdlserve), "当前信息修改成功！", InitInfo, ClearInfo);
         }
 
         private void btnDel_Click(object sender, EventArgs e)
         {
-            if (GetID == 0)
-            {
-                uf.ShowExclamation("请选择要删除的服务信息！");
+            if (FormParts.Fault(uf, GetID == 0, "请选择要删除的服务信息！"))
                 return;
-            }
-            if (MessageBox.Show("确实要删除所选的服务信息吗？", "信息提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
-            {
-                if (dalserve.Delete(GetID))
-                {
-                    InitInfo();
-                    uf.ShowExclamation("所选信息删除成功！");
-                    ClearInfo();
-                }
-                else
-                {
-                    uf.ShowWarning("发生未知错误 信息删除失败！");
-                }
-            }
+            FormParts.Delete(uf, "服务", () => dalserve.Delete(GetID), InitInfo, ClearInfo);
         }
 
         private void dgvServe_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -176,114 +116,50 @@ namespace QuadaDor
             Close();
         }
 
-        private static DataGridViewTextBoxColumn Col(string name, string header)
-        {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = name;
-            col.DataPropertyName = name;
-            col.HeaderText = header;
-            col.ReadOnly = true;
-            return col;
-        }
-
         private void InitializeComponent()
         {
             this.groupBox1 = new GroupBox();
-            this.label1 = new Label();
             this.txtServeCode = new TextBox();
-            this.label2 = new Label();
             this.txtServeName = new TextBox();
-            this.label3 = new Label();
             this.nudsfDeduct = new NumericUpDown();
-            this.label4 = new Label();
             this.nudzlDeduct = new NumericUpDown();
             this.btnAdd = new Button();
             this.btnUpdate = new Button();
             this.btnDel = new Button();
             this.btnClose = new Button();
-            this.dgvServe = new DataGridView();
+            this.dgvServe = FormParts.Grid("dgvServe", FormParts.Col("ID", "ID", false), FormParts.Col("ServeCode", "服务编号"), FormParts.Col("ServeName", "服务名称"), FormParts.Col("sfDeduct", "师傅提成"), FormParts.Col("zlDeduct", "助理提成"));
             ((System.ComponentModel.ISupportInitialize)this.nudsfDeduct).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.nudzlDeduct).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvServe).BeginInit();
             this.SuspendLayout();
-            this.groupBox1.Controls.AddRange(new Control[] { this.label1, this.txtServeCode, this.label2, this.txtServeName, this.label3, this.nudsfDeduct, this.label4, this.nudzlDeduct, this.btnAdd, this.btnUpdate, this.btnDel, this.btnClose });
             this.groupBox1.Dock = DockStyle.Top;
             this.groupBox1.Size = new Size(600, 110);
             this.groupBox1.Text = "服务信息";
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(12, 30);
-            this.label1.Text = "服务编号：";
-            this.txtServeCode.Location = new Point(90, 26);
             this.txtServeCode.Name = "txtServeCode";
-            this.txtServeCode.Size = new Size(180, 23);
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(300, 30);
-            this.label2.Text = "服务名称：";
-            this.txtServeName.Location = new Point(378, 26);
+            FormParts.Field(this.groupBox1, new Label(), "服务编号：", this.txtServeCode, 12, 26, 180, 78);
             this.txtServeName.Name = "txtServeName";
-            this.txtServeName.Size = new Size(180, 23);
-            this.label3.AutoSize = true;
-            this.label3.Location = new Point(12, 64);
-            this.label3.Text = "师傅提成：";
-            this.nudsfDeduct.DecimalPlaces = 2;
-            this.nudsfDeduct.Maximum = 100000;
-            this.nudsfDeduct.Location = new Point(90, 60);
+            FormParts.Field(this.groupBox1, new Label(), "服务名称：", this.txtServeName, 300, 26, 180, 78);
             this.nudsfDeduct.Name = "nudsfDeduct";
-            this.nudsfDeduct.Size = new Size(80, 23);
-            this.label4.AutoSize = true;
-            this.label4.Location = new Point(180, 64);
-            this.label4.Text = "助理提成：";
-            this.nudzlDeduct.DecimalPlaces = 2;
-            this.nudzlDeduct.Maximum = 100000;
-            this.nudzlDeduct.Location = new Point(258, 60);
+            FormParts.Field(this.groupBox1, new Label(), "师傅提成：", this.nudsfDeduct, 12, 60, 80, 78);
             this.nudzlDeduct.Name = "nudzlDeduct";
-            this.nudzlDeduct.Size = new Size(80, 23);
-            this.btnAdd.Location = new Point(350, 60);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Size = new Size(56, 23);
-            this.btnAdd.Text = "添加";
+            FormParts.Field(this.groupBox1, new Label(), "助理提成：", this.nudzlDeduct, 180, 60, 80, 78);
+            foreach (NumericUpDown nud in new NumericUpDown[] { this.nudsfDeduct, this.nudzlDeduct })
+            {
+                nud.DecimalPlaces = 2;
+                nud.Maximum = 100000;
+            }
+            FormParts.Place(this.btnAdd, "btnAdd", "添加", 350, 60, 56);
+            FormParts.Place(this.btnUpdate, "btnUpdate", "修改", 410, 60, 56);
+            FormParts.Place(this.btnDel, "btnDel", "删除", 470, 60, 56);
+            FormParts.Place(this.btnClose, "btnClose", "退出", 530, 60, 56);
+            this.groupBox1.Controls.AddRange(new Control[] { this.btnAdd, this.btnUpdate, this.btnDel, this.btnClose });
             this.btnAdd.Click += this.btnAdd_Click;
-            this.btnUpdate.Location = new Point(410, 60);
-            this.btnUpdate.Name = "btnUpdate";
-            this.btnUpdate.Size = new Size(56, 23);
-            this.btnUpdate.Text = "修改";
             this.btnUpdate.Click += this.btnUpdate_Click;
-            this.btnDel.Location = new Point(470, 60);
-            this.btnDel.Name = "btnDel";
-            this.btnDel.Size = new Size(56, 23);
-            this.btnDel.Text = "删除";
             this.btnDel.Click += this.btnDel_Click;
-            this.btnClose.Location = new Point(530, 60);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(56, 23);
-            this.btnClose.Text = "退出";
             this.btnClose.Click += this.btnClose_Click;
-            this.dgvServe.AllowUserToAddRows = false;
-            this.dgvServe.AllowUserToDeleteRows = false;
-            this.dgvServe.AlternatingRowsDefaultCellStyle.BackColor = SystemColors.Info;
-            this.dgvServe.AutoGenerateColumns = false;
-            this.dgvServe.AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill;
-            this.dgvServe.BackgroundColor = Color.WhiteSmoke;
-            DataGridViewTextBoxColumn id = Col("ID", "ID");
-            id.Visible = false;
-            this.dgvServe.Columns.AddRange(id, Col("ServeCode", "服务编号"), Col("ServeName", "服务名称"), Col("sfDeduct", "师傅提成"), Col("zlDeduct", "助理提成"));
             this.dgvServe.Dock = DockStyle.Fill;
-            this.dgvServe.Name = "dgvServe";
-            this.dgvServe.ReadOnly = true;
-            this.dgvServe.RowHeadersVisible = false;
-            this.dgvServe.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvServe.CellClick += this.dgvServe_CellClick;
-            this.AutoScaleDimensions = new SizeF(6f, 12f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(600, 450);
-            this.Controls.Add(this.dgvServe);
-            this.Controls.Add(this.groupBox1);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "Frm_ServerSet";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "服务设置";
+            FormParts.Dialog(this, "服务设置", 600, 450, this.dgvServe, this.groupBox1);
             this.Load += this.Frm_ServerSet_Load;
             ((System.ComponentModel.ISupportInitialize)this.nudsfDeduct).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.nudzlDeduct).EndInit();

@@ -12,35 +12,19 @@ namespace QuadaDor
 	/// </summary>
 	public class Frm_StoreSet : Form
 	{
-		private IContainer components = null;
-
 		private GroupBox groupBox1;
-
-		private Label label1;
 
 		private TextBox txtShopName;
 
-		private Label label2;
-
 		private TextBox txtShopAddress;
-
-		private Label label3;
 
 		private TextBox txtShopTel;
 
-		private Label label4;
-
 		private TextBox txtShopNote;
-
-		private Label label5;
 
 		private ComboBox cmbIsPrint;
 
-		private Label label6;
-
 		private NumericUpDown nudPrintCount;
-
-		private Label label7;
 
 		private TextBox txtCustomerInfo;
 
@@ -54,100 +38,42 @@ namespace QuadaDor
 
 		private MITARA.ComLib uf = new MITARA.ComLib();
 
-		protected override void Dispose(bool disposing)
-		{
-			if (disposing && this.components != null)
-			{
-				this.components.Dispose();
-			}
-			base.Dispose(disposing);
-		}
-
-		private void Field(Label label, string caption, Control box, int y, int width)
-		{
-			label.AutoSize = true;
-			label.Location = new Point(10, y + 4);
-			label.Text = caption;
-			box.Location = new Point(100, y);
-			box.Size = new Size(width, 23);
-			this.groupBox1.Controls.Add(label);
-			this.groupBox1.Controls.Add(box);
-		}
-
 		private void InitializeComponent()
 		{
-			this.groupBox1 = new GroupBox();
-			this.label1 = new Label();
+			this.groupBox1 = FormParts.Group("groupBox1", "店铺信息", 12, 12, 456, 290);
 			this.txtShopName = new TextBox();
-			this.label2 = new Label();
 			this.txtShopAddress = new TextBox();
-			this.label3 = new Label();
 			this.txtShopTel = new TextBox();
-			this.label4 = new Label();
 			this.txtShopNote = new TextBox();
-			this.label5 = new Label();
 			this.cmbIsPrint = new ComboBox();
-			this.label6 = new Label();
 			this.nudPrintCount = new NumericUpDown();
-			this.label7 = new Label();
 			this.txtCustomerInfo = new TextBox();
-			this.btnSave = new Button();
-			this.btnClose = new Button();
-			this.groupBox1.SuspendLayout();
+			this.btnSave = FormParts.NewButton("btnSave", "保存", 300, 315, 75, 28, this.btnSave_Click);
+			this.btnClose = FormParts.NewButton("btnClose", "退出", 390, 315, 75, 28, this.btnClose_Click);
 			((ISupportInitialize)this.nudPrintCount).BeginInit();
 			base.SuspendLayout();
-			this.groupBox1.Font = new Font("宋体", 10.5f, FontStyle.Regular, GraphicsUnit.Point, (byte)134);
-			this.groupBox1.Location = new Point(12, 12);
-			this.groupBox1.Name = "groupBox1";
-			this.groupBox1.Size = new Size(456, 290);
-			this.groupBox1.Text = "店铺信息";
 			this.txtShopName.Name = "txtShopName";
-			this.Field(this.label1, "店铺名称：", this.txtShopName, 25, 330);
+			FormParts.Field(this.groupBox1, new Label(), "店铺名称：", this.txtShopName, 10, 25, 330, 90);
 			this.txtShopAddress.Name = "txtShopAddress";
-			this.Field(this.label2, "店铺地址：", this.txtShopAddress, 60, 330);
+			FormParts.Field(this.groupBox1, new Label(), "店铺地址：", this.txtShopAddress, 10, 60, 330, 90);
 			this.txtShopTel.Name = "txtShopTel";
-			this.Field(this.label3, "联系电话：", this.txtShopTel, 95, 200);
+			FormParts.Field(this.groupBox1, new Label(), "联系电话：", this.txtShopTel, 10, 95, 200, 90);
 			this.txtShopNote.Name = "txtShopNote";
-			this.Field(this.label4, "店铺说明：", this.txtShopNote, 130, 330);
+			FormParts.Field(this.groupBox1, new Label(), "店铺说明：", this.txtShopNote, 10, 130, 330, 90);
 			this.cmbIsPrint.DropDownStyle = ComboBoxStyle.DropDownList;
 			this.cmbIsPrint.Items.AddRange(new object[] { "是", "否" });
 			this.cmbIsPrint.Name = "cmbIsPrint";
-			this.Field(this.label5, "打印小票：", this.cmbIsPrint, 165, 80);
+			FormParts.Field(this.groupBox1, new Label(), "打印小票：", this.cmbIsPrint, 10, 165, 80, 90);
 			this.nudPrintCount.Maximum = 9m;
 			this.nudPrintCount.Name = "nudPrintCount";
-			this.Field(this.label6, "打印张数：", this.nudPrintCount, 200, 80);
+			FormParts.Field(this.groupBox1, new Label(), "打印张数：", this.nudPrintCount, 10, 200, 80, 90);
 			this.txtCustomerInfo.Multiline = true;
 			this.txtCustomerInfo.Name = "txtCustomerInfo";
-			this.Field(this.label7, "小票提示：", this.txtCustomerInfo, 235, 330);
+			FormParts.Field(this.groupBox1, new Label(), "小票提示：", this.txtCustomerInfo, 10, 235, 330, 90);
 			this.txtCustomerInfo.Height = 44;
-			this.btnSave.Location = new Point(300, 315);
-			this.btnSave.Name = "btnSave";
-			this.btnSave.Size = new Size(75, 28);
-			this.btnSave.Text = "保存";
-			this.btnSave.UseVisualStyleBackColor = true;
-			this.btnSave.Click += this.btnSave_Click;
-			this.btnClose.Location = new Point(390, 315);
-			this.btnClose.Name = "btnClose";
-			this.btnClose.Size = new Size(75, 28);
-			this.btnClose.Text = "退出";
-			this.btnClose.UseVisualStyleBackColor = true;
-			this.btnClose.Click += this.btnClose_Click;
-			base.AutoScaleDimensions = new SizeF(6f, 12f);
-			base.AutoScaleMode = AutoScaleMode.Font;
 			this.BackColor = Color.WhiteSmoke;
-			base.ClientSize = new Size(480, 355);
-			base.Controls.Add(this.groupBox1);
-			base.Controls.Add(this.btnSave);
-			base.Controls.Add(this.btnClose);
-			base.FormBorderStyle = FormBorderStyle.FixedSingle;
-			base.MaximizeBox = false;
-			base.MinimizeBox = false;
-			base.Name = "Frm_StoreSet";
-			base.StartPosition = FormStartPosition.CenterScreen;
-			this.Text = "店内设置";
+			FormParts.Dialog(this, "店内设置", 480, 355, this.groupBox1, this.btnSave, this.btnClose);
 			base.Load += this.Frm_StoreSet_Load;
-			this.groupBox1.ResumeLayout(false);
-			this.groupBox1.PerformLayout();
 			((ISupportInitialize)this.nudPrintCount).EndInit();
 			base.ResumeLayout(false);
 		}
@@ -184,10 +110,8 @@ namespace QuadaDor
 
 		private void btnSave_Click(object sender, EventArgs e)
 		{
-			if (this.txtShopName.Text.Trim() == "")
+			if (FormParts.Empty(this.uf, this.txtShopName, "店铺名称不能为空！"))
 			{
-				this.uf.ShowExclamation("店铺名称不能为空！");
-				this.txtShopName.Focus();
 				return;
 			}
 			bool isNew = this.mdlshop == null;
@@ -205,18 +129,12 @@ namespace QuadaDor
 				model.CreateName = Frm_MainForm.LoginName;
 				model.CreateTime = DateTime.Now;
 			}
-			if (isNew ? this.dalshop.Add(model) > 0 : this.dalshop.Update(model))
+			FormParts.Saved(this.uf, isNew ? this.dalshop.Add(model) > 0 : this.dalshop.Update(model), "当前信息保存成功！", delegate
 			{
 				// What the main form read from this row at its start.
 				Comment.DianMing = Comment.LuMing = model.ShopName;
 				Comment.PrintNums = (int)this.nudPrintCount.Value;
-				this.uf.ShowExclamation("当前信息保存成功！");
-				this.BindInfo();
-			}
-			else
-			{
-				this.uf.ShowWarning("发生未知错误 信息保存失败！");
-			}
+			}, this.BindInfo);
 		}
 
 		private void btnClose_Click(object sender, EventArgs e)
