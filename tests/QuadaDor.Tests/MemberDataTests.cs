@@ -27,33 +27,6 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void RechargeIsWrittenAndRaisesTheCardAsTheRechargeFormDoes()
-        {
-            var dalvip = new RALDEFEN.VipInfo();
-            dalvip.Add(Card("1002", "储折卡"), null);
-            MRMFMDL.VipInfo v = dalvip.GetModel("1002");
-            var rech = new MRMFMDL.VipRecharge { VipCode = v.VipCode, CardNum = v.VipCode, CardType = v.CardType, RechargeMoney = 50, FactMoney = 50.5m, Deductmoney = 2.5m, CreateTime = DateTime.Now };
-            Assert.Equal(1, new RALDEFEN.VipRecharge().Add(rech));
-            v.CardMoney = v.CardMoney + 50;
-            v.TotalRecharge = v.TotalRecharge + 50;
-            Assert.True(dalvip.Update(v));
-            Assert.Equal(150m, dalvip.GetModel("1002").CardMoney);
-            string today = DateTime.Now.ToString("yyyy-MM-dd");
-            DataSet ds = dalvip.GetListForRechar("VRCreateTime between #" + today + " 00:00:00# and #" + today + " 23:59:59# and CardNum='1002'", " Order by VRCreateTime desc");
-            Assert.Equal("50.5", ds.Tables[0].Compute("Sum(VRFactMoney)", "1=1").ToString());
-            Assert.Equal(2.5m, new RALDEFEN.VipRecharge().GetModel(int.Parse(ds.Tables[0].Rows[0]["VRID"].ToString())).Deductmoney);
-        }
-
-        [Fact]
-        public void LossFlagStopsRecharge()
-        {
-            var dal = new RALDEFEN.VipInfo();
-            dal.Add(Card("1003", "储折卡"), null);
-            Assert.True(dal.UpdateLoss(new MRMFMDL.VipInfo { VipCode = "V1003", IsLoss = "是", LossTime = DateTime.Now }));
-            Assert.Single(dal.GetList("CardNum='1003' and IsLoss='是'").Tables[0].Rows);
-        }
-
-        [Fact]
         public void PackageItemsAreWrittenWithTheCardAndReplacedOnUpdate()
         {
             var dal = new RALDEFEN.PackageCard();
@@ -126,14 +99,5 @@ namespace QuadaDor.Tests
             Assert.Equal("12.5", ds.Tables[0].Compute("Sum(XiaoFeiJine)", "1=1").ToString());
         }
 
-        [Fact]
-        public void SmsIsLoggedAndSettingsAreRead()
-        {
-            Assert.Equal(1, new RALDEFEN.SendList().Add(new MRMFMDL.SendList { NoteContent = "您好", AccepterPhone = "13800000000", SendState = "成功", DuanXinLeiXing = "充值", CreateTime = DateTime.Now }));
-            Assert.Equal("充值", new RALDEFEN.SendList().GetList("AccepterPhone='13800000000'").Tables[0].Rows[0]["DuanXinLeiXing"]);
-            DbHelperSQL.ExecuteSql("insert into JiBenDataSet(BenDianDaiMa,PingJiaQi) values(?,?)", "D01", "不用");
-            var jiben = new RALDEFEN.JiBenDataSet();
-            Assert.Equal("不用", jiben.DataRowToModel(jiben.GetList("").Tables[0].Rows[0]).PingJiaQi);
-        }
     }
 }

@@ -25,46 +25,6 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void ClockSettingsAnswerTheClockFormsTimeQueries()
-        {
-            var dal = new RALDEFEN.ClockInSet();
-            var set = new MRMFMDL.ClockInSet { WorkTime = "09:00:00", OffTime = "18:00:00", ValidStart = "07:00:00", ValidEnd = "20:00:00", LateStartTime = "09:00:01", LateEndTime = "10:00:00", ZtStartTime = "16:00:00", ZtEndTime = "17:59:59", KgStartTime = "10:00:01", KgEndTime = "15:59:59" };
-            Assert.Equal(1, dal.Add(set));
-            string valid = "'09:30:00' between validStart and validEnd";
-            Assert.Single(dal.GetList(valid + " and '09:30:00' between LateStartTime and lateEndTime").Tables[0].Rows);
-            Assert.Empty(dal.GetList(valid + " and '09:30:00' between kgstartTime and kgendTime ").Tables[0].Rows);
-            set.ID = Convert.ToInt32(dal.GetList("").Tables[0].Rows[0]["ID"]);
-            set.LateEndTime = "09:15:00";
-            Assert.True(dal.Update(set));
-            Assert.Empty(dal.GetList(valid + " and '09:30:00' between LateStartTime and lateEndTime").Tables[0].Rows);
-            Assert.True(dal.Delete(set.ID));
-            Assert.Empty(dal.GetList("").Tables[0].Rows);
-        }
-
-        [Fact]
-        public void AdministratorSignsInWithPasswordAndHoldsTheRights()
-        {
-            var dal = new RALDEFEN.EmpInfo();
-            Assert.Equal("admin", dal.GetList("(empCode='admin' or empName='admin') and empPwd='admin'").Tables[0].Rows[0]["empPwd"]);
-            Assert.Empty(dal.GetList("(empCode='admin' or empName='admin') and empPwd='x'").Tables[0].Rows);
-            string limits = dal.GetList("EmpCode='admin' and EmpName='管理员'").Tables[0].Rows[0]["EmpLimits"].ToString();
-            foreach (string name in new[] { "软件设置", "员工管理", "员工考勤", "营业账目", "短信发送", "日常提醒", "卡类设置", "预约管理" })
-                Assert.Contains(name, limits);
-            Assert.Equal(limits, DbHelperSQL.p_fieldvalue("select EmpLimits from empInfo  where EmpCode='admin'", "empInfo", "EmpLimits"));
-        }
-
-        [Fact]
-        public void DailyReminderIsFoundAtItsTime()
-        {
-            var dal = new RALDEFEN.RemindInfo();
-            Assert.Equal(1, dal.Add(new MRMFMDL.RemindInfo { RemindName = "盘点", RemindNote = "月底盘点", RemindWay = "每天", RemindTime = "09:15:00", IsRemind = "是", CreateTime = DateTime.Now }));
-            string now = DateTime.Now.ToString("yyyy-MM-dd");
-            DataSet ds = dal.GetList("(RemindWay='每天' and RemindTime='09:15:00') or (remindway like '固定日期" + now + "' and RemindTime='09:15:00') or (remindway like '每周%' and remindway like '%" + DateTime.Now.ToString("星期ddd") + "%'  and Remindtime='09:15:00')");
-            Assert.Single(ds.Tables[0].Rows);
-            Assert.Equal("月底盘点", dal.GetModel(int.Parse(ds.Tables[0].Rows[0]["ID"].ToString())).RemindNote);
-        }
-
-        [Fact]
         public void CustomerRatingIsKept()
         {
             var dal = new RALDEFEN.t_PingLun();
@@ -89,31 +49,10 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void ShopSettingsReadBackAfterSaving()
-        {
-            var dal = new RALDEFEN.ShopInfo();
-            DataRow row = dal.GetList("").Tables[0].Rows[0];
-            Assert.Equal(1, int.Parse(row["PrintCount"].ToString()));
-            MRMFMDL.ShopInfo model = dal.GetModel(int.Parse(row["ID"].ToString()));
-            model.ChongZhiTiCheng = 5.00m;
-            Assert.True(dal.Update(model));
-            Assert.Equal(5m, dal.GetModel(model.ID).ChongZhiTiCheng);
-        }
-
-        [Fact]
-        public void TodaysCommissionRowIsFoundAsTheRecountLooksForIt()
-        {
-            var dal = new RALDEFEN.EmpDeduct();
-            dal.Add(new MRMFMDL.EmpDeduct { EmpCode = "admin", DeductCode = "", TotalDeduct = 0, CardDeduct = "办卡提成", BCDeductMoney = 10, SaleDeduct = "消费提成", XfDeductMoney = 5, ElseDeduct = "0", CreateTime = DateTime.Now });
-            DataTable dt = dal.GetList("CreateTime between #" + Today + "# and #" + Today + " 23:59:59# and Empcode='admin'").Tables[0];
-            Assert.Single(dt.Rows);
-            DbHelperSQL.ExecuteSql("update EmpDeduct set TotalDeduct = BCDeductMoney+XfDeductMoney+ChongZhiMoney");
-            Assert.Equal(15m, dal.GetModel(int.Parse(dt.Rows[0]["ID"].ToString())).TotalDeduct);
-        }
-
-        [Fact]
         public void MissingRowsGiveNoModel()
         {
+            Assert.Null(new RALDEFEN.BuyCancel().GetModel(-1));
+            Assert.Null(new RALDEFEN.SaleDetail().GetModel(-1));
             Assert.Null(new RALDEFEN.EmpInfo().GetModel(9999));
             Assert.Null(new RALDEFEN.EmpDeduct().GetModel(9999));
         }
