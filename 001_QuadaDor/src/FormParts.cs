@@ -162,12 +162,12 @@ namespace QuadaDor
 		}
 
 		/// <summary>
-		/// Deletes the chosen row once the user agrees; when it is deleted the list is read again and
-		/// the fields are cleared.
+		/// Deletes the chosen row once the user agrees to the question; when it is deleted the list is
+		/// read again and the fields are cleared.
 		/// </summary>
-		public static void Delete(ComLib uf, string what, Func<bool> delete, Action reload, Action clear)
+		public static void Delete(ComLib uf, string question, Func<bool> delete, Action reload, Action clear)
 		{
-			if (MessageBox.Show("确实要删除所选的" + what + "信息吗？", "信息提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
+			if (MessageBox.Show(question, "信息提示", MessageBoxButtons.OKCancel, MessageBoxIcon.Question) == DialogResult.OK)
 			{
 				Written(uf, delete(), "所选信息删除成功！", "发生未知错误 信息删除失败！", reload, clear);
 			}

@@ -158,7 +158,7 @@ namespace QuadaDor
         {
             if (FormParts.Fault(uf, GetID == 0, "请选择要删除的员工信息！") || FormParts.Fault(uf, txtEmpCode.Text.Trim() == Frm_MainForm.LoginID, "当前登录的员工 不能删除！"))
                 return;
-            FormParts.Delete(uf, "员工", () => dalemp.Delete(GetID), InitInfo, ClearInfo);
+            FormParts.Delete(uf, "确实要删除所选的员工信息吗？", () => dalemp.Delete(GetID), InitInfo, ClearInfo);
         }
 
         private void btnLimits_Click(object sender, EventArgs e)

@@ -93,9 +93,10 @@ namespace QuadaDor
 
         private bool VaildateSort()
         {
+            if (FormParts.Empty(uf, txtSortCode, "类别编号不能为空！") || FormParts.Empty(uf, txtSortName, "类别名称不能为空！"))
+                return false;
             // The other forms find a category by its name, so two categories may not share one.
-            return !(FormParts.Empty(uf, txtSortCode, "类别编号不能为空！") || FormParts.Empty(uf, txtSortName, "类别名称不能为空！")
-                || FormParts.Fault(uf, dalsort.GetList("SortName='" + SqlText(txtSortName.Text.Trim()) + "' and ID<>" + GetSortID).Tables[0].Rows.Count > 0, "类别名称重复，请重新填写！", txtSortName));
+            return !FormParts.Fault(uf, dalsort.GetList("SortName='" + SqlText(txtSortName.Text.Trim()) + "' and ID<>" + GetSortID).Tables[0].Rows.Count > 0, "类别名称重复，请重新填写！", txtSortName);
         }
 
         private void btnSortAdd_Click(object sender, EventArgs e)
@@ -122,14 +123,14 @@ namespace QuadaDor
             if (FormParts.Fault(uf, GetSortID == 0, "请选择要删除的类别信息！")
                 || FormParts.Fault(uf, dalgoods.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "此类别存在商品信息 不能删除！"))
                 return;
-            FormParts.Delete(uf, "类别", () => dalsort.Delete(GetSortID), InitSort, ClearSort);
+            FormParts.Delete(uf, "确实要删除所选的类别信息吗？", () => dalsort.Delete(GetSortID), InitSort, ClearSort);
         }
 
         private void dgvSort_CellClick(object sender, DataGridViewCellEventArgs e)
         {
             if (e.RowIndex < 0)
                 return;
-            mdlsort = dalsort.GetModel(Convert.ToInt32(dgvSort.Rows[e.RowIndex].Cells["SortID"].Value));
+            mdlsort = dalsort.GetModel(Convert.ToInt32(dgvSort.Rows[e.RowIndex].Cells["ID"].Value));
             GetSortID = mdlsort.ID;
             txtSortCode.Text = mdlsort.SortCode;
             txtSortName.Text = mdlsort.SortName;
@@ -202,7 +203,7 @@ namespace QuadaDor
             if (FormParts.Fault(uf, GetGoodsID == 0, "请选择要删除的商品信息！")
                 || FormParts.Fault(uf, dalstock.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "此商品存在库存信息 不能删除！"))
                 return;
-            FormParts.Delete(uf, "商品", () => dalgoods.Delete(GetGoodsID), InitGoods, ClearGoods);
+            FormParts.Delete(uf, "确实要删除所选的商品信息吗？", () => dalgoods.Delete(GetGoodsID), InitGoods, ClearGoods);
         }
 
         private void dgvGoods_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -278,7 +279,6 @@ namespace QuadaDor
             this.btnSortAdd.Click += this.btnSortAdd_Click;
             this.btnSortUpdate.Click += this.btnSortUpdate_Click;
             this.btnSortDel.Click += this.btnSortDel_Click;
-            this.dgvSort.Columns["ID"].Name = "SortID";
             this.dgvSort.Location = new Point(8, 126);
             this.dgvSort.Size = new Size(254, 406);
             this.dgvSort.CellClick += this.dgvSort_CellClick;

@@ -201,7 +201,7 @@ namespace QuadaDor
 				return;
 			}
 			int id = int.Parse(this.dgvWaiDian.SelectedRows[0].Cells["ID"].Value.ToString());
-			FormParts.Delete(this.uf, "外店", () => this.dalwaidian.Delete(id), this.InitInfo, this.ClearInfo);
+			FormParts.Delete(this.uf, "确实要删除所选的外店信息吗？", () => this.dalwaidian.Delete(id), this.InitInfo, this.ClearInfo);
 		}
 
 		private void dgvWaiDian_CellClick(object sender, DataGridViewCellEventArgs e)

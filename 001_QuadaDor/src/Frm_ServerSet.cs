@@ -92,7 +92,7 @@ namespace QuadaDor
         {
             if (FormParts.Fault(uf, GetID == 0, "请选择要删除的服务信息！"))
                 return;
-            FormParts.Delete(uf, "服务", () => dalserve.Delete(GetID), InitInfo, ClearInfo);
+            FormParts.Delete(uf, "确实要删除所选的服务信息吗？", () => dalserve.Delete(GetID), InitInfo, ClearInfo);
         }
 
         private void dgvServe_CellClick(object sender, DataGridViewCellEventArgs e)
