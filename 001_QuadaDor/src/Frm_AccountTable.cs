@@ -16,20 +16,24 @@ namespace QuadaDor
         public DataGridView DgvMain;
         public DataGridView DgvDetail;
 
+        public Frm_AccountTable()
+            : base("单据管理")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "单据管理";
             ShowRange("结账日期：");
             ShowTotal("  实收合计：", "TotalFact");
-            this.DgvMain = Grid(Col("SaleNum", "单据号"), Col("CardNum", "会员卡号"), Col("ClientName", "顾客姓名"), Col("ClientTel", "顾客电话"),
-                Col("TotalMoney", "消费金额"), Col("TotalShould", "应收金额"), Col("TotalFact", "实收金额"), Col("CardPay", "卡内支付"),
-                Col("CashPay", "现金支付"), Col("YinLianMoney", "银联"), Col("QuanMoney", "券"), Col("QiTaMoney", "其它"),
-                Col("CreateName", "操作员"), Col("CreateTime", "结账日期"));
+            this.DgvMain = Grid(FormParts.Col("SaleNum", "单据号"), FormParts.Col("CardNum", "会员卡号"), FormParts.Col("ClientName", "顾客姓名"), FormParts.Col("ClientTel", "顾客电话"),
+                FormParts.Col("TotalMoney", "消费金额"), FormParts.Col("TotalShould", "应收金额"), FormParts.Col("TotalFact", "实收金额"), FormParts.Col("CardPay", "卡内支付"),
+                FormParts.Col("CashPay", "现金支付"), FormParts.Col("YinLianMoney", "银联"), FormParts.Col("QuanMoney", "券"), FormParts.Col("QiTaMoney", "其它"),
+                FormParts.Col("CreateName", "操作员"), FormParts.Col("CreateTime", "结账日期"));
             this.DgvMain.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.DgvMain.MultiSelect = false;
             this.DgvMain.CellClick += this.DgvMain_CellClick;
-            this.DgvDetail = NewGrid(Col("ItemsName", "项目名称"), Col("SaleAmount", "数量"), Col("SalePrice", "单价"), Col("ItemsRebate", "折扣"),
-                Col("SaleMoney", "金额"), Col("ShouldMoney", "应收金额"), Col("AppointName", "服务员工"), Col("ZlSerName", "助理"));
+            this.DgvDetail = NewGrid(FormParts.Col("ItemsName", "项目名称"), FormParts.Col("SaleAmount", "数量"), FormParts.Col("SalePrice", "单价"), FormParts.Col("ItemsRebate", "折扣"),
+                FormParts.Col("SaleMoney", "金额"), FormParts.Col("ShouldMoney", "应收金额"), FormParts.Col("AppointName", "服务员工"), FormParts.Col("ZlSerName", "助理"));
             // The slips above, the lines of the slip picked below.
             SplitContainer splitContainer2 = new SplitContainer();
             splitContainer2.Orientation = Orientation.Horizontal;

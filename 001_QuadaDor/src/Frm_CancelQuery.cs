@@ -16,15 +16,19 @@ namespace QuadaDor
         private ComboBox cmbGoodName;
         public DataGridView DgvGoods;
 
+        public Frm_CancelQuery()
+            : base("退货记录")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "退货记录";
             ShowRange("退货日期：");
             this.cmbGoodName = ShowNames("商品名称：", dalgoods.GetList, "GoodsName");
             ShowTotal("  退货金额：", "CancelMoney");
-            this.DgvGoods = Grid(Col("CancelNum", "退货单号"), Col("GoodsName", "商品名称"), Col("SuppName", "购买地"), Col("GoodsBuyNum", "商品批号"),
-                Col("CancelAmount", "退货数量"), Col("BuyPrice", "退货单价"), Col("CancelMoney", "退货金额"), Col("CancelPerson", "退货人员"),
-                Col("CancelNote", "退货原因"), Col("BCCreateName", "操作员"), Col("BCCreateTime", "操作时间"));
+            this.DgvGoods = Grid(FormParts.Col("CancelNum", "退货单号"), FormParts.Col("GoodsName", "商品名称"), FormParts.Col("SuppName", "购买地"), FormParts.Col("GoodsBuyNum", "商品批号"),
+                FormParts.Col("CancelAmount", "退货数量"), FormParts.Col("BuyPrice", "退货单价"), FormParts.Col("CancelMoney", "退货金额"), FormParts.Col("CancelPerson", "退货人员"),
+                FormParts.Col("CancelNote", "退货原因"), FormParts.Col("BCCreateName", "操作员"), FormParts.Col("BCCreateTime", "操作时间"));
         }
 
         protected override DataSet GetRecords()

@@ -15,13 +15,17 @@ namespace QuadaDor
         private ComboBox cmbGoodName;
         public DataGridView DgvGoods;
 
+        public Frm_ChangeQuery()
+            : base("库存变动")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "库存变动";
             ShowRange("变动日期：");
             this.cmbGoodName = ShowNames("商品名称：", dalgoods.GetList, "GoodsName");
-            this.DgvGoods = Grid(Col("GoodsCode", "商品编号"), Col("GoodsName", "商品名称"), Col("BuyNum", "供应商编号"), Col("ChangeNote", "变动原因"),
-                Col("ChangeAmount", "变动数量"), Col("CurrentAmount", "当前库存"), Col("CreateName", "操作员"), Col("CreateTime", "变动日期"));
+            this.DgvGoods = Grid(FormParts.Col("GoodsCode", "商品编号"), FormParts.Col("GoodsName", "商品名称"), FormParts.Col("BuyNum", "供应商编号"), FormParts.Col("ChangeNote", "变动原因"),
+                FormParts.Col("ChangeAmount", "变动数量"), FormParts.Col("CurrentAmount", "当前库存"), FormParts.Col("CreateName", "操作员"), FormParts.Col("CreateTime", "变动日期"));
         }
 
         protected override DataSet GetRecords()

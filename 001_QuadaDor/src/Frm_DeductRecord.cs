@@ -14,15 +14,19 @@ namespace QuadaDor
         private ComboBox cmbEmp;
         public DataGridView DgvDeduct;
 
+        public Frm_DeductRecord()
+            : base("提成记录")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "提成记录";
             ShowRange("提成日期：");
             this.cmbEmp = ShowNames("员工姓名：", dalemp.GetList, "EmpName");
             ShowTotal("  提成合计：", "TotalDeduct");
-            this.DgvDeduct = Grid(Col("CreateTime", "提成日期"), Col("EmpCode", "员工编号"), Col("EmpName", "员工姓名"), Col("BCDeductMoney", "办卡提成"),
-                Col("ChongZhiMoney", "充值提成"), Col("XfDeductMoney", "消费提成"), Col("TotalDeduct", "提成合计"), Col("ElseDeduct", "其它提成"),
-                Col("DeductNote", "备注"));
+            this.DgvDeduct = Grid(FormParts.Col("CreateTime", "提成日期"), FormParts.Col("EmpCode", "员工编号"), FormParts.Col("EmpName", "员工姓名"), FormParts.Col("BCDeductMoney", "办卡提成"),
+                FormParts.Col("ChongZhiMoney", "充值提成"), FormParts.Col("XfDeductMoney", "消费提成"), FormParts.Col("TotalDeduct", "提成合计"), FormParts.Col("ElseDeduct", "其它提成"),
+                FormParts.Col("DeductNote", "备注"));
         }
 
         protected override DataSet GetRecords()

@@ -14,15 +14,19 @@ namespace QuadaDor
         private ComboBox cmbGoodName;
         public DataGridView DgvGoods;
 
+        public Frm_GoodsQuery()
+            : base("采购记录")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "采购记录";
             ShowRange("采购日期：");
             this.cmbGoodName = ShowNames("商品名称：", dalgoods.GetList, "GoodsName");
             ShowTotal("  采购金额：", "BuyDetailMoney");
-            this.DgvGoods = Grid(Col("BuyDate", "采购日期"), Col("BuyMainNum", "采购单号"), Col("GoodsBuyNum", "商品批号"), Col("GoodsName", "商品名称"),
-                Col("SuppName", "购买地"), Col("BuyAmount", "采购数量"), Col("BuyPrice", "采购单价"), Col("BuyDetailMoney", "商品金额"),
-                Col("Buyer", "采购人员"), Col("CreateName", "操作员"), Col("CreateTime", "操作日期"));
+            this.DgvGoods = Grid(FormParts.Col("BuyDate", "采购日期"), FormParts.Col("BuyMainNum", "采购单号"), FormParts.Col("GoodsBuyNum", "商品批号"), FormParts.Col("GoodsName", "商品名称"),
+                FormParts.Col("SuppName", "购买地"), FormParts.Col("BuyAmount", "采购数量"), FormParts.Col("BuyPrice", "采购单价"), FormParts.Col("BuyDetailMoney", "商品金额"),
+                FormParts.Col("Buyer", "采购人员"), FormParts.Col("CreateName", "操作员"), FormParts.Col("CreateTime", "操作日期"));
         }
 
         protected override DataSet GetRecords()

@@ -15,13 +15,17 @@ namespace QuadaDor
         private ComboBox cmbEmp;
         public DataGridView DgvClock;
 
+        public Frm_LoginRecord()
+            : base("考勤记录")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "考勤记录";
             ShowRange("考勤日期：");
             this.cmbEmp = ShowNames("员工姓名：", dalemp.GetList, "EmpName");
-            this.DgvClock = Grid(Col("EmpCode", "员工编号"), Col("EmpName", "员工姓名"), Col("CheckDate", "考勤日期"), Col("CheckTime", "考勤时间"),
-                Col("CheckState", "考勤状态"), Col("CheckNote", "备注"));
+            this.DgvClock = Grid(FormParts.Col("EmpCode", "员工编号"), FormParts.Col("EmpName", "员工姓名"), FormParts.Col("CheckDate", "考勤日期"), FormParts.Col("CheckTime", "考勤时间"),
+                FormParts.Col("CheckState", "考勤状态"), FormParts.Col("CheckNote", "备注"));
         }
 
         protected override DataSet GetRecords()

@@ -10,8 +10,7 @@ namespace QuadaDor
     /// What the record and query forms share: a filter panel (an optional date range, an optional
     /// name filter, the query and close buttons), the grid, and the status strip with the count and
     /// an optional total. Each form puts in its own parts in InitializeQuery and reads its own
-    /// records in GetRecords; it keeps the implicit public parameterless constructor, which the main
-    /// form's OpenForm calls through Assembly.CreateInstance.
+    /// records in GetRecords.
     /// </summary>
     public abstract class Frm_RecordQuery : Form
     {
@@ -31,13 +30,13 @@ namespace QuadaDor
         private ToolStripStatusLabel tlssummoney;
         private string sumColumn;
 
-        protected Frm_RecordQuery()
+        protected Frm_RecordQuery(string text)
         {
-            InitializeComponent();
+            InitializeComponent(text);
         }
 
         /// <summary>
-        /// Puts in the form's own title, filters, total and grid columns. It runs inside
+        /// Puts in the form's own filters, total and grid columns. It runs inside
         /// InitializeComponent, so that what it adds is scaled with the rest of the form.
         /// </summary>
         protected abstract void InitializeQuery();
@@ -48,18 +47,18 @@ namespace QuadaDor
         /// <summary>Shows the date range, which opens on the current month.</summary>
         protected void ShowRange(string label)
         {
-            AddLabel(label, 4);
-            this.dtpStart = AddBox(NewDate(), 76, 110);
-            AddLabel("至", 192);
-            this.dtpEnd = AddBox(NewDate(), 215, 110);
+            this.dtpStart = NewDate();
+            this.dtpEnd = NewDate();
+            AddField(label, this.dtpStart, 4, 110, 72);
+            AddField("至", this.dtpEnd, 192, 110, 23);
         }
 
         /// <summary>Shows the name filter: 全部 and each name of the column in list("") once.</summary>
         protected ComboBox ShowNames(string label, Func<string, DataSet> list, string column)
         {
-            AddLabel(label, 340);
-            this.cmbName = AddBox(new ComboBox(), 415, 140);
+            this.cmbName = new ComboBox();
             this.cmbName.DropDownStyle = ComboBoxStyle.DropDownList;
+            AddField(label, this.cmbName, 340, 140, 75);
             this.nameList = list;
             this.nameColumn = column;
             return this.cmbName;
@@ -81,23 +80,10 @@ namespace QuadaDor
             return this.dgvRecord;
         }
 
-        /// <summary>Puts a label on the filter panel at x.</summary>
-        protected void AddLabel(string text, int x)
+        /// <summary>Puts a filter box on the panel at x, its caption gap to the left of it.</summary>
+        protected void AddField(string caption, Control box, int x, int width, int gap)
         {
-            Label label = new Label();
-            label.AutoSize = true;
-            label.Location = new Point(x, 15);
-            label.Text = text;
-            this.panel1.Controls.Add(label);
-        }
-
-        /// <summary>Puts a filter box on the filter panel at x.</summary>
-        protected T AddBox<T>(T box, int x, int width) where T : Control
-        {
-            box.Location = new Point(x, 11);
-            box.Size = new Size(width, 23);
-            this.panel1.Controls.Add(box);
-            return box;
+            FormParts.Field(this.panel1, new Label(), caption, box, x, 11, width, gap);
         }
 
         private static DateTimePicker NewDate()
@@ -173,17 +159,6 @@ namespace QuadaDor
             Close();
         }
 
-        /// <summary>A read-only text column bound to the field of the same name.</summary>
-        protected static DataGridViewTextBoxColumn Col(string name, string header)
-        {
-            DataGridViewTextBoxColumn col = new DataGridViewTextBoxColumn();
-            col.Name = name;
-            col.DataPropertyName = name;
-            col.HeaderText = header;
-            col.ReadOnly = true;
-            return col;
-        }
-
         /// <summary>A read-only grid of the columns given, rows on alternate colours.</summary>
         protected static DataGridView NewGrid(params DataGridViewColumn[] columns)
         {
@@ -200,11 +175,11 @@ namespace QuadaDor
             return grid;
         }
 
-        private void InitializeComponent()
+        private void InitializeComponent(string text)
         {
             this.panel1 = new Panel();
-            this.btnQuery = new Button();
-            this.btnclose = new Button();
+            this.btnQuery = FormParts.NewButton("btnQuery", "查询", 731, 10, 56, 23, this.btnQuery_Click);
+            this.btnclose = FormParts.NewButton("btnclose", "退出", 806, 10, 56, 23, this.btnclose_Click);
             this.dgvRecord = NewGrid();
             this.statusStrip1 = new StatusStrip();
             this.tlssumamount = new ToolStripStatusLabel("0");
@@ -212,27 +187,9 @@ namespace QuadaDor
             this.panel1.BackColor = Color.WhiteSmoke;
             this.panel1.Dock = DockStyle.Top;
             this.panel1.Size = new Size(894, 45);
-            this.btnQuery.Location = new Point(731, 10);
-            this.btnQuery.Size = new Size(56, 23);
-            this.btnQuery.Text = "查询";
-            this.btnQuery.Click += this.btnQuery_Click;
-            this.btnclose.Location = new Point(806, 10);
-            this.btnclose.Size = new Size(56, 23);
-            this.btnclose.Text = "退出";
-            this.btnclose.Click += this.btnclose_Click;
             this.tlssumamount.ForeColor = Color.Red;
             this.statusStrip1.Items.AddRange(new ToolStripItem[] { new ToolStripStatusLabel("数据合计："), this.tlssumamount });
-            this.AutoScaleDimensions = new SizeF(6f, 12f);
-            this.AutoScaleMode = AutoScaleMode.Font;
-            this.ClientSize = new Size(894, 600);
-            this.Controls.Add(this.dgvRecord);
-            this.Controls.Add(this.panel1);
-            this.Controls.Add(this.statusStrip1);
-            this.FormBorderStyle = FormBorderStyle.FixedSingle;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = GetType().Name;
-            this.StartPosition = FormStartPosition.CenterScreen;
+            FormParts.Dialog(this, text, 894, 600, this.dgvRecord, this.panel1, this.statusStrip1);
             this.Load += this.Frm_RecordQuery_Load;
             InitializeQuery();
             // The buttons come after the filters in the tab order.

@@ -13,14 +13,18 @@ namespace QuadaDor
 
         public DataGridView DgvReturn;
 
+        public Frm_ReturnQuery()
+            : base("退卡记录")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "退卡记录";
             ShowRange("退卡日期：");
             ShowTotal("  实退合计：", "FactReturn");
-            this.DgvReturn = Grid(Col("CardNum", "会员卡号"), Col("VipName", "会员姓名"), Col("VipMobile", "手机号码"), Col("CardType", "卡类型"),
-                Col("CardName", "卡名称"), Col("ReturnMoney", "应退金额"), Col("FactReturn", "实退金额"), Col("ReturnNote", "退卡原因"),
-                Col("CreateName", "操作员"), Col("CreateTime", "退卡日期"));
+            this.DgvReturn = Grid(FormParts.Col("CardNum", "会员卡号"), FormParts.Col("VipName", "会员姓名"), FormParts.Col("VipMobile", "手机号码"), FormParts.Col("CardType", "卡类型"),
+                FormParts.Col("CardName", "卡名称"), FormParts.Col("ReturnMoney", "应退金额"), FormParts.Col("FactReturn", "实退金额"), FormParts.Col("ReturnNote", "退卡原因"),
+                FormParts.Col("CreateName", "操作员"), FormParts.Col("CreateTime", "退卡日期"));
         }
 
         protected override DataSet GetRecords()

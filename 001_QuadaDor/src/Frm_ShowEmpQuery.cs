@@ -14,13 +14,17 @@ namespace QuadaDor
         private TextBox txtKey;
         public DataGridView DgvEmp;
 
+        public Frm_ShowEmpQuery()
+            : base("员工查询")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "员工查询";
-            AddLabel("编号/姓名/简拼/手机：", 4);
-            this.txtKey = AddBox(new TextBox(), 170, 200);
-            this.DgvEmp = Grid(Col("EmpCode", "员工编号"), Col("EmpName", "员工姓名"), Col("EmpSpell", "姓名简拼"), Col("EmpMobile", "手机号码"),
-                Col("EmpBirth", "员工生日"), Col("BirthNote", "生日类型"), Col("EmpNote", "备注"), Col("CreateTime", "添加日期"));
+            this.txtKey = new TextBox();
+            AddField("编号/姓名/简拼/手机：", this.txtKey, 4, 200, 166);
+            this.DgvEmp = Grid(FormParts.Col("EmpCode", "员工编号"), FormParts.Col("EmpName", "员工姓名"), FormParts.Col("EmpSpell", "姓名简拼"), FormParts.Col("EmpMobile", "手机号码"),
+                FormParts.Col("EmpBirth", "员工生日"), FormParts.Col("BirthNote", "生日类型"), FormParts.Col("EmpNote", "备注"), FormParts.Col("CreateTime", "添加日期"));
         }
 
         protected override DataSet GetRecords()

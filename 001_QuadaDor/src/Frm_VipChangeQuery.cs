@@ -13,14 +13,18 @@ namespace QuadaDor
 
         public DataGridView DgvChange;
 
+        public Frm_VipChangeQuery()
+            : base("补卡记录")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "补卡记录";
             ShowRange("补卡日期：");
             ShowTotal("  补卡收费：", "VFactMoney");
-            this.DgvChange = Grid(Col("VOldCardNum", "原卡号"), Col("VNewCardNum", "新卡号"), Col("VipName", "会员姓名"), Col("VipMobile", "手机号码"),
-                Col("CardType", "卡类型"), Col("CardName", "卡名称"), Col("VShouldMoney", "应收金额"), Col("VFactMoney", "实收金额"),
-                Col("CreateName", "操作员"), Col("CreateTime", "补卡日期"));
+            this.DgvChange = Grid(FormParts.Col("VOldCardNum", "原卡号"), FormParts.Col("VNewCardNum", "新卡号"), FormParts.Col("VipName", "会员姓名"), FormParts.Col("VipMobile", "手机号码"),
+                FormParts.Col("CardType", "卡类型"), FormParts.Col("CardName", "卡名称"), FormParts.Col("VShouldMoney", "应收金额"), FormParts.Col("VFactMoney", "实收金额"),
+                FormParts.Col("CreateName", "操作员"), FormParts.Col("CreateTime", "补卡日期"));
         }
 
         protected override DataSet GetRecords()

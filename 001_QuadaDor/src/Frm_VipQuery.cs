@@ -15,21 +15,25 @@ namespace QuadaDor
         private TextBox txtKey;
         public DataGridView DgvVip;
 
+        public Frm_VipQuery()
+            : base("会员查询")
+        {
+        }
+
         protected override void InitializeQuery()
         {
-            this.Text = "会员查询";
-            AddLabel("卡类型：", 4);
-            this.cmbCardType = AddBox(new ComboBox(), 70, 100);
+            this.cmbCardType = new ComboBox();
             this.cmbCardType.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbCardType.Items.AddRange(new object[] { "全部", "储折卡", "赠款卡", "计次卡", "积分卡", "套餐卡" });
             this.cmbCardType.SelectedIndex = 0;
-            AddLabel("卡号/姓名/手机：", 190);
-            this.txtKey = AddBox(new TextBox(), 310, 150);
+            this.txtKey = new TextBox();
+            AddField("卡类型：", this.cmbCardType, 4, 100, 66);
+            AddField("卡号/姓名/手机：", this.txtKey, 190, 150, 120);
             this.AcceptButton = this.btnQuery;
-            this.DgvVip = Grid(Col("CardNum", "会员卡号"), Col("VipName", "会员姓名"), Col("VipSpell", "助记符"), Col("VipMobile", "手机号码"),
-                Col("VipBirth", "生日"), Col("CardType", "卡类型"), Col("CardName", "卡名称"), Col("CardMoney", "卡内余额"),
-                Col("CardTimes", "剩余次数"), Col("CardIntegral", "积分"), Col("ExpenseMoney", "消费金额"), Col("LastTime", "最近消费"),
-                Col("IsLoss", "挂失/退卡"), Col("CreateTime", "办卡日期"));
+            this.DgvVip = Grid(FormParts.Col("CardNum", "会员卡号"), FormParts.Col("VipName", "会员姓名"), FormParts.Col("VipSpell", "助记符"), FormParts.Col("VipMobile", "手机号码"),
+                FormParts.Col("VipBirth", "生日"), FormParts.Col("CardType", "卡类型"), FormParts.Col("CardName", "卡名称"), FormParts.Col("CardMoney", "卡内余额"),
+                FormParts.Col("CardTimes", "剩余次数"), FormParts.Col("CardIntegral", "积分"), FormParts.Col("ExpenseMoney", "消费金额"), FormParts.Col("LastTime", "最近消费"),
+                FormParts.Col("IsLoss", "挂失/退卡"), FormParts.Col("CreateTime", "办卡日期"));
         }
 
         protected override DataSet GetRecords()
