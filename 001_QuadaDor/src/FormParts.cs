@@ -103,14 +103,45 @@ namespace QuadaDor
 		{
 			form.AutoScaleDimensions = new SizeF(6f, 12f);
 			form.AutoScaleMode = AutoScaleMode.Font;
-			form.ClientSize = new Size(width, height);
-			form.Controls.AddRange(controls);
+			Window(form, text, width, height, controls);
 			form.FormBorderStyle = FormBorderStyle.FixedSingle;
 			form.MaximizeBox = false;
 			form.MinimizeBox = false;
+		}
+
+		/// <summary>
+		/// The frame of a form, named after its class, opened in the screen's centre, with the
+		/// controls it holds (a control docked to fill comes before the docked bars).
+		/// </summary>
+		public static void Window(Form form, string text, int width, int height, params Control[] controls)
+		{
+			form.ClientSize = new Size(width, height);
+			form.Controls.AddRange(controls);
 			form.Name = form.GetType().Name;
 			form.StartPosition = FormStartPosition.CenterScreen;
 			form.Text = text;
+		}
+
+		/// <summary>A panel docked at one edge, of the height given, with the controls it holds.</summary>
+		public static Panel Bar(DockStyle dock, int height, params Control[] controls)
+		{
+			Panel panel = new Panel();
+			panel.Dock = dock;
+			panel.Height = height;
+			panel.Controls.AddRange(controls);
+			return panel;
+		}
+
+		/// <summary>A read-only, docked list of whole rows showing the columns of the data it is given.</summary>
+		public static DataGridView Table(string name, DockStyle dock)
+		{
+			DataGridView dgv = new DataGridView();
+			dgv.AllowUserToAddRows = false;
+			dgv.Dock = dock;
+			dgv.Name = name;
+			dgv.ReadOnly = true;
+			dgv.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+			return dgv;
 		}
 
 		/// <summary>True when the fault holds, after its message, with the box to mend (if any) focused.</summary>

@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuadaDor
@@ -10,12 +9,8 @@ namespace QuadaDor
     /// </summary>
     public class FrmBeifeiEmail : Form
     {
-        private Label label1;
-        private Label label2;
         private TextBox txtYouXName;
         private TextBox txtYouXAPwd;
-        private Button btnSave;
-        private Button btnClose;
 
         RALDEFEN.OldYouXiang youxiangServer = new RALDEFEN.OldYouXiang();
 
@@ -26,49 +21,16 @@ namespace QuadaDor
 
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.label2 = new Label();
             this.txtYouXName = new TextBox();
             this.txtYouXAPwd = new TextBox();
-            this.btnSave = new Button();
-            this.btnClose = new Button();
             this.SuspendLayout();
-            this.label1.AutoSize = true;
-            this.label1.Location = new Point(40, 36);
-            this.label1.Text = "发件邮箱：";
-            this.txtYouXName.Location = new Point(120, 32);
+            FormParts.Field(this, new Label(), "发件邮箱：", this.txtYouXName, 40, 32, 220);
             this.txtYouXName.Name = "txtYouXName";
-            this.txtYouXName.Size = new Size(220, 21);
-            this.label2.AutoSize = true;
-            this.label2.Location = new Point(40, 72);
-            this.label2.Text = "邮箱密码：";
-            this.txtYouXAPwd.Location = new Point(120, 68);
+            FormParts.Field(this, new Label(), "邮箱密码：", this.txtYouXAPwd, 40, 68, 220);
             this.txtYouXAPwd.Name = "txtYouXAPwd";
             this.txtYouXAPwd.PasswordChar = '*';
-            this.txtYouXAPwd.Size = new Size(220, 21);
-            this.btnSave.Location = new Point(100, 116);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Size = new Size(80, 28);
-            this.btnSave.Text = "保存";
-            this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnClose.Location = new Point(220, 116);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(80, 28);
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.ClientSize = new Size(400, 170);
-            this.Controls.Add(this.label1);
-            this.Controls.Add(this.txtYouXName);
-            this.Controls.Add(this.label2);
-            this.Controls.Add(this.txtYouXAPwd);
-            this.Controls.Add(this.btnSave);
-            this.Controls.Add(this.btnClose);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "FrmBeifeiEmail";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "发件邮箱设置";
+            FormParts.Dialog(this, "发件邮箱设置", 400, 170, FormParts.NewButton("btnSave", "保存", 100, 116, 80, 28, this.btnSave_Click),
+                FormParts.NewButton("btnClose", "关闭", 220, 116, 80, 28, delegate { Close(); }));
             this.Load += new EventHandler(this.FrmBeifeiEmail_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -107,11 +69,6 @@ namespace QuadaDor
                 youxiangServer.Update(model);
             }
             MessageBox.Show("发件邮箱已保存！");
-            Close();
-        }
-
-        private void btnClose_Click(object sender, EventArgs e)
-        {
             Close();
         }
     }

@@ -54,11 +54,8 @@ namespace QuadaDor
         private CheckBox chkSms;
         private RichTextBox richTextBox1;
         private Button btnQuery;
-        private Button btnSk;
         private Button btnAdd;
-        private Button btnDel;
         private Button btnAccount;
-        private Button btnClose;
 
         RALDEFEN.VipInfo dalvip = new RALDEFEN.VipInfo();
         RALDEFEN.SaleDetail dalsdetail = new RALDEFEN.SaleDetail();
@@ -347,11 +344,6 @@ namespace QuadaDor
             NewSale();
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
             this.txtNum = new TextBox();
@@ -374,34 +366,15 @@ namespace QuadaDor
             this.cboZl = new ComboBox();
             this.chkSms = new CheckBox();
             this.richTextBox1 = new RichTextBox();
-            this.btnQuery = new Button();
-            this.btnSk = new Button();
-            this.btnAdd = new Button();
-            this.btnDel = new Button();
-            this.btnAccount = new Button();
-            this.btnClose = new Button();
+            this.btnQuery = FormParts.NewButton("btnQuery", "查询", 240, 40, 75, 23, this.btnQuery_Click);
+            this.btnAdd = FormParts.NewButton("btnAdd", "添加", 700, 135, 75, 23, this.btnAdd_Click);
+            this.btnAccount = FormParts.NewButton("btnAccount", "结账", 700, 465, 75, 23, this.btnAccount_Click);
             this.SuspendLayout();
-            Caption("单号：", 12, 15);
-            this.txtNum.Location = new Point(80, 12);
-            this.txtNum.Name = "txtNum";
+            Field("单号：", this.txtNum, "txtNum", 12, 12, 150, 68);
             this.txtNum.ReadOnly = true;
-            this.txtNum.Size = new Size(150, 21);
-            Caption("手工单号：", 250, 15);
-            this.txtSgNum.Location = new Point(320, 12);
-            this.txtSgNum.Name = "txtSgNum";
-            this.txtSgNum.Size = new Size(120, 21);
-            Caption("会员卡号：", 12, 45);
-            this.txtcardnum.Location = new Point(80, 42);
-            this.txtcardnum.Name = "txtcardnum";
-            this.txtcardnum.Size = new Size(150, 21);
-            this.btnQuery.Location = new Point(240, 40);
-            this.btnQuery.Name = "btnQuery";
-            this.btnQuery.Text = "查询";
-            this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
-            this.btnSk.Location = new Point(320, 40);
-            this.btnSk.Name = "btnSk";
-            this.btnSk.Text = "散客";
-            this.btnSk.Click += new EventHandler(this.btnSk_Click);
+            Field("手工单号：", this.txtSgNum, "txtSgNum", 250, 12, 120, 70);
+            Field("会员卡号：", this.txtcardnum, "txtcardnum", 12, 42, 150, 68);
+            this.Controls.AddRange(new Control[] { this.btnQuery, FormParts.NewButton("btnSk", "散客", 320, 40, 75, 23, this.btnSk_Click) });
             this.lblVip.AutoSize = true;
             this.lblVip.Location = new Point(410, 45);
             this.lblVip.Name = "lblVip";
@@ -413,55 +386,22 @@ namespace QuadaDor
             this.lblcomm.AutoSize = true;
             this.lblcomm.Location = new Point(320, 75);
             this.lblcomm.Name = "lblcomm";
-            Caption("散客姓名：", 12, 105);
-            this.txtSkName.Location = new Point(80, 102);
-            this.txtSkName.Name = "txtSkName";
-            this.txtSkName.Size = new Size(150, 21);
-            Caption("散客电话：", 250, 105);
-            this.txtSkTel.Location = new Point(320, 102);
-            this.txtSkTel.Name = "txtSkTel";
-            this.txtSkTel.Size = new Size(120, 21);
-            Caption("折扣(%)：", 460, 105);
-            this.txtRebate.Location = new Point(530, 102);
-            this.txtRebate.Name = "txtRebate";
-            this.txtRebate.Size = new Size(60, 21);
+            Field("散客姓名：", this.txtSkName, "txtSkName", 12, 102, 150, 68);
+            Field("散客电话：", this.txtSkTel, "txtSkTel", 250, 102, 120, 70);
+            Field("折扣(%)：", this.txtRebate, "txtRebate", 460, 102, 60, 70);
             this.txtRebate.TextChanged += new EventHandler(this.txtRebate_TextChanged);
-            Caption("项目：", 12, 140);
-            this.cboItems.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboItems.Location = new Point(60, 137);
-            this.cboItems.Name = "cboItems";
-            this.cboItems.Size = new Size(140, 20);
+            Field("项目：", this.cboItems, "cboItems", 12, 137, 140, 48);
             this.cboItems.SelectedIndexChanged += new EventHandler(this.cboItems_SelectedIndexChanged);
-            Caption("单价：", 210, 140);
+            Field("单价：", this.nudPrice, "nudPrice", 210, 137, 80, 40);
             this.nudPrice.DecimalPlaces = 2;
-            this.nudPrice.Location = new Point(250, 137);
             this.nudPrice.Maximum = 1000000;
-            this.nudPrice.Name = "nudPrice";
-            this.nudPrice.Size = new Size(80, 21);
-            Caption("数量：", 340, 140);
-            this.nudAmount.Location = new Point(380, 137);
+            Field("数量：", this.nudAmount, "nudAmount", 340, 137, 50, 40);
             this.nudAmount.Maximum = 10000;
             this.nudAmount.Minimum = 1;
-            this.nudAmount.Name = "nudAmount";
-            this.nudAmount.Size = new Size(50, 21);
-            Caption("指定：", 440, 140);
-            this.cboAppoint.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboAppoint.Location = new Point(480, 137);
-            this.cboAppoint.Name = "cboAppoint";
-            this.cboAppoint.Size = new Size(80, 20);
-            Caption("助理：", 570, 140);
-            this.cboZl.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cboZl.Location = new Point(610, 137);
-            this.cboZl.Name = "cboZl";
-            this.cboZl.Size = new Size(80, 20);
-            this.btnAdd.Location = new Point(700, 135);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Text = "添加";
-            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
-            this.btnDel.Location = new Point(780, 135);
-            this.btnDel.Name = "btnDel";
-            this.btnDel.Text = "删除";
-            this.btnDel.Click += new EventHandler(this.btnDel_Click);
+            Field("指定：", this.cboAppoint, "cboAppoint", 440, 137, 80, 40);
+            Field("助理：", this.cboZl, "cboZl", 570, 137, 80, 40);
+            this.Controls.AddRange(new Control[] { this.btnAdd, FormParts.NewButton("btnDel", "删除", 780, 135, 75, 23, this.btnDel_Click) });
+            this.cboItems.DropDownStyle = this.cboAppoint.DropDownStyle = this.cboZl.DropDownStyle = ComboBoxStyle.DropDownList;
             this.tvTC.Location = new Point(12, 170);
             this.tvTC.Name = "tvTC";
             this.tvTC.Size = new Size(180, 250);
@@ -474,31 +414,18 @@ namespace QuadaDor
             this.dgvSaleInfo.RowHeadersVisible = false;
             this.dgvSaleInfo.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgvSaleInfo.Size = new Size(660, 250);
-            Column("ItemsCode", "编号", true);
-            Column("ItemsName", "项目", true);
-            Column("ItemsNote", "类别", true);
-            Column("SalePrice", "单价", true);
-            Column("SaleAmount", "数量", true);
-            Column("SaleMoney", "金额", true);
-            Column("ItemsRebate", "折扣", true);
-            Column("ShouldMoney", "应收", true);
-            Column("AppointName", "指定", true);
-            Column("ZlSerName", "助理", true);
-            Column("AppointPerson", "", false);
-            Column("ZlSer", "", false);
-            Column("sfDeduct", "", false);
-            Column("zlDeduct", "", false);
-            Column("SuppName", "", false);
+            this.dgvSaleInfo.Columns.AddRange(new DataGridViewColumn[] { FormParts.Col("ItemsCode", "编号"), FormParts.Col("ItemsName", "项目"),
+                FormParts.Col("ItemsNote", "类别"), FormParts.Col("SalePrice", "单价"), FormParts.Col("SaleAmount", "数量"), FormParts.Col("SaleMoney", "金额"),
+                FormParts.Col("ItemsRebate", "折扣"), FormParts.Col("ShouldMoney", "应收"), FormParts.Col("AppointName", "指定"), FormParts.Col("ZlSerName", "助理"),
+                FormParts.Col("AppointPerson", "", false), FormParts.Col("ZlSer", "", false), FormParts.Col("sfDeduct", "", false),
+                FormParts.Col("zlDeduct", "", false), FormParts.Col("SuppName", "", false) });
             Caption("合计：", 12, 435);
             this.lblShould.AutoSize = true;
             this.lblShould.Location = new Point(60, 435);
             this.lblShould.Name = "lblShould";
-            Caption("应收：", 150, 435);
+            Field("应收：", this.nudFact, "nudFact", 150, 431, 90, 40);
             this.nudFact.DecimalPlaces = 2;
-            this.nudFact.Location = new Point(190, 432);
             this.nudFact.Maximum = 1000000;
-            this.nudFact.Name = "nudFact";
-            this.nudFact.Size = new Size(90, 21);
             this.chkSms.AutoSize = true;
             this.chkSms.Location = new Point(300, 434);
             this.chkSms.Name = "chkSms";
@@ -506,22 +433,8 @@ namespace QuadaDor
             this.richTextBox1.Location = new Point(12, 465);
             this.richTextBox1.Name = "richTextBox1";
             this.richTextBox1.Size = new Size(680, 50);
-            this.btnAccount.Location = new Point(700, 465);
-            this.btnAccount.Name = "btnAccount";
-            this.btnAccount.Text = "结账";
-            this.btnAccount.Click += new EventHandler(this.btnAccount_Click);
-            this.btnClose.Location = new Point(785, 465);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.ClientSize = new Size(872, 530);
-            this.Controls.AddRange(new Control[] { this.txtNum, this.txtSgNum, this.txtcardnum, this.btnQuery, this.btnSk, this.lblVip,
-                this.lblcardname, this.lblcomm, this.txtSkName, this.txtSkTel, this.txtRebate, this.cboItems, this.nudPrice, this.nudAmount,
-                this.cboAppoint, this.cboZl, this.btnAdd, this.btnDel, this.tvTC, this.dgvSaleInfo, this.lblShould, this.nudFact,
-                this.chkSms, this.richTextBox1, this.btnAccount, this.btnClose });
-            this.Name = "Frm_CustExpense";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "顾客结账";
+            FormParts.Window(this, "顾客结账", 872, 530, this.lblVip, this.lblcardname, this.lblcomm, this.tvTC, this.dgvSaleInfo, this.lblShould,
+                this.chkSms, this.richTextBox1, this.btnAccount, FormParts.NewButton("btnClose", "关闭", 785, 465, 75, 23, delegate { Close(); }));
             this.Load += new EventHandler(this.Frm_CustExpense_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
@@ -536,13 +449,10 @@ namespace QuadaDor
             this.Controls.Add(label);
         }
 
-        private void Column(string name, string header, bool visible)
+        private void Field(string caption, Control box, string name, int x, int y, int width, int gap)
         {
-            DataGridViewTextBoxColumn column = new DataGridViewTextBoxColumn();
-            column.Name = name;
-            column.HeaderText = header;
-            column.Visible = visible;
-            this.dgvSaleInfo.Columns.Add(column);
+            FormParts.Field(this, new Label(), caption, box, x, y, width, gap);
+            box.Name = name;
         }
     }
 }

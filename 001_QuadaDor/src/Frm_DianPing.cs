@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuadaDor
@@ -12,15 +11,10 @@ namespace QuadaDor
     {
         private RALDEFEN.t_PingLun dalpinglun = new RALDEFEN.t_PingLun();
 
-        private Label label1;
-        private Label label2;
         private DateTimePicker dtpStart;
         private DateTimePicker dtpEnd;
-        private Button btnQuery;
-        private Button btnClose;
         private Label lblCount;
         private DataGridView dgvPingLun;
-        private Panel panel1;
 
         public Frm_DianPing()
         {
@@ -47,64 +41,25 @@ namespace QuadaDor
             BindPingLun();
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.panel1 = new Panel();
-            this.label1 = new Label();
-            this.label2 = new Label();
             this.dtpStart = new DateTimePicker();
             this.dtpEnd = new DateTimePicker();
-            this.btnQuery = new Button();
-            this.btnClose = new Button();
             this.lblCount = new Label();
-            this.dgvPingLun = new DataGridView();
+            this.dgvPingLun = FormParts.Table("dgvPingLun", DockStyle.Fill);
             ((System.ComponentModel.ISupportInitialize)this.dgvPingLun).BeginInit();
             this.SuspendLayout();
-            this.panel1.Dock = DockStyle.Top;
-            this.panel1.Height = 40;
-            this.label1.Location = new Point(10, 12);
-            this.label1.Size = new Size(40, 20);
-            this.label1.Text = "从：";
-            this.dtpStart.Format = DateTimePickerFormat.Custom;
-            this.dtpStart.CustomFormat = "yyyy-MM-dd";
-            this.dtpStart.Location = new Point(50, 9);
+            Panel panel1 = FormParts.Bar(DockStyle.Top, 40);
+            FormParts.Field(panel1, new Label(), "从：", this.dtpStart, 10, 9, 110, 40);
             this.dtpStart.Name = "dtpStart";
-            this.dtpStart.Size = new Size(110, 21);
-            this.label2.Location = new Point(170, 12);
-            this.label2.Size = new Size(30, 20);
-            this.label2.Text = "至：";
-            this.dtpEnd.Format = DateTimePickerFormat.Custom;
-            this.dtpEnd.CustomFormat = "yyyy-MM-dd";
-            this.dtpEnd.Location = new Point(200, 9);
+            FormParts.Field(panel1, new Label(), "至：", this.dtpEnd, 170, 9, 110, 30);
             this.dtpEnd.Name = "dtpEnd";
-            this.dtpEnd.Size = new Size(110, 21);
-            this.btnQuery.Location = new Point(320, 8);
-            this.btnQuery.Name = "btnQuery";
-            this.btnQuery.Text = "查询";
-            this.btnQuery.Click += new EventHandler(this.btnQuery_Click);
-            this.btnClose.Location = new Point(405, 8);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.lblCount.Location = new Point(500, 12);
-            this.lblCount.Name = "lblCount";
-            this.lblCount.Size = new Size(150, 20);
-            this.panel1.Controls.AddRange(new Control[] { this.label1, this.dtpStart, this.label2, this.dtpEnd, this.btnQuery, this.btnClose, this.lblCount });
-            this.dgvPingLun.AllowUserToAddRows = false;
-            this.dgvPingLun.Dock = DockStyle.Fill;
-            this.dgvPingLun.Name = "dgvPingLun";
-            this.dgvPingLun.ReadOnly = true;
-            this.ClientSize = new Size(800, 460);
-            this.Controls.Add(this.dgvPingLun);
-            this.Controls.Add(this.panel1);
-            this.Name = "Frm_DianPing";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "点评管理";
+            this.dtpStart.Format = this.dtpEnd.Format = DateTimePickerFormat.Custom;
+            this.dtpStart.CustomFormat = this.dtpEnd.CustomFormat = "yyyy-MM-dd";
+            FormParts.Place(this.lblCount, "lblCount", "", 500, 12, 150);
+            panel1.Controls.AddRange(new Control[] { FormParts.NewButton("btnQuery", "查询", 320, 8, 75, 23, this.btnQuery_Click),
+                FormParts.NewButton("btnClose", "关闭", 405, 8, 75, 23, delegate { Close(); }), this.lblCount });
+            FormParts.Window(this, "点评管理", 800, 460, this.dgvPingLun, panel1);
             this.Load += new EventHandler(this.Frm_DianPing_Load);
             ((System.ComponentModel.ISupportInitialize)this.dgvPingLun).EndInit();
             this.ResumeLayout(false);

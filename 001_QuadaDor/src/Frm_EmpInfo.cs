@@ -16,11 +16,7 @@ namespace QuadaDor
     public class Frm_EmpInfo : Form
     {
         private DataGridView dgvEmp;
-        private DataGridViewCheckBoxColumn colCheck;
-        private DataGridViewTextBoxColumn colCode;
-        private DataGridViewTextBoxColumn colName;
         private Button btnOK;
-        private Button btnCancel;
         private RALDEFEN.EmpInfo dalemp = new RALDEFEN.EmpInfo();
 
         public Frm_EmpInfo()
@@ -57,56 +53,27 @@ namespace QuadaDor
             Close();
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
+            DataGridViewCheckBoxColumn colCheck = new DataGridViewCheckBoxColumn();
             this.dgvEmp = new DataGridView();
-            this.colCheck = new DataGridViewCheckBoxColumn();
-            this.colCode = new DataGridViewTextBoxColumn();
-            this.colName = new DataGridViewTextBoxColumn();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
+            this.btnOK = FormParts.NewButton("btnOK", "确定", 70, 260, 75, 23, this.btnOK_Click);
+            Button btnCancel = FormParts.NewButton("btnCancel", "取消", 170, 260, 75, 23, delegate { Close(); });
             ((System.ComponentModel.ISupportInitialize)this.dgvEmp).BeginInit();
             this.SuspendLayout();
-            this.colCheck.HeaderText = "选择";
-            this.colCheck.Name = "colCheck";
-            this.colCheck.Width = 50;
-            this.colCode.HeaderText = "员工编号";
-            this.colCode.Name = "colCode";
-            this.colCode.ReadOnly = true;
-            this.colName.HeaderText = "员工姓名";
-            this.colName.Name = "colName";
-            this.colName.ReadOnly = true;
+            colCheck.HeaderText = "选择";
+            colCheck.Name = "colCheck";
+            colCheck.Width = 50;
             this.dgvEmp.AllowUserToAddRows = false;
             this.dgvEmp.AllowUserToDeleteRows = false;
-            this.dgvEmp.Columns.AddRange(new DataGridViewColumn[] { this.colCheck, this.colCode, this.colName });
+            this.dgvEmp.Columns.AddRange(new DataGridViewColumn[] { colCheck, FormParts.Col("colCode", "员工编号"), FormParts.Col("colName", "员工姓名") });
             this.dgvEmp.Location = new Point(10, 10);
             this.dgvEmp.Name = "dgvEmp";
             this.dgvEmp.RowHeadersVisible = false;
             this.dgvEmp.Size = new Size(300, 240);
-            this.btnOK.Location = new Point(70, 260);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Text = "确定";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.Location = new Point(170, 260);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Text = "取消";
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(320, 295);
-            this.Controls.Add(this.dgvEmp);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "Frm_EmpInfo";
+            this.CancelButton = btnCancel;
+            FormParts.Dialog(this, "选择员工", 320, 295, this.dgvEmp, this.btnOK, btnCancel);
             this.StartPosition = FormStartPosition.Manual;
-            this.Text = "选择员工";
             this.Load += new EventHandler(this.Frm_EmpInfo_Load);
             ((System.ComponentModel.ISupportInitialize)this.dgvEmp).EndInit();
             this.ResumeLayout(false);

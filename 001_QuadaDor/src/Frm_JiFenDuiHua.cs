@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 using MITARA;
 
@@ -13,16 +12,11 @@ namespace QuadaDor
         private RALDEFEN.VipInfo dalvip = new RALDEFEN.VipInfo();
         private ComLib uf = new ComLib();
 
-        private Label label1;
-        private Label label2;
-        private Label label3;
         private Label lblVip;
         private TextBox txtCardNum;
-        private Button btnFind;
         private NumericUpDown nudJiFen;
         private TextBox txtGift;
         private Button btnOK;
-        private Button btnClose;
 
         public Frm_JiFenDuiHua()
         {
@@ -60,67 +54,27 @@ namespace QuadaDor
             btnFind_Click(sender, e);
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.label2 = new Label();
-            this.label3 = new Label();
             this.lblVip = new Label();
             this.txtCardNum = new TextBox();
-            this.btnFind = new Button();
             this.nudJiFen = new NumericUpDown();
             this.txtGift = new TextBox();
-            this.btnOK = new Button();
-            this.btnClose = new Button();
+            this.btnOK = FormParts.NewButton("btnOK", "兑换", 100, 140, 75, 23, this.btnOK_Click);
+            Button btnClose = FormParts.NewButton("btnClose", "关闭", 200, 140, 75, 23, delegate { Close(); });
             ((System.ComponentModel.ISupportInitialize)this.nudJiFen).BeginInit();
             this.SuspendLayout();
-            this.label1.Location = new Point(20, 20);
-            this.label1.Size = new Size(80, 20);
-            this.label1.Text = "会员卡号：";
-            this.txtCardNum.Location = new Point(100, 17);
+            FormParts.Field(this, new Label(), "会员卡号：", this.txtCardNum, 20, 17, 150);
             this.txtCardNum.Name = "txtCardNum";
-            this.txtCardNum.Size = new Size(150, 21);
-            this.btnFind.Location = new Point(260, 15);
-            this.btnFind.Name = "btnFind";
-            this.btnFind.Text = "读取";
-            this.btnFind.Click += new EventHandler(this.btnFind_Click);
-            this.lblVip.Location = new Point(100, 45);
-            this.lblVip.Name = "lblVip";
-            this.lblVip.Size = new Size(300, 20);
-            this.label2.Location = new Point(20, 73);
-            this.label2.Size = new Size(80, 20);
-            this.label2.Text = "兑换积分：";
-            this.nudJiFen.Location = new Point(100, 70);
+            this.Controls.Add(FormParts.NewButton("btnFind", "读取", 260, 15, 75, 23, this.btnFind_Click));
+            FormParts.Place(this.lblVip, "lblVip", "", 100, 45, 300);
+            FormParts.Field(this, new Label(), "兑换积分：", this.nudJiFen, 20, 70, 150);
             this.nudJiFen.Maximum = 100000000;
             this.nudJiFen.Name = "nudJiFen";
-            this.nudJiFen.Size = new Size(150, 21);
-            this.label3.Location = new Point(20, 103);
-            this.label3.Size = new Size(80, 20);
-            this.label3.Text = "兑换物品：";
-            this.txtGift.Location = new Point(100, 100);
+            FormParts.Field(this, new Label(), "兑换物品：", this.txtGift, 20, 100, 235);
             this.txtGift.Name = "txtGift";
-            this.txtGift.Size = new Size(235, 21);
-            this.btnOK.Location = new Point(100, 140);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Text = "兑换";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnClose.Location = new Point(200, 140);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.CancelButton = this.btnClose;
-            this.ClientSize = new Size(420, 180);
-            this.Controls.AddRange(new Control[] { this.label1, this.txtCardNum, this.btnFind, this.lblVip, this.label2, this.nudJiFen, this.label3, this.txtGift, this.btnOK, this.btnClose });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.Name = "Frm_JiFenDuiHua";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "积分兑换";
+            this.CancelButton = btnClose;
+            FormParts.Dialog(this, "积分兑换", 420, 180, this.lblVip, this.btnOK, btnClose);
             ((System.ComponentModel.ISupportInitialize)this.nudJiFen).EndInit();
             this.ResumeLayout(false);
             this.PerformLayout();

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using MITARA;
 
@@ -18,12 +17,9 @@ namespace QuadaDor
         public string LoginID;
         public string LoginName;
 
-        private Label label1;
-        private Label label2;
         private TextBox txtEmpCode;
         private TextBox txtPwd;
         private Button btnLogin;
-        private Button btnCancel;
 
         public Frm_Login()
         {
@@ -69,52 +65,21 @@ namespace QuadaDor
             DialogResult = DialogResult.OK;
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-        }
-
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.label2 = new Label();
             this.txtEmpCode = new TextBox();
             this.txtPwd = new TextBox();
-            this.btnLogin = new Button();
-            this.btnCancel = new Button();
+            this.btnLogin = FormParts.NewButton("btnLogin", "登录", 60, 105, 75, 25, this.btnLogin_Click);
+            Button btnCancel = FormParts.NewButton("btnCancel", "取消", 160, 105, 75, 25, delegate { DialogResult = DialogResult.Cancel; });
             this.SuspendLayout();
-            this.label1.Location = new Point(30, 30);
-            this.label1.Size = new Size(70, 20);
-            this.label1.Text = "员工编号:";
-            this.label2.Location = new Point(30, 65);
-            this.label2.Size = new Size(70, 20);
-            this.label2.Text = "密    码:";
-            this.txtEmpCode.Location = new Point(105, 27);
+            FormParts.Field(this, new Label(), "员工编号:", this.txtEmpCode, 30, 27, 150, 75);
             this.txtEmpCode.Name = "txtEmpCode";
-            this.txtEmpCode.Size = new Size(150, 21);
-            this.txtPwd.Location = new Point(105, 62);
+            FormParts.Field(this, new Label(), "密    码:", this.txtPwd, 30, 62, 150, 75);
             this.txtPwd.Name = "txtPwd";
             this.txtPwd.PasswordChar = '*';
-            this.txtPwd.Size = new Size(150, 21);
-            this.btnLogin.Location = new Point(60, 105);
-            this.btnLogin.Name = "btnLogin";
-            this.btnLogin.Size = new Size(75, 25);
-            this.btnLogin.Text = "登录";
-            this.btnLogin.Click += new EventHandler(this.btnLogin_Click);
-            this.btnCancel.Location = new Point(160, 105);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(75, 25);
-            this.btnCancel.Text = "取消";
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.AcceptButton = this.btnLogin;
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(290, 150);
-            this.Controls.AddRange(new Control[] { this.label1, this.label2, this.txtEmpCode, this.txtPwd, this.btnLogin, this.btnCancel });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.Name = "Frm_Login";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "系统登录";
+            this.CancelButton = btnCancel;
+            FormParts.Dialog(this, "系统登录", 290, 150, this.btnLogin, btnCancel);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

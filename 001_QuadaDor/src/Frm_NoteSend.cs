@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using MITARA;
 
@@ -21,8 +20,6 @@ namespace QuadaDor
         private CheckBox chkAll;
         private TextBox txtContent;
         private Button btnSend;
-        private Button btnClose;
-        private Panel panel1;
 
         public Frm_NoteSend()
         {
@@ -94,50 +91,22 @@ namespace QuadaDor
             uf.ShowExclamation("短信发送完成：成功" + ok + "条，失败" + (rows.Length - ok) + "条。");
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.dgvVip = new DataGridView();
-            this.panel1 = new Panel();
+            this.dgvVip = FormParts.Table("dgvVip", DockStyle.Fill);
             this.chkAll = new CheckBox();
             this.txtContent = new TextBox();
-            this.btnSend = new Button();
-            this.btnClose = new Button();
+            this.btnSend = FormParts.NewButton("btnSend", "发送", 590, 32, 75, 23, this.btnSend_Click);
             ((System.ComponentModel.ISupportInitialize)this.dgvVip).BeginInit();
             this.SuspendLayout();
-            this.dgvVip.AllowUserToAddRows = false;
-            this.dgvVip.Dock = DockStyle.Fill;
-            this.dgvVip.Name = "dgvVip";
-            this.panel1.Dock = DockStyle.Bottom;
-            this.panel1.Height = 120;
-            this.chkAll.Location = new Point(10, 8);
-            this.chkAll.Name = "chkAll";
-            this.chkAll.Size = new Size(80, 20);
-            this.chkAll.Text = "全选";
+            this.dgvVip.ReadOnly = false;
+            FormParts.Place(this.chkAll, "chkAll", "全选", 10, 8, 80);
             this.chkAll.CheckedChanged += new EventHandler(this.chkAll_CheckedChanged);
-            this.txtContent.Location = new Point(10, 32);
             this.txtContent.Multiline = true;
-            this.txtContent.Name = "txtContent";
-            this.txtContent.Size = new Size(560, 80);
-            this.btnSend.Location = new Point(590, 32);
-            this.btnSend.Name = "btnSend";
-            this.btnSend.Text = "发送";
-            this.btnSend.Click += new EventHandler(this.btnSend_Click);
-            this.btnClose.Location = new Point(590, 72);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.panel1.Controls.AddRange(new Control[] { this.chkAll, this.txtContent, this.btnSend, this.btnClose });
-            this.ClientSize = new Size(690, 460);
-            this.Controls.Add(this.dgvVip);
-            this.Controls.Add(this.panel1);
-            this.Name = "Frm_NoteSend";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "短信发送";
+            FormParts.Place(this.txtContent, "txtContent", "", 10, 32, 560);
+            this.txtContent.Height = 80;
+            FormParts.Window(this, "短信发送", 690, 460, this.dgvVip, FormParts.Bar(DockStyle.Bottom, 120, this.chkAll, this.txtContent, this.btnSend,
+                FormParts.NewButton("btnClose", "关闭", 590, 72, 75, 23, delegate { Close(); })));
             this.Load += new EventHandler(this.Frm_NoteSend_Load);
             ((System.ComponentModel.ISupportInitialize)this.dgvVip).EndInit();
             this.ResumeLayout(false);

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 using MITARA;
 
@@ -15,11 +14,7 @@ namespace QuadaDor
         private ComLib uf = new ComLib();
 
         private DataGridView dgvRemind;
-        private Button btnAdd;
-        private Button btnEdit;
         private Button btnDelete;
-        private Button btnClose;
-        private Panel panel1;
 
         public Frm_Remind()
         {
@@ -71,51 +66,17 @@ namespace QuadaDor
             }
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.dgvRemind = new DataGridView();
-            this.panel1 = new Panel();
-            this.btnAdd = new Button();
-            this.btnEdit = new Button();
-            this.btnDelete = new Button();
-            this.btnClose = new Button();
+            this.dgvRemind = FormParts.Table("dgvRemind", DockStyle.Fill);
+            this.btnDelete = FormParts.NewButton("btnDelete", "删除", 200, 8, 75, 23, this.btnDelete_Click);
             ((System.ComponentModel.ISupportInitialize)this.dgvRemind).BeginInit();
             this.SuspendLayout();
-            this.dgvRemind.AllowUserToAddRows = false;
-            this.dgvRemind.Dock = DockStyle.Fill;
-            this.dgvRemind.Name = "dgvRemind";
-            this.dgvRemind.ReadOnly = true;
-            this.dgvRemind.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
-            this.panel1.Dock = DockStyle.Bottom;
-            this.panel1.Height = 40;
-            this.btnAdd.Location = new Point(20, 8);
-            this.btnAdd.Name = "btnAdd";
-            this.btnAdd.Text = "添加";
-            this.btnAdd.Click += new EventHandler(this.btnAdd_Click);
-            this.btnEdit.Location = new Point(110, 8);
-            this.btnEdit.Name = "btnEdit";
-            this.btnEdit.Text = "修改";
-            this.btnEdit.Click += new EventHandler(this.btnEdit_Click);
-            this.btnDelete.Location = new Point(200, 8);
-            this.btnDelete.Name = "btnDelete";
-            this.btnDelete.Text = "删除";
-            this.btnDelete.Click += new EventHandler(this.btnDelete_Click);
-            this.btnClose.Location = new Point(290, 8);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.panel1.Controls.AddRange(new Control[] { this.btnAdd, this.btnEdit, this.btnDelete, this.btnClose });
-            this.ClientSize = new Size(760, 420);
-            this.Controls.Add(this.dgvRemind);
-            this.Controls.Add(this.panel1);
-            this.Name = "Frm_Remind";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "日常提醒";
+            FormParts.Window(this, "日常提醒", 760, 420, this.dgvRemind, FormParts.Bar(DockStyle.Bottom, 40,
+                FormParts.NewButton("btnAdd", "添加", 20, 8, 75, 23, this.btnAdd_Click),
+                FormParts.NewButton("btnEdit", "修改", 110, 8, 75, 23, this.btnEdit_Click),
+                this.btnDelete,
+                FormParts.NewButton("btnClose", "关闭", 290, 8, 75, 23, delegate { Close(); })));
             this.Load += new EventHandler(this.Frm_Remind_Load);
             ((System.ComponentModel.ISupportInitialize)this.dgvRemind).EndInit();
             this.ResumeLayout(false);

@@ -19,11 +19,6 @@ namespace QuadaDor
         private string id;
         private string option;
 
-        private Label label1;
-        private Label label2;
-        private Label label3;
-        private Label label4;
-        private Label label5;
         private TextBox txtName;
         private TextBox txtNote;
         private ComboBox cmbWay;
@@ -32,7 +27,6 @@ namespace QuadaDor
         private DateTimePicker dtpTime;
         private TextBox txtMusic;
         private Button btnSave;
-        private Button btnClose;
 
         public Frm_RemindAdd(string id, string option)
         {
@@ -123,18 +117,8 @@ namespace QuadaDor
             Close();
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.label1 = new Label();
-            this.label2 = new Label();
-            this.label3 = new Label();
-            this.label4 = new Label();
-            this.label5 = new Label();
             this.txtName = new TextBox();
             this.txtNote = new TextBox();
             this.cmbWay = new ComboBox();
@@ -142,70 +126,39 @@ namespace QuadaDor
             this.dtpDate = new DateTimePicker();
             this.dtpTime = new DateTimePicker();
             this.txtMusic = new TextBox();
-            this.btnSave = new Button();
-            this.btnClose = new Button();
+            this.btnSave = FormParts.NewButton("btnSave", "保存", 100, 275, 75, 23, this.btnSave_Click);
+            Button btnClose = FormParts.NewButton("btnClose", "关闭", 200, 275, 75, 23, delegate { Close(); });
             this.SuspendLayout();
-            this.label1.Location = new Point(20, 20);
-            this.label1.Size = new Size(80, 20);
-            this.label1.Text = "提醒名称：";
-            this.txtName.Location = new Point(100, 17);
+            FormParts.Field(this, new Label(), "提醒名称：", this.txtName, 20, 17, 260);
             this.txtName.Name = "txtName";
-            this.txtName.Size = new Size(260, 21);
-            this.label2.Location = new Point(20, 50);
-            this.label2.Size = new Size(80, 20);
-            this.label2.Text = "提醒内容：";
-            this.txtNote.Location = new Point(100, 47);
+            FormParts.Field(this, new Label(), "提醒内容：", this.txtNote, 20, 47, 260);
             this.txtNote.Multiline = true;
             this.txtNote.Name = "txtNote";
-            this.txtNote.Size = new Size(260, 60);
-            this.label3.Location = new Point(20, 120);
-            this.label3.Size = new Size(80, 20);
-            this.label3.Text = "提醒方式：";
+            this.txtNote.Height = 60;
+            FormParts.Field(this, new Label(), "提醒方式：", this.cmbWay, 20, 117, 100);
             this.cmbWay.DropDownStyle = ComboBoxStyle.DropDownList;
             this.cmbWay.Items.AddRange(new object[] { "每天", "每周", "固定日期" });
-            this.cmbWay.Location = new Point(100, 117);
             this.cmbWay.Name = "cmbWay";
-            this.cmbWay.Size = new Size(100, 20);
             this.dtpDate.Format = DateTimePickerFormat.Custom;
             this.dtpDate.CustomFormat = "yyyy-MM-dd";
             this.dtpDate.Location = new Point(210, 117);
             this.dtpDate.Name = "dtpDate";
-            this.dtpDate.Size = new Size(150, 21);
+            this.dtpDate.Width = 150;
             this.clbWeek.CheckOnClick = true;
             this.clbWeek.Location = new Point(100, 145);
             this.clbWeek.MultiColumn = true;
             this.clbWeek.Name = "clbWeek";
             this.clbWeek.Size = new Size(260, 50);
-            this.label4.Location = new Point(20, 208);
-            this.label4.Size = new Size(80, 20);
-            this.label4.Text = "提醒时间：";
+            this.Controls.AddRange(new Control[] { this.dtpDate, this.clbWeek });
+            FormParts.Field(this, new Label(), "提醒时间：", this.dtpTime, 20, 205, 100);
             this.dtpTime.Format = DateTimePickerFormat.Custom;
             this.dtpTime.CustomFormat = "HH:mm:ss";
             this.dtpTime.ShowUpDown = true;
-            this.dtpTime.Location = new Point(100, 205);
             this.dtpTime.Name = "dtpTime";
-            this.dtpTime.Size = new Size(100, 21);
-            this.label5.Location = new Point(20, 240);
-            this.label5.Size = new Size(80, 20);
-            this.label5.Text = "提醒音乐：";
-            this.txtMusic.Location = new Point(100, 237);
+            FormParts.Field(this, new Label(), "提醒音乐：", this.txtMusic, 20, 237, 260);
             this.txtMusic.Name = "txtMusic";
-            this.txtMusic.Size = new Size(260, 21);
-            this.btnSave.Location = new Point(100, 275);
-            this.btnSave.Name = "btnSave";
-            this.btnSave.Text = "保存";
-            this.btnSave.Click += new EventHandler(this.btnSave_Click);
-            this.btnClose.Location = new Point(200, 275);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.CancelButton = this.btnClose;
-            this.ClientSize = new Size(390, 315);
-            this.Controls.AddRange(new Control[] { this.label1, this.txtName, this.label2, this.txtNote, this.label3, this.cmbWay, this.dtpDate, this.clbWeek, this.label4, this.dtpTime, this.label5, this.txtMusic, this.btnSave, this.btnClose });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.Name = "Frm_RemindAdd";
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.CancelButton = btnClose;
+            FormParts.Dialog(this, "", 390, 315, this.btnSave, btnClose);
             this.Load += new EventHandler(this.Frm_RemindAdd_Load);
             this.ResumeLayout(false);
             this.PerformLayout();

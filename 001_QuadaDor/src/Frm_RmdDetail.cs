@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace QuadaDor
@@ -14,7 +13,6 @@ namespace QuadaDor
     {
         private DataGridView dgvFirst;
         private DataGridView dgvSecond;
-        private Button btnClose;
 
         public Frm_RmdDetail(DataSet first, DataSet second, string title)
         {
@@ -28,40 +26,19 @@ namespace QuadaDor
             }
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.dgvFirst = new DataGridView();
-            this.dgvSecond = new DataGridView();
-            this.btnClose = new Button();
+            this.dgvFirst = FormParts.Table("dgvFirst", DockStyle.Fill);
+            this.dgvSecond = FormParts.Table("dgvSecond", DockStyle.Bottom);
+            Button btnClose = FormParts.NewButton("btnClose", "关闭", 0, 0, 75, 23, delegate { Close(); });
             ((System.ComponentModel.ISupportInitialize)this.dgvFirst).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvSecond).BeginInit();
             this.SuspendLayout();
-            this.dgvFirst.AllowUserToAddRows = false;
-            this.dgvFirst.Dock = DockStyle.Fill;
-            this.dgvFirst.Name = "dgvFirst";
-            this.dgvFirst.ReadOnly = true;
-            this.dgvSecond.AllowUserToAddRows = false;
-            this.dgvSecond.Dock = DockStyle.Bottom;
             this.dgvSecond.Height = 200;
-            this.dgvSecond.Name = "dgvSecond";
-            this.dgvSecond.ReadOnly = true;
             this.dgvSecond.Visible = false;
-            this.btnClose.Dock = DockStyle.Bottom;
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.CancelButton = this.btnClose;
-            this.ClientSize = new Size(760, 480);
-            this.Controls.Add(this.dgvFirst);
-            this.Controls.Add(this.dgvSecond);
-            this.Controls.Add(this.btnClose);
-            this.Name = "Frm_RmdDetail";
-            this.StartPosition = FormStartPosition.CenterScreen;
+            btnClose.Dock = DockStyle.Bottom;
+            this.CancelButton = btnClose;
+            FormParts.Window(this, "", 760, 480, this.dgvFirst, this.dgvSecond, btnClose);
             ((System.ComponentModel.ISupportInitialize)this.dgvFirst).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvSecond).EndInit();
             this.ResumeLayout(false);

@@ -20,18 +20,13 @@ namespace QuadaDor
         /// <summary>1: spending; -1: refund.</summary>
         private int index;
 
-        private Label label1;
         private Label label2;
-        private Label label3;
-        private Label label4;
         private Label lblVip;
         private TextBox txtCardNum;
-        private Button btnFind;
         private NumericUpDown nudMoney;
         private TextBox txtItem;
         private ComboBox cmbEmp;
         private Button btnOK;
-        private Button btnClose;
         private DataGridView dgvRecord;
 
         public Frm_Shortcut() : this(1)
@@ -127,81 +122,40 @@ namespace QuadaDor
             }
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
-            this.label1 = new Label();
             this.label2 = new Label();
-            this.label3 = new Label();
-            this.label4 = new Label();
             this.lblVip = new Label();
             this.txtCardNum = new TextBox();
-            this.btnFind = new Button();
             this.nudMoney = new NumericUpDown();
             this.txtItem = new TextBox();
             this.cmbEmp = new ComboBox();
-            this.btnOK = new Button();
-            this.btnClose = new Button();
+            this.btnOK = FormParts.NewButton("btnOK", "", 360, 98, 75, 23, this.btnOK_Click);
+            Button btnClose = FormParts.NewButton("btnClose", "关闭", 360, 128, 75, 23, delegate { Close(); });
             this.dgvRecord = new DataGridView();
             ((System.ComponentModel.ISupportInitialize)this.nudMoney).BeginInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvRecord).BeginInit();
             this.SuspendLayout();
-            this.label1.Location = new Point(20, 20);
-            this.label1.Size = new Size(80, 20);
-            this.label1.Text = "会员卡号：";
-            this.txtCardNum.Location = new Point(100, 17);
+            FormParts.Field(this, new Label(), "会员卡号：", this.txtCardNum, 20, 17, 150);
             this.txtCardNum.Name = "txtCardNum";
-            this.txtCardNum.Size = new Size(150, 21);
-            this.btnFind.Location = new Point(260, 15);
-            this.btnFind.Name = "btnFind";
-            this.btnFind.Text = "读取";
-            this.btnFind.Click += new EventHandler(this.btnFind_Click);
-            this.lblVip.Location = new Point(100, 45);
-            this.lblVip.Name = "lblVip";
-            this.lblVip.Size = new Size(400, 20);
-            this.label2.Location = new Point(20, 73);
-            this.label2.Size = new Size(80, 20);
+            this.Controls.Add(FormParts.NewButton("btnFind", "读取", 260, 15, 75, 23, this.btnFind_Click));
+            FormParts.Place(this.lblVip, "lblVip", "", 100, 45, 400);
+            FormParts.Field(this, this.label2, "", this.nudMoney, 20, 70, 150);
             this.nudMoney.DecimalPlaces = 2;
-            this.nudMoney.Location = new Point(100, 70);
             this.nudMoney.Maximum = 1000000;
             this.nudMoney.Name = "nudMoney";
-            this.nudMoney.Size = new Size(150, 21);
-            this.label3.Location = new Point(20, 103);
-            this.label3.Size = new Size(80, 20);
-            this.label3.Text = "项目：";
-            this.txtItem.Location = new Point(100, 100);
+            FormParts.Field(this, new Label(), "项目：", this.txtItem, 20, 100, 235);
             this.txtItem.Name = "txtItem";
-            this.txtItem.Size = new Size(235, 21);
-            this.label4.Location = new Point(20, 133);
-            this.label4.Size = new Size(80, 20);
-            this.label4.Text = "员工：";
+            FormParts.Field(this, new Label(), "员工：", this.cmbEmp, 20, 130, 150);
             this.cmbEmp.DropDownStyle = ComboBoxStyle.DropDownList;
-            this.cmbEmp.Location = new Point(100, 130);
             this.cmbEmp.Name = "cmbEmp";
-            this.cmbEmp.Size = new Size(150, 20);
-            this.btnOK.Location = new Point(360, 98);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnClose.Location = new Point(360, 128);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
             this.dgvRecord.AllowUserToAddRows = false;
             this.dgvRecord.Location = new Point(20, 165);
             this.dgvRecord.Name = "dgvRecord";
             this.dgvRecord.ReadOnly = true;
             this.dgvRecord.Size = new Size(560, 200);
-            this.CancelButton = this.btnClose;
-            this.ClientSize = new Size(600, 380);
-            this.Controls.AddRange(new Control[] { this.label1, this.txtCardNum, this.btnFind, this.lblVip, this.label2, this.nudMoney, this.label3, this.txtItem, this.label4, this.cmbEmp, this.btnOK, this.btnClose, this.dgvRecord });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.Name = "Frm_Shortcut";
-            this.StartPosition = FormStartPosition.CenterScreen;
+            this.CancelButton = btnClose;
+            FormParts.Dialog(this, "", 600, 380, this.lblVip, this.btnOK, btnClose, this.dgvRecord);
             this.Load += new EventHandler(this.Frm_Shortcut_Load);
             ((System.ComponentModel.ISupportInitialize)this.nudMoney).EndInit();
             ((System.ComponentModel.ISupportInitialize)this.dgvRecord).EndInit();

@@ -13,10 +13,8 @@ namespace QuadaDor
     public class Frm_VipCard : Form
     {
         private Label lblCardNum;
-        private Label lblPwd;
         private TextBox txtPwd;
         private Button btnOK;
-        private Button btnCancel;
         private string cardPwd;
 
         public Frm_VipCard(string cardNum, string cardPwd)
@@ -41,52 +39,23 @@ namespace QuadaDor
             Close();
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
             this.lblCardNum = new Label();
-            this.lblPwd = new Label();
             this.txtPwd = new TextBox();
-            this.btnOK = new Button();
-            this.btnCancel = new Button();
+            this.btnOK = FormParts.NewButton("btnOK", "确定", 60, 90, 75, 23, this.btnOK_Click);
+            Button btnCancel = FormParts.NewButton("btnCancel", "取消", 150, 90, 75, 23, delegate { Close(); });
             this.SuspendLayout();
             this.lblCardNum.AutoSize = true;
             this.lblCardNum.Location = new Point(20, 20);
             this.lblCardNum.Name = "lblCardNum";
-            this.lblPwd.AutoSize = true;
-            this.lblPwd.Location = new Point(20, 55);
-            this.lblPwd.Name = "lblPwd";
-            this.lblPwd.Text = "会员密码：";
-            this.txtPwd.Location = new Point(90, 51);
+            this.Controls.Add(this.lblCardNum);
+            FormParts.Field(this, new Label(), "会员密码：", this.txtPwd, 20, 51, 150, 70);
             this.txtPwd.Name = "txtPwd";
             this.txtPwd.PasswordChar = '*';
-            this.txtPwd.Size = new Size(150, 21);
-            this.btnOK.Location = new Point(60, 90);
-            this.btnOK.Name = "btnOK";
-            this.btnOK.Text = "确定";
-            this.btnOK.Click += new EventHandler(this.btnOK_Click);
-            this.btnCancel.Location = new Point(150, 90);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Text = "取消";
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
             this.AcceptButton = this.btnOK;
-            this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(270, 130);
-            this.Controls.Add(this.lblCardNum);
-            this.Controls.Add(this.lblPwd);
-            this.Controls.Add(this.txtPwd);
-            this.Controls.Add(this.btnOK);
-            this.Controls.Add(this.btnCancel);
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "Frm_VipCard";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "会员卡密码";
+            this.CancelButton = btnCancel;
+            FormParts.Dialog(this, "会员卡密码", 270, 130, this.btnOK, btnCancel);
             this.ResumeLayout(false);
             this.PerformLayout();
         }

@@ -13,7 +13,6 @@ namespace QuadaDor
 
         private Label lblPhone;
         private Label lblVip;
-        private Button btnClose;
 
         public frmLianDianXian()
         {
@@ -41,35 +40,18 @@ namespace QuadaDor
                 + "\r\n最近消费：" + vip.LastTime;
         }
 
-        private void btnClose_Click(object sender, EventArgs e)
-        {
-            Close();
-        }
-
         private void InitializeComponent()
         {
             this.lblPhone = new Label();
             this.lblVip = new Label();
-            this.btnClose = new Button();
             this.SuspendLayout();
             this.lblPhone.Font = new Font(this.Font, FontStyle.Bold);
-            this.lblPhone.Location = new Point(15, 12);
-            this.lblPhone.Name = "lblPhone";
-            this.lblPhone.Size = new Size(400, 22);
-            this.lblVip.Location = new Point(15, 40);
-            this.lblVip.Name = "lblVip";
-            this.lblVip.Size = new Size(400, 125);
-            this.btnClose.Location = new Point(340, 170);
-            this.btnClose.Name = "btnClose";
-            this.btnClose.Size = new Size(75, 25);
-            this.btnClose.Text = "关闭";
-            this.btnClose.Click += new EventHandler(this.btnClose_Click);
-            this.ClientSize = new Size(430, 205);
-            this.Controls.AddRange(new Control[] { this.lblPhone, this.lblVip, this.btnClose });
+            FormParts.Place(this.lblPhone, "lblPhone", "", 15, 12, 400);
+            FormParts.Place(this.lblVip, "lblVip", "", 15, 40, 400);
+            this.lblVip.Height = 125;
+            FormParts.Window(this, "来电显示", 430, 205, this.lblPhone, this.lblVip, FormParts.NewButton("btnClose", "关闭", 340, 170, 75, 25, delegate { Close(); }));
             this.FormBorderStyle = FormBorderStyle.FixedToolWindow;
-            this.Name = "frmLianDianXian";
             this.ShowInTaskbar = false;
-            this.Text = "来电显示";
             this.ResumeLayout(false);
         }
     }

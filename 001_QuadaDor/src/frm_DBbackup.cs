@@ -1,5 +1,4 @@
 using System;
-using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using MITARA;
@@ -50,41 +49,19 @@ namespace QuadaDor
             DialogResult = DialogResult.OK;
         }
 
-        private void btnCancel_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.Cancel;
-        }
-
         private void InitializeComponent()
         {
             this.lblInfo = new Label();
-            this.btnBackup = new Button();
-            this.btnCancel = new Button();
+            this.btnBackup = FormParts.NewButton("btnBackup", "备份", 70, 80, 80, 25, this.btnBackup_Click);
+            this.btnCancel = FormParts.NewButton("btnCancel", "", 180, 80, 80, 25, delegate { DialogResult = DialogResult.Cancel; });
             this.folderBrowserDialog1 = new FolderBrowserDialog();
             this.SuspendLayout();
-            this.lblInfo.Location = new Point(20, 25);
-            this.lblInfo.Name = "lblInfo";
-            this.lblInfo.Size = new Size(300, 40);
-            this.btnBackup.Location = new Point(70, 80);
-            this.btnBackup.Name = "btnBackup";
-            this.btnBackup.Size = new Size(80, 25);
-            this.btnBackup.Text = "备份";
-            this.btnBackup.Click += new EventHandler(this.btnBackup_Click);
-            this.btnCancel.Location = new Point(180, 80);
-            this.btnCancel.Name = "btnCancel";
-            this.btnCancel.Size = new Size(80, 25);
-            this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
+            FormParts.Place(this.lblInfo, "lblInfo", "", 20, 25, 300);
+            this.lblInfo.Height = 40;
             this.folderBrowserDialog1.Description = "选择备份位置";
             this.AcceptButton = this.btnBackup;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new Size(340, 125);
-            this.Controls.AddRange(new Control[] { this.lblInfo, this.btnBackup, this.btnCancel });
-            this.FormBorderStyle = FormBorderStyle.FixedDialog;
-            this.MaximizeBox = false;
-            this.MinimizeBox = false;
-            this.Name = "frm_DBbackup";
-            this.StartPosition = FormStartPosition.CenterScreen;
-            this.Text = "数据备份";
+            FormParts.Dialog(this, "数据备份", 340, 125, this.lblInfo, this.btnBackup, this.btnCancel);
             this.Load += new EventHandler(this.frm_DBbackup_Load);
             this.ResumeLayout(false);
         }
