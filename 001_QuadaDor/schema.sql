@@ -160,7 +160,8 @@ create table ShopInfo (ID integer primary key autoincrement, ShopName text, Shop
 
 -- == seed rows ==
 -- staff and shop: the administrator (login admin / admin) may open every menu item and panel; the SMS
--- settings point at the local SMS gateway stand-in
-insert into EmpInfo(EmpCode, EmpName, EmpSpell, EmpPwd, BirthNote, EmpLimits, CreateID, CreateName, CreateTime) values('admin', '管理员', 'GLY', 'admin', '阳历', '软件设置,卡类设置,商品设置,服务设置,员工设置,店内设置,数据管理,基本设置,顾客管理,顾客结账,店内会员,会员办卡,会员充值,会员挂失,会员补卡,会员退卡,快捷消费,快捷退款,退卡记录,补卡记录,会员查询,员工管理,考勤设置,员工考勤,员工提成,考勤记录,提成记录,员工查询,商品管理,商品采购,采购退货,商品盘点,采购记录,退货记录,库存变动,盘点记录,店内管理,营业账目,单据管理,积分兑换,短信发送,日常提醒,点评管理,预约管理', 'admin', '管理员', '2026-01-01 00:00:00');
+-- settings point at the local SMS gateway stand-in; attendance: work 09:00 to 18:00, clocking valid all day
+insert into EmpInfo(EmpCode, EmpName, EmpSpell, EmpPwd, BirthNote, EmpLimits, CreateID, CreateName, CreateTime) values('admin', '管理员', 'GLY', 'admin', '阳历', '软件设置,卡类设置,商品设置,服务设置,员工设置,店内设置,数据管理,短信设置,基本设置,顾客管理,顾客结账,店内会员,会员办卡,会员充值,会员挂失,会员补卡,会员退卡,快捷消费,快捷退款,退卡记录,补卡记录,会员查询,员工管理,考勤设置,员工考勤,员工提成,考勤记录,提成记录,员工查询,商品管理,商品采购,采购退货,商品盘点,采购记录,退货记录,库存变动,盘点记录,店内管理,营业账目,单据管理,积分兑换,短信发送,日常提醒,点评管理,预约管理', 'admin', '管理员', '2026-01-01 00:00:00');
 insert into ShopInfo(ShopName, ShopAddress, ShopTel, ShopNote, IsPrint, PrintCount, CustomerInfo, CardMoney, ChongZhiTiCheng, CreateID, CreateName, CreateTime) values('美容美发店', '', '', '', '是', '1', '', 0, 0, 'admin', '管理员', '2026-01-01 00:00:00');
 insert into NoteSet(NoteServ, NotePort, NoteUser, NotePwd, Remark) values('127.0.0.1', '8860', 'quadador', 'quadador', '联网方式(SX)');
+insert into ClockInSet(WorkTime, OffTime, ValidStart, ValidEnd, LateStartTime, LateEndTime, ZtStartTime, ZtEndTime, KgStartTime, KgEndTime) values('09:00:00', '18:00:00', '00:00:00', '23:59:59', '09:00:01', '10:00:00', '16:00:00', '17:59:59', '10:00:01', '15:59:59');

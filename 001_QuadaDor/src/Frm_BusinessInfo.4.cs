@@ -251,13 +251,13 @@ namespace QuadaDor
             TotalCashOut = 0;
             TotalMoney = 0;
 
-            // The day is written as "-1" without padding. DaysInMonth supplies the last day, for
+            // The first day is written as "-01", as the pickers' yyyy-MM-dd. DaysInMonth supplies the last day, for
             // example 29 for February in a leap year or 31 for January, so the range covers the
             // whole month.
-            this.GetStart = DateTime.Now.ToString("yyyy-MM") + "-1 00:00:00";
+            this.GetStart = DateTime.Now.ToString("yyyy-MM") + "-01 00:00:00";
             this.GetEnd = System.DateTime.Now.ToString("yyyy-MM") + "-" + System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month) + " 23:59:59";
             this.dtp_End.Text = System.DateTime.Now.ToString("yyyy-MM") + "-" + System.DateTime.DaysInMonth(System.DateTime.Now.Year, System.DateTime.Now.Month);
-            this.dtp_Start.Text = System.DateTime.Now.ToString("yyyy-MM") + "-1";
+            this.dtp_Start.Text = System.DateTime.Now.ToString("yyyy-MM") + "-01";
             GetBussiness();
         }
         #endregion

@@ -4,6 +4,7 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using MITARA;
+using ZhongKa.Entity;
 
 namespace QuadaDor
 {
@@ -296,6 +297,11 @@ namespace QuadaDor
 			{
 				return;
 			}
+			// A card on the reader is issued as a chip card (射频卡), any other number as a swipe card.
+			DcCardfei reader = new DcCardfei();
+			reader.InitIC();
+			bool chip = reader.ReadIc() != "0";
+			reader.ExitIC();
 			string cardType = this.cmbCardType.Text;
 			decimal createMoney = Number(this.cardRow, "CreateMoney");
 			decimal grant = cardType == "赠款卡" ? Number(this.cardRow, "GrantMoney") : 0m;
@@ -312,7 +318,7 @@ namespace QuadaDor
 			model.CardName = this.cmbName.Text;
 			model.CardNum = num;
 			model.CardPwd = this.txtPwd.Text;
-			model.KaType = "磁条卡";
+			model.KaType = chip ? "射频卡" : "磁条卡";
 			model.IsLoss = "否";
 			model.IsEnable = "是";
 			model.CreateMoney = createMoney;
@@ -353,6 +359,10 @@ namespace QuadaDor
 					subs.Add(sub);
 				}
 			}
+			if (chip && FormParts.Fault(this.uf, !this.WriteChip(model), "写卡出错！"))
+			{
+				return;
+			}
 			if (this.dalvip.Add(model, subs) > 0)
 			{
 				this.uf.ShowExclamation("会员办卡成功！");
@@ -362,6 +372,27 @@ namespace QuadaDor
 			{
 				this.uf.ShowWarning("发生未知错误 办卡失败！");
 			}
+		}
+
+		/// <summary>
+		/// Writes a new chip card: the sector keys, then 本店代码, the card number, name and kind, then
+		/// the opening balance, read back as the recharge form reads it back.
+		/// </summary>
+		private bool WriteChip(MRMFMDL.VipInfo model)
+		{
+			DcCardfei dc = new DcCardfei();
+			if (!dc.ReadPwdWriteCardPwd2())
+			{
+				return false;
+			}
+			string money = model.CardMoney.ToString();
+			ShePinCardModal card;
+			dc.InitIC();
+			bool written = dc.WriteCard_Diama_KaHao(new ShePinCardModal { DianDaiMa = Comment.DianDiama, CardNums = model.CardNum, CardName = model.CardName, CardType = model.CardType })
+				&& dc.WriteCard4Money(money);
+			dc.ReadCard(out card);
+			dc.ExitIC();
+			return written && card.CardNums == model.CardNum && card.CardMoney == money;
 		}
 
 		private void ClearTxt()

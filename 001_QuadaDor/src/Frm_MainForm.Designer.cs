@@ -95,6 +95,7 @@ namespace QuadaDor
             this.员工设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.店内设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.数据管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.短信设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.基本设置ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.顾客管理ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.顾客结账ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -957,6 +958,7 @@ namespace QuadaDor
             this.员工设置ToolStripMenuItem,
             this.店内设置ToolStripMenuItem,
             this.数据管理ToolStripMenuItem,
+            this.短信设置ToolStripMenuItem,
             this.基本设置ToolStripMenuItem});
             this.软件设置ToolStripMenuItem.ForeColor = System.Drawing.Color.White;
             this.软件设置ToolStripMenuItem.Name = "软件设置ToolStripMenuItem";
@@ -1011,6 +1013,13 @@ namespace QuadaDor
             this.数据管理ToolStripMenuItem.Tag = "QuadaDor.Frm_DataManager";
             this.数据管理ToolStripMenuItem.Text = "数据管理";
             this.数据管理ToolStripMenuItem.Click += new System.EventHandler(this.PublicMenuItem_Click);
+            // 
+            // 短信设置ToolStripMenuItem
+            // 
+            this.短信设置ToolStripMenuItem.Name = "短信设置ToolStripMenuItem";
+            this.短信设置ToolStripMenuItem.Size = new System.Drawing.Size(142, 24);
+            this.短信设置ToolStripMenuItem.Text = "短信设置";
+            this.短信设置ToolStripMenuItem.Click += new System.EventHandler(this.短信设置ToolStripMenuItem_Click);
             // 
             // 基本设置ToolStripMenuItem
             // 
@@ -1533,6 +1542,7 @@ namespace QuadaDor
         private System.Windows.Forms.ToolStripMenuItem 积分兑换ToolStripMenuItem;
         private System.Windows.Forms.Label label16;
         private System.Windows.Forms.ToolStripMenuItem 基本设置ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem 短信设置ToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem 点评管理ToolStripMenuItem;
         private WFALaiDianXianShi.DqLaiPhone dqLaiPhone1;
         private System.Windows.Forms.ToolStripMenuItem 预约管理ToolStripMenuItem;

@@ -82,7 +82,7 @@ namespace QuadaDor
                 else
                 {
                     sent = dataDuanXin.LianJie(phone, content);
-                    model.FaSongWay = "短信猫发送";
+                    model.FaSongWay = GongGongData.Remark == "联网方式(MDP)" ? "MDP发送" : "短信猫发送";
                 }
                 model.SendState = sent ? "成功" : "失败";
                 dalsend.Add(model);

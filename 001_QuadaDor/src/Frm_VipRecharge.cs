@@ -1380,6 +1380,7 @@ namespace QuadaDor
                                 // it is divided by 100 below, so 5 becomes 0.05. The rate stays 0
                                 // when no definition row is found.
                                 decimal GetFac = 0;
+                                mdlrech = new MRMFMDL.VipRecharge();   // each recharge starts from an empty record
                                 RALDEFEN.VipInfo dalvipinfo = new RALDEFEN.VipInfo();
                                 DataSet dsvip = dalvipinfo.GetList("CardNum ='" + this.txtNum.Text.Trim().Replace("'", "''") + "' and IsLoss<>'退卡'");
                                 if (dsvip != null && dsvip.Tables[0] != null && dsvip.Tables[0].Rows.Count > 0

@@ -242,10 +242,43 @@ namespace QuadaDor.Tests
                 members.Select("手机号码='13900000031'")[0]["选择"] = true;
                 Ui.Get<TextBox>(send, "txtContent").Text = "周末店庆";
                 Ui.Click(send, "btnSend");
-                Assert.Equal("成功", Field("select SendState from SendList where AccepterPhone='13900000031' and NoteContent='周末店庆'"));
+                Assert.Equal("网关发送", Field("select FaSongWay from SendList where AccepterPhone='13900000031' and SendState='成功' and NoteContent='周末店庆'"));
                 Assert.Contains("短信发送完成：成功1条，失败0条。", Ui.Messages);
+
+                // The same through the MDP gateway's client: recorded as sent that way.
+                string log = Path.GetTempFileName();
+                Environment.SetEnvironmentVariable("QUADADOR_SMS_LOG", log);
+                Ui.Get<ComboBox>(set, "cmbWay").SelectedIndex = 1;
+                Ui.Click(set, "btnSave");
+                Ui.Get<TextBox>(send, "txtContent").Text = "会员日";
+                Ui.Click(send, "btnSend");
+                Assert.Equal("MDP发送", Field("select FaSongWay from SendList where SendState='成功' and NoteContent='会员日'"));
+                Assert.EndsWith("\tMDP.dll\t13900000031\t会员日", File.ReadAllText(log).TrimEnd('\n'));
             }
             finally { gateway.Stop(); }
+        }
+
+        [Fact]
+        public void SmsSettingsMenuOpensTheSettingsOnlyWithItsRight()
+        {
+            DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode,EmpName,EmpPwd,EmpLimits) values('e02','李四','1','软件设置,基本设置')");
+            Ui.AutoAnswer();
+            Frm_MainForm main = Open("e02", "李四");
+            Assert.False(Ui.Get<ToolStripMenuItem>(main, "短信设置ToolStripMenuItem").Available);
+            Assert.True(Ui.Get<ToolStripMenuItem>(main, "基本设置ToolStripMenuItem").Available);
+            Quiet(main);
+            main = Open("admin", "管理员");
+            ToolStripMenuItem item = Ui.Get<ToolStripMenuItem>(main, "短信设置ToolStripMenuItem");
+            Assert.True(item.Available);
+            bool opened = false;
+            using (var seen = new System.Windows.Forms.Timer { Interval = 10 })
+            {
+                seen.Tick += delegate { opened |= Application.OpenForms.OfType<Frm_DianXinParameterSet>().Any(); };
+                seen.Start();
+                item.PerformClick();
+            }
+            Assert.True(opened);
+            Quiet(main);
         }
 
         [Fact]

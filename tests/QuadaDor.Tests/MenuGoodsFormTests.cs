@@ -232,7 +232,7 @@ namespace QuadaDor.Tests
             Ui.Get<DateTimePicker>(f, "dtpLateEnd").Value = day.AddHours(9).AddSeconds(1);
             Ui.Click(f, "btnSave");
             Assert.Contains("迟到时间的开始不能晚于结束！", Ui.Messages);
-            Assert.Null(Field("select ID from ClockInSet"));
+            Assert.Equal("10:00:00", Field("select LateEndTime from ClockInSet"));
             Ui.Get<DateTimePicker>(f, "dtpLateStart").Value = day.AddHours(9).AddSeconds(1);
             Ui.Get<DateTimePicker>(f, "dtpLateEnd").Value = day.AddHours(10);
             Ui.Click(f, "btnSave");

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Windows.Forms;
 using MITARA;
 using Xunit;
@@ -75,24 +76,33 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void ChipCardIsReadAndItsNewBalanceWrittenOnTheCard()
+        public void ChipCardIsIssuedOnTheReaderThenReadAndItsNewBalanceWrittenOnTheCard()
         {
-            // A new card on the reader stand-in, keyed as the card keys in key.config say, then
-            // given this shop's code, its number and 100 on it.
             string card = Path.Combine(Path.GetTempPath(), "m1card-" + Guid.NewGuid().ToString("N") + ".bin");
-            File.WriteAllBytes(card, new byte[0]);
             Environment.SetEnvironmentVariable("DCRF32_CARD", card);
             Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Comment.DianDiama = "D01";
+            DbHelperSQL.ExecuteSql("insert into DiscountCard(CardName,CreateMoney,ChongZhiTiChengCZK) values('金卡8003',500,5)");
             try
             {
-                Assert.True(new DcCardfei().ReadPwdWriteCardPwd2());
-                DcCardfei dc = new DcCardfei();
-                dc.InitIC();
-                Assert.True(dc.WriteCard_Diama_KaHao(new ShePinCardModal { DianDaiMa = "D01", CardNums = "8003", CardName = "金卡8003", CardType = "储折卡" }));
-                Assert.True(dc.WriteCard4Money("100"));
-                dc.ExitIC();
-                Comment.DianDiama = "D01";
-                Member("8003", "射频卡", "");
+                // 会员办卡 with a card on the reader: one whose keys are not the shop's is not
+                // written, and nothing is saved; a new card is keyed, written and saved as 射频卡.
+                File.WriteAllBytes(card, Enumerable.Repeat((byte)0x11, 1024).ToArray());
+                using (Frm_CreateCard c = new Frm_CreateCard())
+                {
+                    c.Show();
+                    Ui.AutoAnswer();
+                    Ui.Get<TextBox>(c, "txtNum").Text = "8003";
+                    Ui.Get<TextBox>(c, "txtname").Text = "张三";
+                    Ui.Get<ComboBox>(c, "cmbName").SelectedItem = "金卡8003";
+                    Ui.Click(c, "btnSave");
+                    Assert.Equal(new[] { "写卡出错！" }, Ui.Messages);
+                    Assert.Null(new RALDEFEN.VipInfo().GetModel("8003"));
+                    File.WriteAllBytes(card, new byte[0]);
+                    Ui.Click(c, "btnSave");
+                }
+                Assert.Contains("会员办卡成功！", Ui.Messages);
+                Assert.Equal("射频卡", new RALDEFEN.VipInfo().GetModel("8003").KaType);
                 using (Frm_VipRecharge f = Query(""))
                 {
                     Assert.Equal("8003", Ui.Get<TextBox>(f, "TxtCardNum").Text);
@@ -100,15 +110,64 @@ namespace QuadaDor.Tests
                     Ui.Click(f, "btnSave");
                 }
                 Assert.Contains("会员卡----8003----充值成功！", Ui.Messages);
+                DcCardfei dc = new DcCardfei();
                 dc.InitIC();
                 ShePinCardModal m;
                 dc.ReadCard(out m);
                 dc.ExitIC();
-                Assert.Equal(600m, decimal.Parse(m.CardMoney));
-                Assert.Equal(600m, new RALDEFEN.VipInfo().GetModel("8003").CardMoney);
+                Assert.Equal("D01", m.DianDaiMa);
+                Assert.Equal(1000m, decimal.Parse(m.CardMoney));
+                Assert.Equal(1000m, new RALDEFEN.VipInfo().GetModel("8003").CardMoney);
+
+                // Without the card on the reader, the number alone does not recharge it.
+                File.Delete(card);
+                using (Frm_VipRecharge f = Query("8003"))
+                {
+                    Assert.Contains("此卡类型为射频卡，请插卡！", Ui.Messages);
+                }
             }
             finally
             {
+                Environment.SetEnvironmentVariable("DCRF32_CARD", null);
+                File.Delete(card);
+            }
+        }
+
+        [Fact]
+        public void OwnShopRechargeAfterAnOtherShopCardIsNotMarkedAsOtherShop()
+        {
+            string card = Path.Combine(Path.GetTempPath(), "m1card-" + Guid.NewGuid().ToString("N") + ".bin");
+            File.WriteAllBytes(card, new byte[0]);
+            Environment.SetEnvironmentVariable("DCRF32_CARD", card);
+            Directory.SetCurrentDirectory(AppDomain.CurrentDomain.BaseDirectory);
+            Comment.DianDiama = "D01";
+            Comment.WaiDianDaiMa.Add("D02");
+            Member("8004", "磁条卡", "");
+            try
+            {
+                // A card of the chain's shop D02, as that shop issued it.
+                DcCardfei dc = new DcCardfei();
+                Assert.True(dc.ReadPwdWriteCardPwd2());
+                dc.InitIC();
+                dc.WriteCard_Diama_KaHao(new ShePinCardModal { DianDaiMa = "D02", CardNums = "9004", CardName = "金卡8004", CardType = "储折卡" });
+                dc.WriteCard4Money("100");
+                dc.ExitIC();
+                using (Frm_VipRecharge f = Query(""))
+                {
+                    Ui.AutoAnswer();
+                    Ui.Click(f, "btnSave");
+                    File.Delete(card);
+                    Ui.Get<TextBox>(f, "txtNum").Text = "8004";
+                    Ui.Click(f, "btnQuery");
+                    Ui.Click(f, "btnSave");
+                }
+                Assert.Equal("D02", new RALDEFEN.VipRecharge().GetList("Remark='外店卡'").Tables[0].Rows[0]["WaiDianDaiMa"]);
+                var own = new RALDEFEN.VipRecharge().GetList("VipCode='V8004'").Tables[0].Rows[0];
+                Assert.Equal("", own["Remark"].ToString() + own["WaiDianDaiMa"] + own["WaiDianCardNum"]);
+            }
+            finally
+            {
+                Comment.WaiDianDaiMa.Remove("D02");
                 Environment.SetEnvironmentVariable("DCRF32_CARD", null);
                 File.Delete(card);
             }

@@ -47,6 +47,21 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
+        public void CurrentMonthRunsFromTheFirstToTheLastDayAndTotalsItsSales()
+        {
+            DateTime first = new DateTime(DateTime.Now.Year, DateTime.Now.Month, 1);
+            Sale("M1", "散客", "散客", 70, 0, first.AddHours(10).ToString());
+            using (var f = new Frm_BusinessInfo())
+            {
+                f.Show();
+                Ui.Click(f, "btnCurMonth");
+                Assert.Equal(first, Ui.Get<DateTimePicker>(f, "dtp_Start").Value.Date);
+                Assert.Equal(first.AddMonths(1).AddDays(-1), Ui.Get<DateTimePicker>(f, "dtp_End").Value.Date);
+                Assert.Equal("顾客结账【70】元", Ui.Get<TreeView>(f, "TVbusiness").Nodes[0].Text);
+            }
+        }
+
+        [Fact]
         public void MailedReportReachesTheMailServer()
         {
             string folder = Path.Combine(Path.GetTempPath(), "quadador-mail-" + Guid.NewGuid().ToString("N"));

@@ -156,11 +156,17 @@ namespace QuadaDor.Tests
             Ui.AutoAnswer();
             DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode, EmpName, EmpPwd) values('E01', '李四', '')");
             DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode, EmpName, EmpPwd) values('E02', '王五', '')");
-            // A whole-day window; work starts at the day's end, so now is on time.
-            DbHelperSQL.ExecuteSql("insert into ClockInSet(WorkTime, OffTime, ValidStart, ValidEnd, LateStartTime, LateEndTime, ZtStartTime, ZtEndTime, KgStartTime, KgEndTime) values('23:59:59', '23:59:59', '00:00:00', '23:59:59', '00:00:00', '00:00:00', '00:00:00', '00:00:00', '00:00:00', '00:00:00')");
+            DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode, EmpName, EmpPwd) values('E03', '赵六', '')");
             using (var form = new Frm_ClockLogin())
             {
                 form.Show();
+                // The new database's own attendance settings take a clock-in at any time of day.
+                Ui.Get<TextBox>(form, "txtEmpCode").Text = "E03";
+                Ui.Click(form, "btnLogin");
+                Assert.NotNull(One("select CheckState from ClockLogin where EmpCode='E03'"));
+
+                // Work starts at the day's end, so now is on time.
+                DbHelperSQL.ExecuteSql("update ClockInSet set WorkTime='23:59:59', OffTime='23:59:59', LateStartTime='00:00:00', LateEndTime='00:00:00', ZtStartTime='00:00:00', ZtEndTime='00:00:00', KgStartTime='00:00:00', KgEndTime='00:00:00'");
                 Ui.Get<TextBox>(form, "txtEmpCode").Text = "E01";
                 Ui.Click(form, "btnLogin");
                 Assert.Equal("出勤", One("select CheckState from ClockLogin where EmpCode='E01'"));
