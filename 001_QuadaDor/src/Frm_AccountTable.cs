@@ -50,7 +50,7 @@ namespace QuadaDor
         {
             // A new query clears the lines of the slip picked before.
             this.DgvDetail.DataSource = null;
-            return this.dalmain.GetList(Range("CreateTime") + " order by CreateTime desc");
+            return this.dalmain.GetList(Range("CreateTime") + " order by CreateTime desc", Values());
         }
 
         private void DgvMain_CellClick(object sender, DataGridViewCellEventArgs e)
@@ -59,7 +59,7 @@ namespace QuadaDor
             if (e.RowIndex >= 0)
             {
                 string saleNum = this.DgvMain.Rows[e.RowIndex].Cells["SaleNum"].Value.ToString();
-                this.DgvDetail.DataSource = this.daldetail.GetList("SaleNum='" + saleNum.Replace("'", "''") + "'").Tables[0];
+                this.DgvDetail.DataSource = this.daldetail.GetList("SaleNum=?", saleNum).Tables[0];
                 this.DgvDetail.ClearSelection();
             }
         }

@@ -33,7 +33,7 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            return dalcancel.GetListForCancel("IsSave='是' and " + Range("BCCreateTime") + NameWhere(" and GoodsName='{0}'") + " order by BCCreateTime desc");
+            return dalcancel.GetListForCancel("IsSave='是' and " + Range("BCCreateTime") + NameWhere(" and GoodsName=?") + " order by BCCreateTime desc", Values());
         }
     }
 }

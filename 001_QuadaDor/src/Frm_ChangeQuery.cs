@@ -30,7 +30,7 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            return dalchange.GetList(Range("CreateTime") + NameWhere(" and GoodsCode in (select GoodsCode from GoodsInfo where GoodsName='{0}')") + " order by CreateTime desc");
+            return dalchange.GetList(Range("CreateTime") + NameWhere(" and GoodsCode in (select GoodsCode from GoodsInfo where GoodsName=?)") + " order by CreateTime desc", Values());
         }
     }
 }

@@ -186,20 +186,20 @@ namespace QuadaDor
 		}
 
 		/// <summary>The settings of one card kind: its table's rows, all or of one card name.</summary>
-		private DataSet GetCardList(string cardType, string strWhere)
+		private DataSet GetCardList(string cardType, string strWhere, params object[] values)
 		{
 			switch (cardType)
 			{
 				case "储折卡":
-					return new RALDEFEN.DiscountCard().GetList(strWhere);
+					return new RALDEFEN.DiscountCard().GetList(strWhere, values);
 				case "赠款卡":
-					return new RALDEFEN.GrantCard().GetList(strWhere);
+					return new RALDEFEN.GrantCard().GetList(strWhere, values);
 				case "计次卡":
-					return new RALDEFEN.TimesCard().GetList(strWhere);
+					return new RALDEFEN.TimesCard().GetList(strWhere, values);
 				case "积分卡":
-					return new RALDEFEN.IntegralCard().GetList(strWhere);
+					return new RALDEFEN.IntegralCard().GetList(strWhere, values);
 				default:
-					return new RALDEFEN.PackageCard().GetList(strWhere);
+					return new RALDEFEN.PackageCard().GetList(strWhere, values);
 			}
 		}
 
@@ -244,7 +244,7 @@ namespace QuadaDor
 
 		private void cmbName_SelectedIndexChanged(object sender, EventArgs e)
 		{
-			DataTable dt = this.GetCardList(this.cmbCardType.Text, "CardName='" + this.cmbName.Text.Replace("'", "''") + "'").Tables[0];
+			DataTable dt = this.GetCardList(this.cmbCardType.Text, "CardName=?", this.cmbName.Text).Tables[0];
 			this.cardRow = dt.Rows.Count > 0 ? dt.Rows[0] : null;
 			if (this.cardRow != null)
 			{
@@ -289,7 +289,7 @@ namespace QuadaDor
 			string msg;
 			// A returned card's number may be given out again; a card still held may not.
 			if (FormParts.Empty(this.uf, this.txtNum, "会员卡号不能为空！")
-				|| FormParts.Fault(this.uf, this.dalvip.GetList("CardNum='" + num.Replace("'", "''") + "' and IsLoss<>'退卡'").Tables[0].Rows.Count > 0, "该卡号已经存在 请重新输入！", this.txtNum)
+				|| FormParts.Fault(this.uf, this.dalvip.GetList("CardNum=? and IsLoss<>'退卡'", num).Tables[0].Rows.Count > 0, "该卡号已经存在 请重新输入！", this.txtNum)
 				|| FormParts.Empty(this.uf, this.txtname, "会员姓名不能为空！")
 				|| FormParts.Fault(this.uf, this.cardRow == null, "请选择卡类型和卡名称！", this.cmbCardType)
 				|| FormParts.Fault(this.uf, !this.FuKuaiMoney(out msg), msg))
@@ -340,7 +340,7 @@ namespace QuadaDor
 			if (cardType == "套餐卡")
 			{
 				// The package's items, each with its visits and valid for its days from today.
-				foreach (DataRow dr in new RALDEFEN.PackageItems().GetList("PackageNum=" + this.cardRow["ID"]).Tables[0].Rows)
+				foreach (DataRow dr in new RALDEFEN.PackageItems().GetList("PackageNum=?", this.cardRow["ID"]).Tables[0].Rows)
 				{
 					MRMFMDL.VipTcSub sub = new MRMFMDL.VipTcSub();
 					sub.VipCode = model.VipCode;

@@ -162,7 +162,7 @@ namespace QuadaDor
                     return;
                 }
             }
-            DataSet ds = dalvip.GetList("CardNum='" + txtcardnum.Text.Trim().Replace("'", "''") + "' and IsLoss<>'退卡'");
+            DataSet ds = dalvip.GetList("CardNum=? and IsLoss<>'退卡'", txtcardnum.Text.Trim());
             if (ds.Tables[0].Rows.Count == 0)
             {
                 dqlib.ShowExclamation("不存在该会员信息 请核实！");
@@ -184,14 +184,14 @@ namespace QuadaDor
             string balance = (type == "计次卡" ? vip["CardTimes"] : type == "积分卡" ? vip["CardIntegral"] : vip["CardMoney"]).ToString();
             SetCustomer(vip["CardNum"].ToString(), type, vip["VipCode"].ToString(), vip["VipName"].ToString(), vip["VipMobile"].ToString(), vip["CardName"].ToString(), balance);
             // The card kind's discounts, in percent, for goods and for services.
-            string kind = "CardName='" + vip["CardName"].ToString().Replace("'", "''") + "'";
-            DataSet card = type == "储折卡" ? new RALDEFEN.DiscountCard().GetList(kind) : type == "赠款卡" ? new RALDEFEN.GrantCard().GetList(kind) : type == "套餐卡" ? new RALDEFEN.PackageCard().GetList(kind) : null;
+            string kind = vip["CardName"].ToString();
+            DataSet card = type == "储折卡" ? new RALDEFEN.DiscountCard().GetList("CardName=?", kind) : type == "赠款卡" ? new RALDEFEN.GrantCard().GetList("CardName=?", kind) : type == "套餐卡" ? new RALDEFEN.PackageCard().GetList("CardName=?", kind) : null;
             if (card != null && card.Tables[0].Rows.Count > 0)
             {
                 goodsRebate = Money(card.Tables[0].Rows[0]["GoodsRebate"]);
                 serveRebate = Money(card.Tables[0].Rows[0]["ServeRebate"]);
             }
-            foreach (DataRow r in new RALDEFEN.VipTcSub().GetList("VipCode='" + Spell.Replace("'", "''") + "'").Tables[0].Rows)
+            foreach (DataRow r in new RALDEFEN.VipTcSub().GetList("VipCode=?", Spell).Tables[0].Rows)
             {
                 TreeNode node = tvTC.Nodes.Add(r["ItemsName"] + " 剩余" + r["Times"] + "次 " + r["ValidTime"]);
                 node.Tag = r;
@@ -237,7 +237,7 @@ namespace QuadaDor
             string appoint = cboAppoint.Text == "" ? "" : cboAppoint.Text + "/";
             string zl = cboZl.Text == "" ? "" : cboZl.Text + "/";
             // Goods leave the stock of the first supplier that stocks them.
-            DataTable stock = dalstock.GetList("GoodsCode='" + item["ItemsCode"].ToString().Replace("'", "''") + "'").Tables[0];
+            DataTable stock = dalstock.GetList("GoodsCode=?", item["ItemsCode"].ToString()).Tables[0];
             dgvSaleInfo.Rows.Add(item["ItemsCode"], item["ItemsName"], item["ItemsNote"], nudPrice.Value, amount, money, 100, money,
                 appoint, zl, appoint == "" ? "" : cboAppoint.SelectedValue + "/", zl == "" ? "" : cboZl.SelectedValue + "/",
                 appoint == "" ? 0 : (decimal)item["sfDeduct"] * amount, zl == "" ? 0 : (decimal)item["zlDeduct"] * amount,
@@ -328,7 +328,7 @@ namespace QuadaDor
                 : new Frm_Account(richTextBox1);
             pay.ShowDialog(this);
             pay.Dispose();
-            DataTable sale = dalsmain.GetList("SaleNum='" + num.Replace("'", "''") + "'").Tables[0];
+            DataTable sale = dalsmain.GetList("SaleNum=?", num).Tables[0];
             if (sale.Rows.Count == 0)
             {
                 // Not paid: the lines wait in the grid for the next try.

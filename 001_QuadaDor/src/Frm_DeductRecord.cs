@@ -31,7 +31,7 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            return dalemp.GetEmpDeductByView(Range("CreateTime") + NameWhere(" and EmpName='{0}'") + " order by CreateTime desc");
+            return dalemp.GetEmpDeductByView(Range("CreateTime") + NameWhere(" and EmpName=?") + " order by CreateTime desc", Values());
         }
     }
 }

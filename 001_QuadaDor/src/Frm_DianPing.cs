@@ -31,7 +31,7 @@ namespace QuadaDor
         {
             string start = dtpStart.Value.ToString("yyyy-MM-dd") + " 00:00:00";
             string end = dtpEnd.Value.ToString("yyyy-MM-dd") + " 23:59:59";
-            DataTable dt = dalpinglun.GetList("PingTime between #" + start + "# and #" + end + "# order by PingTime desc").Tables[0];
+            DataTable dt = dalpinglun.GetList("PingTime between ? and ? order by PingTime desc", start, end).Tables[0];
             dgvPingLun.DataSource = dt;
             lblCount.Text = "共" + dt.Rows.Count + "条点评";
         }

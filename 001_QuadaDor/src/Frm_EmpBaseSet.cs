@@ -69,11 +69,6 @@ namespace QuadaDor
             uf.SetIme(this);
         }
 
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
-
         private void InitInfo()
         {
             dgvEmp.DataSource = dalemp.GetList(" 1=1 order by EmpCode").Tables[0];
@@ -105,7 +100,7 @@ namespace QuadaDor
             if (FormParts.Empty(uf, txtEmpCode, "员工编号不能为空！") || FormParts.Empty(uf, txtEmpName, "员工姓名不能为空！"))
                 return false;
             // Attendance finds an employee by code or by name, so a name is held by one employee.
-            MRMFMDL.EmpInfo same = dalemp.getModelByName("EmpName='" + SqlText(txtEmpName.Text.Trim()) + "' and ID<>" + GetID);
+            MRMFMDL.EmpInfo same = dalemp.getModelByName("EmpName=? and ID<>?", txtEmpName.Text.Trim(), GetID);
             return !FormParts.Fault(uf, same != null, "员工姓名重复，请重新填写！", txtEmpName);
         }
 
@@ -134,7 +129,7 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateInfo() || FormParts.Fault(uf, dalemp.GetList("EmpCode='" + SqlText(txtEmpCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "员工编号重复，请重新填写！", txtEmpCode))
+            if (!VaildateInfo() || FormParts.Fault(uf, dalemp.GetList("EmpCode=?", txtEmpCode.Text.Trim()).Tables[0].Rows.Count > 0, "员工编号重复，请重新填写！", txtEmpCode))
                 return;
             mdlemp = new MRMFMDL.EmpInfo();
             GetEmpModel();

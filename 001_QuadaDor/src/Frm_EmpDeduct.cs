@@ -47,7 +47,7 @@ namespace QuadaDor
         private void InitInfo()
         {
             string day = dtpDate.Value.ToShortDateString();
-            dgvDeduct.DataSource = dalemp.GetEmpDeductByView("CreateTime between #" + day + " 00:00:00# and #" + day + " 23:59:59# order by EmpCode").Tables[0];
+            dgvDeduct.DataSource = dalemp.GetEmpDeductByView("CreateTime between ? and ? order by EmpCode", day + " 00:00:00", day + " 23:59:59").Tables[0];
             dgvDeduct.ClearSelection();
             GetID = 0;
             txtEmpName.Text = "";

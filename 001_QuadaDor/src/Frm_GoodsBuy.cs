@@ -153,8 +153,8 @@ namespace QuadaDor
                 mdldetail.BuyMoney = (decimal)dr["BuyMoney"];
                 daldetail.Add(mdldetail);
                 //库存增加采购数量
-                string where = "GoodsCode='" + mdldetail.GoodsCode.Replace("'", "''") + "' and SuppName='" + suppcode.Replace("'", "''") + "'";
-                DataSet dsstock = dalstock.GetList(where);
+                string where = "GoodsCode=? and SuppName=?";
+                DataSet dsstock = dalstock.GetList(where, mdldetail.GoodsCode, suppcode);
                 mdlstock.GoodsCode = mdldetail.GoodsCode;
                 mdlstock.SuppName = suppcode;
                 mdlstock.GoodsAmount = mdldetail.BuyAmount;
@@ -164,7 +164,7 @@ namespace QuadaDor
                     {
                         mdlstock.GoodsAmount += Convert.ToDecimal(dsstock.Tables[0].Rows[0]["GoodsAmount"]);
                     }
-                    dalstock.UpdateAmount(where, mdlstock.GoodsAmount.ToString());
+                    dalstock.UpdateAmount(where, mdlstock.GoodsAmount.ToString(), mdldetail.GoodsCode, suppcode);
                 }
                 else
                 {

@@ -31,7 +31,7 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            return dalgoods.GetListBuyGoodsByView(Range("BuyDate") + NameWhere(" and GoodsName='{0}'") + " order by BuyDate desc");
+            return dalgoods.GetListBuyGoodsByView(Range("BuyDate") + NameWhere(" and GoodsName=?") + " order by BuyDate desc", Values());
         }
     }
 }

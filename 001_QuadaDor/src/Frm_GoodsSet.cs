@@ -64,11 +64,6 @@ namespace QuadaDor
             uf.SetIme(this);
         }
 
-        private static string SqlText(string value)
-        {
-            return value.Replace("'", "''");
-        }
-
         #region 商品类别
 
         private void InitSort()
@@ -96,12 +91,12 @@ namespace QuadaDor
             if (FormParts.Empty(uf, txtSortCode, "类别编号不能为空！") || FormParts.Empty(uf, txtSortName, "类别名称不能为空！"))
                 return false;
             // The other forms find a category by its name, so two categories may not share one.
-            return !FormParts.Fault(uf, dalsort.GetList("SortName='" + SqlText(txtSortName.Text.Trim()) + "' and ID<>" + GetSortID).Tables[0].Rows.Count > 0, "类别名称重复，请重新填写！", txtSortName);
+            return !FormParts.Fault(uf, dalsort.GetList("SortName=? and ID<>?", txtSortName.Text.Trim(), GetSortID).Tables[0].Rows.Count > 0, "类别名称重复，请重新填写！", txtSortName);
         }
 
         private void btnSortAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateSort() || FormParts.Fault(uf, dalsort.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "类别编号重复，请重新填写！", txtSortCode))
+            if (!VaildateSort() || FormParts.Fault(uf, dalsort.GetList("SortCode=?", txtSortCode.Text.Trim()).Tables[0].Rows.Count > 0, "类别编号重复，请重新填写！", txtSortCode))
                 return;
             mdlsort.SortCode = txtSortCode.Text.Trim();
             mdlsort.SortName = txtSortName.Text.Trim();
@@ -121,7 +116,7 @@ namespace QuadaDor
         private void btnSortDel_Click(object sender, EventArgs e)
         {
             if (FormParts.Fault(uf, GetSortID == 0, "请选择要删除的类别信息！")
-                || FormParts.Fault(uf, dalgoods.GetList("SortCode='" + SqlText(txtSortCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "此类别存在商品信息 不能删除！"))
+                || FormParts.Fault(uf, dalgoods.GetList("SortCode=?", txtSortCode.Text.Trim()).Tables[0].Rows.Count > 0, "此类别存在商品信息 不能删除！"))
                 return;
             FormParts.Delete(uf, "确实要删除所选的类别信息吗？", () => dalsort.Delete(GetSortID), InitSort, ClearSort);
         }
@@ -184,7 +179,7 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateGoods() || FormParts.Fault(uf, dalgoods.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "商品编号重复，请重新填写！", txtGoodsCode))
+            if (!VaildateGoods() || FormParts.Fault(uf, dalgoods.GetList("GoodsCode=?", txtGoodsCode.Text.Trim()).Tables[0].Rows.Count > 0, "商品编号重复，请重新填写！", txtGoodsCode))
                 return;
             GetGoodsModel();
             FormParts.Saved(uf, dalgoods.Add(mdlgoods) > 0, "当前信息添加成功！", InitGoods, ClearGoods);
@@ -201,7 +196,7 @@ namespace QuadaDor
         private void btnDel_Click(object sender, EventArgs e)
         {
             if (FormParts.Fault(uf, GetGoodsID == 0, "请选择要删除的商品信息！")
-                || FormParts.Fault(uf, dalstock.GetList("GoodsCode='" + SqlText(txtGoodsCode.Text.Trim()) + "'").Tables[0].Rows.Count > 0, "此商品存在库存信息 不能删除！"))
+                || FormParts.Fault(uf, dalstock.GetList("GoodsCode=?", txtGoodsCode.Text.Trim()).Tables[0].Rows.Count > 0, "此商品存在库存信息 不能删除！"))
                 return;
             FormParts.Delete(uf, "确实要删除所选的商品信息吗？", () => dalgoods.Delete(GetGoodsID), InitGoods, ClearGoods);
         }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
@@ -165,12 +166,14 @@ namespace QuadaDor
 			{
 				return false;
 			}
-			string strWhere = "WaiDianDaiMa='" + this.txtWaiDianDaiMa.Text.Trim().Replace("'", "''") + "'";
+			string strWhere = "WaiDianDaiMa=?";
+			List<object> values = new List<object> { this.txtWaiDianDaiMa.Text.Trim() };
 			if (exceptID != "")
 			{
-				strWhere += " and ID<>" + exceptID;
+				strWhere += " and ID<>?";
+				values.Add(exceptID);
 			}
-			return !FormParts.Fault(this.uf, this.dalwaidian.GetList(strWhere).Tables[0].Rows.Count > 0, "外店代码重复，请重新填写！", this.txtWaiDianDaiMa);
+			return !FormParts.Fault(this.uf, this.dalwaidian.GetList(strWhere, values.ToArray()).Tables[0].Rows.Count > 0, "外店代码重复，请重新填写！", this.txtWaiDianDaiMa);
 		}
 
 		private void btnAdd_Click(object sender, EventArgs e)

@@ -41,7 +41,7 @@ namespace QuadaDor
                 uf.ShowExclamation("请输入员工编号和密码！");
                 return;
             }
-            MRMFMDL.EmpInfo emp = dalemp.getModelByName("EmpCode='" + code.Replace("'", "''") + "'");
+            MRMFMDL.EmpInfo emp = dalemp.getModelByName("EmpCode=?", code);
             if (emp == null || emp.EmpPwd != txtPwd.Text)
             {
                 uf.ShowExclamation("员工编号或密码错误！");

@@ -30,7 +30,7 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            return dallogin.GetEmpClockList(Range("CheckDate") + NameWhere(" and EmpCode in (select EmpCode from EmpInfo where EmpName='{0}')") + " order by CheckDate desc,CheckTime desc");
+            return dallogin.GetEmpClockList(Range("CheckDate") + NameWhere(" and EmpCode in (select EmpCode from EmpInfo where EmpName=?)") + " order by CheckDate desc,CheckTime desc", Values());
         }
     }
 }

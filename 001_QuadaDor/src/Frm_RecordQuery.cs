@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -94,17 +95,32 @@ namespace QuadaDor
             return dtp;
         }
 
-        /// <summary>The date range as a where-string on the field: whole days from the start to the end.</summary>
+        /// <summary>The date range as a where-string on the field: whole days from the start to the end (the values in Values).</summary>
         protected string Range(string field)
         {
-            return field + " between #" + dtpStart.Value.ToShortDateString() + " 00:00:00# and #" + dtpEnd.Value.ToShortDateString() + " 23:59:59#";
+            return field + " between ? and ?";
         }
 
-        /// <summary>The condition with the name picked in place of {0} (quotes doubled), or "" for 全部.</summary>
+        /// <summary>The condition, its ? the name picked (in Values), or "" for 全部.</summary>
         protected string NameWhere(string condition)
         {
-            string name = cmbName.Text.Trim();
-            return name == "全部" ? "" : string.Format(condition, name.Replace("'", "''"));
+            return cmbName.Text.Trim() == "全部" ? "" : condition;
+        }
+
+        /// <summary>The values of the ? of Range and NameWhere, in that order: the range's ends, and the name picked unless 全部.</summary>
+        protected object[] Values()
+        {
+            List<object> values = new List<object>();
+            if (dtpStart != null)
+            {
+                values.Add(dtpStart.Value.ToShortDateString() + " 00:00:00");
+                values.Add(dtpEnd.Value.ToShortDateString() + " 23:59:59");
+            }
+            if (cmbName != null && cmbName.Text.Trim() != "全部")
+            {
+                values.Add(cmbName.Text.Trim());
+            }
+            return values.ToArray();
         }
 
         private void Frm_RecordQuery_Load(object sender, EventArgs e)

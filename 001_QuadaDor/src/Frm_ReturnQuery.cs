@@ -30,7 +30,7 @@ namespace QuadaDor
         protected override DataSet GetRecords()
         {
             // Both tables have a CreateTime; the return's own (VR) is the date of the return.
-            return dalvip.GetListForReturn(Range("VR.CreateTime"), " order by VR.CreateTime desc");
+            return dalvip.GetListForReturn(Range("VR.CreateTime"), " order by VR.CreateTime desc", Values());
         }
     }
 }

@@ -74,7 +74,7 @@ namespace QuadaDor
 
         private void btnAdd_Click(object sender, EventArgs e)
         {
-            if (!VaildateInfo() || FormParts.Fault(uf, dalserve.GetList("ServeCode='" + txtServeCode.Text.Trim().Replace("'", "''") + "'").Tables[0].Rows.Count > 0, "服务编号重复，请重新填写！", txtServeCode))
+            if (!VaildateInfo() || FormParts.Fault(uf, dalserve.GetList("ServeCode=?", txtServeCode.Text.Trim()).Tables[0].Rows.Count > 0, "服务编号重复，请重新填写！", txtServeCode))
                 return;
             GetServeModel();
             FormParts.Saved(uf, dalserve.Add(mdlserve) > 0, "当前信息添加成功！", InitInfo, ClearInfo);

@@ -54,7 +54,7 @@ namespace QuadaDor
             string card = txtCardNum.Text.Trim();
             MRMFMDL.VipInfo vip = card == "" ? null : dalvip.GetModel(card);
             lblVip.Text = vip == null ? "散客（无卡）" : vip.VipName + "  " + vip.CardName + "  余额：" + vip.CardMoney;
-            dgvRecord.DataSource = dalshortcut.GetListXiaoFei_View("KaHao='" + card.Replace("'", "''") + "'", " order by XiaoFeiTime desc").Tables[0];
+            dgvRecord.DataSource = dalshortcut.GetListXiaoFei_View("KaHao=?", " order by XiaoFeiTime desc", card).Tables[0];
         }
 
         private void btnOK_Click(object sender, EventArgs e)

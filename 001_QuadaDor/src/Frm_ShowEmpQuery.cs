@@ -29,8 +29,8 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            string key = "'%" + txtKey.Text.Trim().Replace("'", "''") + "%'";
-            return dalemp.GetList("(EmpCode like " + key + " or EmpName like " + key + " or EmpSpell like " + key + " or EmpMobile like " + key + ") order by EmpCode");
+            string key = "%" + txtKey.Text.Trim() + "%";
+            return dalemp.GetList("(EmpCode like ? or EmpName like ? or EmpSpell like ? or EmpMobile like ?) order by EmpCode", key, key, key, key);
         }
     }
 }

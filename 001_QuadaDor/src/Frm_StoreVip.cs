@@ -28,13 +28,16 @@ namespace QuadaDor
 
         private void BindVip()
         {
-            string key = txtKey.Text.Trim().Replace("'", "''");
+            string key = txtKey.Text.Trim();
             string where = " IsLoss<>'退卡'";
+            object[] values = new object[0];
             if (key != "")
             {
-                where += " and (CardNum like '%" + key + "%' or VipName like '%" + key + "%' or VipMobile like '%" + key + "%')";
+                where += " and (CardNum like ? or VipName like ? or VipMobile like ?)";
+                key = "%" + key + "%";
+                values = new object[] { key, key, key };
             }
-            DataTable dt = dalvip.GetList(where + " order by CreateTime desc").Tables[0];
+            DataTable dt = dalvip.GetList(where + " order by CreateTime desc", values).Tables[0];
             dgvVip.DataSource = dt;
             lblCount.Text = "共" + dt.Rows.Count + "个会员";
         }

@@ -132,7 +132,7 @@ namespace QuadaDor
 			{
 				return;
 			}
-			DataSet ds = this.dalvip.GetList("CardNum='" + this.txtNum.Text.Trim().Replace("'", "''") + "' and IsLoss<>'退卡'");
+			DataSet ds = this.dalvip.GetList("CardNum=? and IsLoss<>'退卡'", this.txtNum.Text.Trim());
 			if (FormParts.Fault(this.uf, ds.Tables[0].Rows.Count == 0, "不存在该会员信息 请核实！", this.txtNum))
 			{
 				return;

@@ -44,7 +44,7 @@ namespace QuadaDor
 			}
 			string newNum = this.txtNewNum.Text.Trim();
 			// A returned card's number may be given out again; a card still held may not.
-			if (FormParts.Fault(this.uf, this.dalvip.GetList("CardNum='" + newNum.Replace("'", "''") + "' and IsLoss<>'退卡'").Tables[0].Rows.Count > 0, "该卡号已经存在 请重新输入！", this.txtNewNum)
+			if (FormParts.Fault(this.uf, this.dalvip.GetList("CardNum=? and IsLoss<>'退卡'", newNum).Tables[0].Rows.Count > 0, "该卡号已经存在 请重新输入！", this.txtNewNum)
 				|| FormParts.Fault(this.uf, this.nudFact.Value > this.nudShould.Value, "实收金额大于应收金额！"))
 			{
 				return;

@@ -29,7 +29,7 @@ namespace QuadaDor
 
         protected override DataSet GetRecords()
         {
-            return dalvip.GetListForChange(Range("CreateTime") + " order by CreateTime desc");
+            return dalvip.GetListForChange(Range("CreateTime") + " order by CreateTime desc", Values());
         }
     }
 }

@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 
@@ -39,17 +40,20 @@ namespace QuadaDor
         protected override DataSet GetRecords()
         {
             string strWhere = "1=1";
+            List<object> values = new List<object>();
             if (this.cmbCardType.Text != "全部")
             {
-                strWhere += " and CardType='" + this.cmbCardType.Text + "'";
+                strWhere += " and CardType=?";
+                values.Add(this.cmbCardType.Text);
             }
-            // Doubling single quotes keeps the typed text inside the quoted literal.
-            string key = this.txtKey.Text.Trim().Replace("'", "''");
+            string key = this.txtKey.Text.Trim();
             if (key != "")
             {
-                strWhere += " and (CardNum like '%" + key + "%' or VipName like '%" + key + "%' or VipMobile like '%" + key + "%' or VipSpell like '%" + key + "%')";
+                strWhere += " and (CardNum like ? or VipName like ? or VipMobile like ? or VipSpell like ?)";
+                key = "%" + key + "%";
+                values.AddRange(new object[] { key, key, key, key });
             }
-            return this.dalvip.GetList(strWhere + " order by CreateTime desc");
+            return this.dalvip.GetList(strWhere + " order by CreateTime desc", values.ToArray());
         }
     }
 }

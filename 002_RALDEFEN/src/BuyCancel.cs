@@ -153,7 +153,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得退货明细列表（商品名称、供应商、采购价）
 		/// </summary>
-		public DataSet GetListForCancel(string strWhere)
+		public DataSet GetListForCancel(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select * ");
@@ -162,7 +162,7 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
 		}
 
 		/// <summary>

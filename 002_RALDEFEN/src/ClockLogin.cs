@@ -57,7 +57,7 @@ namespace RALDEFEN
         /// <summary>
         /// 获得考勤记录及员工姓名
         /// </summary>
-        public DataSet GetEmpClockList(string strWhere)
+        public DataSet GetEmpClockList(string strWhere, params object[] values)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select ID,EmpCode,(select EmpName from EmpInfo where EmpInfo.EmpCode=ClockLogin.EmpCode) as EmpName,CheckDate,CheckTime,CheckState,CheckNote ");
@@ -66,7 +66,7 @@ namespace RALDEFEN
             {
                 strSql.Append(" where " + strWhere);
             }
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQL.Query(strSql.ToString(), values);
         }
 
         /// <summary>

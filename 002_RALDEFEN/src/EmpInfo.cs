@@ -314,6 +314,14 @@ namespace RALDEFEN
         }
 
         /// <summary>
+        /// 获得数据列表 (the where-string's ? take the values)
+        /// </summary>
+        public DataSet GetList(string strWhere, params object[] values)
+        {
+            return MITARA.DbHelperSQL.Query("select ID,EmpCode,EmpName,EmpSpell,EmpMobile,EmpBirth,BirthNote,EmpPwd,EmpNote,EmpLimits,CreateID,CreateName,CreateTime FROM EmpInfo" + (strWhere.Trim() != "" ? " where " + strWhere : ""), values);
+        }
+
+        /// <summary>
         /// 获得前几行数据
         /// </summary>
         public DataSet GetList(int Top,string strWhere,string filedOrder)
@@ -372,6 +380,15 @@ namespace RALDEFEN
             {
                 return null;
             }
+        }
+
+        /// <summary>
+        /// 判断名字是否重复 (the condition's ? take the values): the first employee it finds, or null
+        /// </summary>
+        public MRMFMDL.EmpInfo getModelByName(String sqlwhere, params object[] values)
+        {
+            object id = MITARA.DbHelperSQL.GetSingle("select ID from EmpInfo" + (sqlwhere != "" ? " where " + sqlwhere : ""), values);
+            return id == null ? null : GetModel(Convert.ToInt32(id));
         }
 
 
@@ -443,6 +460,14 @@ namespace RALDEFEN
             }
             return MITARA.DbHelperSQL.Query(strSql.ToString());
 
+        }
+
+        /// <summary>
+        /// 获得薪资扣除(包含员工基础信息) (the where-string's ? take the values)
+        /// </summary>
+        public DataSet GetEmpDeductByView(String sqlWhere, params object[] values)
+        {
+            return MITARA.DbHelperSQL.Query(" select *,EmpName from V_GetEmpDeductInfo " + (sqlWhere.Trim() != "" ? "where " + sqlWhere : ""), values);
         }
 
 

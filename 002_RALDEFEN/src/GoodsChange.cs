@@ -27,7 +27,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得数据列表（含商品名称）
 		/// </summary>
-		public DataSet GetList(string strWhere)
+		public DataSet GetList(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ID,GoodsCode,(select GoodsName from GoodsInfo where GoodsInfo.GoodsCode=GoodsChange.GoodsCode) as GoodsName,BuyNum,ChangeNote,ChangeAmount,CurrentAmount,CreateID,CreateName,CreateTime ");
@@ -36,7 +36,7 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
 		}
 
 		/// <summary>

@@ -96,7 +96,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		public DataSet GetList(string strWhere)
+		public DataSet GetList(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ID,GoodsCode,GoodsName,GoodsSpell,SortCode,SalePrice,sfDeduct,zlDeduct ");
@@ -105,7 +105,15 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
+		}
+
+		/// <summary>
+		/// 获得数据列表 (the where-string alone, as the query forms take it for their name lists)
+		/// </summary>
+		public DataSet GetList(string strWhere)
+		{
+			return GetList(strWhere, new object[0]);
 		}
 
 		/// <summary>
@@ -135,7 +143,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得商品采购记录列表
 		/// </summary>
-		public DataSet GetListBuyGoodsByView(string strWhere)
+		public DataSet GetListBuyGoodsByView(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select * ");
@@ -144,7 +152,7 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
 		}
 
 		#endregion  BasicMethod

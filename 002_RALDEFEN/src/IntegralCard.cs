@@ -111,7 +111,7 @@ namespace RALDEFEN
         /// <summary>
         /// 获得数据列表
         /// </summary>
-        public DataSet GetList(string strWhere)
+        public DataSet GetList(string strWhere, params object[] values)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * from IntegralCard ");
@@ -119,7 +119,7 @@ namespace RALDEFEN
             {
                 strSql.Append(" where " + strWhere);
             }
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQL.Query(strSql.ToString(), values);
         }
     }
 }

@@ -441,6 +441,14 @@ namespace RALDEFEN
             return DbHelperOleDb.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 获得PackageCard数据列表 (the where-string's ? take the values)
+        /// </summary>
+        public DataSet GetList(string strWhere, params object[] values)
+        {
+            return DbHelperOleDb.Query("select * FROM PackageCard" + (strWhere.Trim() != "" ? " where " + strWhere : ""), values);
+        }
+
 		/// <summary>
 		/// 获得前几行数据
 		/// </summary>

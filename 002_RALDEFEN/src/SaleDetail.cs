@@ -101,7 +101,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		public DataSet GetList(string strWhere)
+		public DataSet GetList(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ID,SaleNum,ItemsCode,ItemsName,ItemsNote,SaleAmount,SalePrice,ItemsRebate,SaleMoney,ShouldMoney,SuppName,AppointName,AppointPerson,ZlSerName,ZlSer,sfDeduct,zlDeduct,VipCode,ClientName,ClientTel,CardNum,SgNum ");
@@ -110,7 +110,7 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
 		}
 
 		#endregion  BasicMethod

@@ -16,7 +16,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		public DataSet GetList(string strWhere)
+		public DataSet GetList(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ID,SaleNum,ClientTel,ClientName,VipCode,CardNum,SgNum,TotalMoney,TotalShould,TotalFact,CardPay,CashPay,Rebate,YinLianMoney,QuanMoney,QiTaMoney,XiaoFeiHouYE,Remark,WaiDianDaiMa,CreateID,CreateName,CreateTime ");
@@ -25,7 +25,7 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
 		}
 
 		#endregion  BasicMethod

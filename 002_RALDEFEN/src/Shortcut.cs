@@ -325,6 +325,14 @@ namespace RALDEFEN
             return DbHelperSQL.Query(strSql.ToString());
         }
 
+        /// <summary>
+        /// 获得消费视图列表 (the where-string's ? take the values)
+        /// </summary>
+        public DataSet GetListXiaoFei_View(string strWhere, string strSort, params object[] values)
+        {
+            return DbHelperSQL.Query(" select * from V_ShortCut" + (strWhere.Trim() != "" ? " where " + strWhere : "") + strSort, values);
+        }
+
         #region 转会充值需修改的卡内消费记录
         /// <summary>
         /// 转卡更新消费记录

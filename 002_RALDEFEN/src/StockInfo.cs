@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Linq;
 using System.Text;
 using MITARA;
 namespace RALDEFEN
@@ -27,7 +28,7 @@ namespace RALDEFEN
 		/// <summary>
 		/// 获得数据列表
 		/// </summary>
-		public DataSet GetList(string strWhere)
+		public DataSet GetList(string strWhere, params object[] values)
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select ID,GoodsCode,SuppName,GoodsAmount ");
@@ -36,15 +37,15 @@ namespace RALDEFEN
 			{
 				strSql.Append(" where "+strWhere);
 			}
-			return DbHelperSQL.Query(strSql.ToString());
+			return DbHelperSQL.Query(strSql.ToString(), values);
 		}
 
 		/// <summary>
 		/// 修改库存数量
 		/// </summary>
-		public bool UpdateAmount(string strWhere,string GoodsAmount)
+		public bool UpdateAmount(string strWhere,string GoodsAmount, params object[] values)
 		{
-			int rows=DbHelperSQL.ExecuteSql("update StockInfo set GoodsAmount=? where "+strWhere, GoodsAmount);
+			int rows=DbHelperSQL.ExecuteSql("update StockInfo set GoodsAmount=? where "+strWhere, new object[] { GoodsAmount }.Concat(values).ToArray());
 			return rows > 0;
 		}
 

@@ -84,7 +84,7 @@ namespace RALDEFEN
         /// <summary>
         /// 获得数据列表
         /// </summary>
-        public DataSet GetList(string strWhere)
+        public DataSet GetList(string strWhere, params object[] values)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * from TimesCard ");
@@ -92,7 +92,7 @@ namespace RALDEFEN
             {
                 strSql.Append(" where " + strWhere);
             }
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQL.Query(strSql.ToString(), values);
         }
     }
 }

@@ -252,7 +252,7 @@ namespace RALDEFEN
 			{
                 sqlList.AddRange(new RALDEFEN.VipTcSub().AddSQL(modelsub));
 			}
-            return DbHelperSQL.ExecuteOleDbTran(sqlList);
+            return DbHelperSQL.ExecuteOleDbTran(sqlList, new RALDEFEN.VipTcSub().AddValues(modelsub));
 
 		}
 		/// <summary>
@@ -1209,6 +1209,13 @@ namespace RALDEFEN
 			return DbHelperSQL.Query(strSql.ToString());
 		}
 		/// <summary>
+		/// 获得数据列表 (the where-string's ? take the values)
+		/// </summary>
+		public DataSet GetList(string strWhere, params object[] values)
+		{
+			return DbHelperSQL.Query("select * FROM VipInfo" + (strWhere.Trim() != "" ? " where " + strWhere : ""), values);
+		}
+		/// <summary>
 		/// 获得前几行数据
 		/// </summary>
 		public DataSet GetList(int Top,string strWhere,string filedOrder)
@@ -1370,6 +1377,14 @@ namespace RALDEFEN
             return DbHelperSQL.Query(strSql.ToString());
         }
         /// <summary>
+        /// 获取退款数据列表 (the where-string's ? take the values)
+        /// </summary>
+        public DataSet GetListForReturn(string strWhere, string strSort, params object[] values)
+        {
+            return DbHelperSQL.Query("select  V.VipCode, V.VipName,IsEnable,  V.VipSpell,  V.VipMobile,  V.VipBirth,  V.BirthNote, ExpenseCycle, V.VipNote, V.CardType, V.CardNum as CardNum, V.CardName, CardPwd, LastTime, CardMoney, CardIntegral, ExpenseMoney, CardTimes, ExpenseTimes, CardGrant, TotalGrant, TotalRecharge, DeductEmp, VR.ID AS VRID,  ReturnMoney, VR.FactReturn AS FactReturn, ReturnNote, VR.CreateID AS CreateID, VR.CreateName AS CreateName, VR.CreateTime AS CreateTime "
+                + " from VipInfo V inner join VipReturn VR  on V.CardNum=VR.CardNum" + (strWhere.Trim() != "" ? " where " + strWhere : "") + strSort, values);
+        }
+        /// <summary>
         /// 获得会员消费数据列表
         /// </summary>
         public DataSet GetListVipSpend(string strWhere)
@@ -1496,6 +1511,13 @@ namespace RALDEFEN
                 strSql.Append(" where " + sqlWhere);
             }
             return DbHelperSQL.Query(strSql.ToString());
+        }
+        /// <summary>
+        /// 获得会员转金额数据列表 (the where-string's ? take the values)
+        /// </summary>
+        public DataSet GetListForChange(string sqlWhere, params object[] values)
+        {
+            return DbHelperSQL.Query("select * from V_ShowVipChangNew" + (sqlWhere.Trim() != "" ? " where " + sqlWhere : ""), values);
         }
         /// <summary>
         /// 办卡票单打印内容

@@ -12,36 +12,41 @@ namespace RALDEFEN
     public class VipTcSub
     {
         /// <summary>
-        /// The insert statements for the items, to run in the caller's transaction (VipInfo.Add):
-        /// a transaction takes statements as text, so the values are written into them as literals.
+        /// The insert statements for the items, to run in the caller's transaction (VipInfo.Add),
+        /// their values as ? parameters (AddValues).
         /// </summary>
         public List<string> AddSQL(List<MRMFMDL.VipTcSub> models)
         {
             List<string> sqlList = new List<string>();
             foreach (MRMFMDL.VipTcSub model in models)
             {
-                sqlList.Add("insert into VipTcSub(VipCode,PackageNum,ItemsCode,ItemsName,Times,ValidTime,ItemsNote) values ("
-                    + Text(model.VipCode) + "," + Number(model.PackageNum) + "," + Text(model.ItemsCode) + ","
-                    + Text(model.ItemsName) + "," + Number(model.Times) + ","
-                    + (model.ValidTime.HasValue ? Text(model.ValidTime.ToString()) : "null") + "," + Text(model.ItemsNote) + ")");
+                sqlList.Add("insert into VipTcSub(VipCode,PackageNum,ItemsCode,ItemsName,Times,ValidTime,ItemsNote) values (?,?,?,?,?,?,?)");
             }
             return sqlList;
         }
 
-        private static string Text(string value)
+        /// <summary>
+        /// The values of VipInfo.Add's transaction, one array a statement: none for the member's own
+        /// insert (the first), then those of AddSQL's statements for the items.
+        /// </summary>
+        public List<object[]> AddValues(List<MRMFMDL.VipTcSub> models)
         {
-            return value == null ? "null" : "'" + value.Replace("'", "''") + "'";
-        }
-
-        private static string Number(int? value)
-        {
-            return value.HasValue ? value.Value.ToString() : "null";
+            List<object[]> valuesList = new List<object[]> { null };
+            if (models != null)
+            {
+                foreach (MRMFMDL.VipTcSub model in models)
+                {
+                    valuesList.Add(new object[] { model.VipCode, model.PackageNum, model.ItemsCode, model.ItemsName, model.Times,
+                        model.ValidTime.HasValue ? model.ValidTime.ToString() : null, model.ItemsNote });
+                }
+            }
+            return valuesList;
         }
 
         /// <summary>
         /// 获得数据列表
         /// </summary>
-        public DataSet GetList(string strWhere)
+        public DataSet GetList(string strWhere, params object[] values)
         {
             StringBuilder strSql = new StringBuilder();
             strSql.Append("select * from VipTcSub ");
@@ -49,7 +54,7 @@ namespace RALDEFEN
             {
                 strSql.Append(" where " + strWhere);
             }
-            return DbHelperSQL.Query(strSql.ToString());
+            return DbHelperSQL.Query(strSql.ToString(), values);
         }
 
         /// <summary>

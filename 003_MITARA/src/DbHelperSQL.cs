@@ -111,6 +111,12 @@ namespace MITARA
             return RunTran(sqlList, false);
         }
 
+        /// <summary>As ExecuteOleDbTran(sqlList), the values of sqlList[i] in valuesList[i] (null: none).</summary>
+        public static int ExecuteOleDbTran(List<string> sqlList, List<object[]> valuesList)
+        {
+            return RunTran(sqlList, false, valuesList);
+        }
+
         public static int ExecuteSqlTran(List<string> sqlList)
         {
             return RunTran(sqlList, false);
@@ -125,7 +131,7 @@ namespace MITARA
             return RunTran(sqlList, true);
         }
 
-        private static int RunTran(List<string> sqlList, bool identity)
+        private static int RunTran(List<string> sqlList, bool identity, List<object[]> valuesList = null)
         {
             EnsureDatabase();
             using (SqliteConnection conn = Open())
@@ -139,7 +145,7 @@ namespace MITARA
                     {
                         string sql = sqlList[i];
                         if (identity && i > 0) sql = sql.Replace("'identity'", id.ToString());
-                        using (SqliteCommand cmd = Command(sql, conn, null))
+                        using (SqliteCommand cmd = Command(sql, conn, valuesList == null ? null : valuesList[i]))
                         {
                             cmd.Transaction = tx;
                             rows += cmd.ExecuteNonQuery();
