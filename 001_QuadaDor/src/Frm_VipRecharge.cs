@@ -1646,6 +1646,8 @@ namespace QuadaDor
                                                     dqlib.ShowExclamation("您的计算机尚没有安装打印机！");
                                                     return;
                                                 }
+                                                // The card's recharges come in no set order; the receipt is for the newest.
+                                                dscc.Tables[0].DefaultView.Sort = "VRID desc";
                                                 if (cmbCardType.Text.Trim() == "计次卡")
                                                 {
                                                     string StrReportPath = "ZhiJiePrint\\Report6.rdlc";
@@ -1653,7 +1655,7 @@ namespace QuadaDor
                                                     MiPrint mi = new MiPrint();
                                                     mi.Height = 435;
                                                     mi.MiDataSetName = "DataSet1";
-                                                    mi.Run(dscc.Tables[0], StrReportPath);
+                                                    mi.Run(dscc.Tables[0].DefaultView.ToTable(), StrReportPath);
                                                 }
                                                 else
                                                 {
@@ -1662,7 +1664,7 @@ namespace QuadaDor
                                                     MiPrint mi = new MiPrint();
                                                     mi.Height = 445;
                                                     mi.MiDataSetName = "DataSet1";
-                                                    mi.Run(dscc.Tables[0], StrReportPath);
+                                                    mi.Run(dscc.Tables[0].DefaultView.ToTable(), StrReportPath);
                                                 }
                                                 txtNum.Focus();
                                             }

@@ -1,5 +1,8 @@
 using System;
+using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
+using Microsoft.Reporting.WinForms;
 using MITARA;
 using Xunit;
 
@@ -80,6 +83,15 @@ namespace QuadaDor.Tests
             Assert.Equal(3m, Field("select GoodsAmount from StockInfo where GoodsCode='G01'"));
             Assert.NotEqual(num, f.txtNum.Text);
             f.Close();
+            // The receipt (Report8 over the sale the print reads) is a page as wide as a receipt roll.
+            var receipt = new LocalReport { ReportPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, @"ZhiJiePrint\Report8.rdlc") };
+            receipt.DataSources.Add(new ReportDataSource("DataSet1", new RALDEFEN.VipInfo().GetListForCust("SaleNum='" + num + "'").Tables[0]));
+            var page = new MemoryStream();
+            Warning[] warnings;
+            receipt.Render("Image", null, (name, ext, encoding, mime, seek) => page, out warnings);
+            page.Position = 0;
+            using (Image image = Image.FromStream(page))
+                Assert.Equal(8.0, image.Width / image.HorizontalResolution * 2.54, 1);
         }
 
         [Fact]

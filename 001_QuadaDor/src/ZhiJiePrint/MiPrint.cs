@@ -70,6 +70,12 @@ namespace QuadaDor.ZhiJiePrint
             pageIndex = 0;
             using (PrintDocument doc = new PrintDocument())
             {
+                // The paper is the report's page (in hundredths of an inch), so it prints at its own size.
+                using (Image first = Image.FromStream(pages[0]))
+                {
+                    doc.DefaultPageSettings.PaperSize = new PaperSize("Report", (int)(first.Width * 100 / first.HorizontalResolution), (int)(first.Height * 100 / first.VerticalResolution));
+                }
+                pages[0].Position = 0;
                 doc.PrintPage += PrintPage;
                 doc.Print();
             }
