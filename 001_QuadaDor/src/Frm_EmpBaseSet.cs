@@ -137,7 +137,13 @@ namespace QuadaDor
             mdlemp.CreateID = Frm_MainForm.LoginID;
             mdlemp.CreateName = Frm_MainForm.LoginName;
             mdlemp.CreateTime = DateTime.Now;
-            FormParts.Saved(uf, dalemp.Add(mdlemp) > 0, "当前信息添加成功！", InitInfo, ClearInfo);
+            bool added = dalemp.Add(mdlemp) > 0;
+            // The day's zeroed commission row that Frm_MainForm.InitEmpDeduct gave the others at the
+            // day's first start, so that today's commissions are written for the new employee too.
+            if (added)
+                new RALDEFEN.EmpDeduct().Add(new MRMFMDL.EmpDeduct { EmpCode = mdlemp.EmpCode, DeductCode = "", TotalDeduct = 0, CardDeduct = "办卡提成", BCDeductMoney = 0, SaleDeduct = "消费提成",
+                    XfDeductMoney = 0, ElseDeduct = "0", DeductNote = "", CreateID = mdlemp.CreateID, CreateName = mdlemp.CreateName, CreateTime = DateTime.Now });
+            FormParts.Saved(uf, added, "当前信息添加成功！", InitInfo, ClearInfo);
         }
 
         private void btnUpdate_Click(object sender, EventArgs e)

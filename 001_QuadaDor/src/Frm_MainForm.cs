@@ -485,6 +485,8 @@ namespace QuadaDor
             form.Activate();
             // A form shown with ShowDialog is not disposed when it closes, so it is disposed here.
             form.Dispose();
+            // The keyboard comes back to the main form, whose KeyUp opens the forms of F1–F7.
+            this.Focus();
         }
 
         //ESC退出事件

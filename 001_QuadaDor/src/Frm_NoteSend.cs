@@ -51,7 +51,9 @@ namespace QuadaDor
 
         private void btnSend_Click(object sender, EventArgs e)
         {
+            // The grid's edit goes into the row, and the row's edit into the table, where Select reads.
             dgvVip.EndEdit();
+            BindingContext[dgvVip.DataSource].EndCurrentEdit();
             string content = txtContent.Text.Trim();
             DataRow[] rows = ((DataTable)dgvVip.DataSource).Select("选择 = true");
             if (rows.Length == 0 || content == "")

@@ -1165,9 +1165,11 @@ namespace QuadaDor
                     {
                         // A foreign chip card is accepted only when its shop code is in
                         // WaiDianDaiMa. It is shown without a password check, and label13 marks it
-                        // as "外店卡".
+                        // as "外店卡", with no member of this shop behind it.
                         if (CardModal != null && !string.IsNullOrEmpty(CardModal.CardNums) && CardModal.DianDaiMa != Comment.DianDiama && Comment.WaiDianDaiMa.Contains(CardModal.DianDaiMa))
                         {
+                            vipID = GetVipCode = GetCardType = "";
+                            mdlvip = null;
                             SetWaiDianCard4UI(CardModal);
                             txtNum.Focus();
                             label13.Text = "外店卡";

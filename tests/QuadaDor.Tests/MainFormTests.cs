@@ -238,8 +238,10 @@ namespace QuadaDor.Tests
                 Assert.Equal(port.ToString(), Field("select NotePort from NoteSet"));
 
                 Frm_NoteSend send = Shown(new Frm_NoteSend());
-                DataTable members = (DataTable)Ui.Get<DataGridView>(send, "dgvVip").DataSource;
-                members.Select("手机号码='13900000031'")[0]["选择"] = true;
+                // Ticked in the grid, the current row, its edit not yet committed when 发送 is pressed.
+                DataGridView members = Ui.Get<DataGridView>(send, "dgvVip");
+                members.CurrentCell = members.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["手机号码"].Value.ToString() == "13900000031").Cells["选择"];
+                members.CurrentCell.Value = true;
                 Ui.Get<TextBox>(send, "txtContent").Text = "周末店庆";
                 Ui.Click(send, "btnSend");
                 Assert.Equal("网关发送", Field("select FaSongWay from SendList where AccepterPhone='13900000031' and SendState='成功' and NoteContent='周末店庆'"));

@@ -192,6 +192,8 @@ namespace QuadaDor.Tests
             limits.SetItemChecked(limits.Items.IndexOf("考勤记录"), true);
             Ui.Click(f, "btnAdd");
             Assert.Equal("员工管理,考勤记录", Field("select EmpLimits from EmpInfo where EmpCode='E70' and EmpName='张三'"));
+            // Today's zeroed commission row, which the day's checkouts add to.
+            Assert.Equal(1L, Field("select count(*) from EmpDeduct where EmpCode='E70' and TotalDeduct=0 and CardDeduct='办卡提成' and SaleDeduct='消费提成' and CreateTime like ?", DateTime.Now.ToShortDateString() + "%"));
             DataGridView grid = Ui.Get<DataGridView>(f, "dgvEmp");
             int row = 0;
             while (grid.Rows[row].Cells["EmpCode"].Value.ToString() != "E70") row++;

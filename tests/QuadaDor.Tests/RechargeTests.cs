@@ -134,7 +134,7 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
-        public void OwnShopRechargeAfterAnOtherShopCardIsNotMarkedAsOtherShop()
+        public void OwnShopAndOtherShopRechargesInOneWindowKeepApart()
         {
             string card = Path.Combine(Path.GetTempPath(), "m1card-" + Guid.NewGuid().ToString("N") + ".bin");
             File.WriteAllBytes(card, new byte[0]);
@@ -145,31 +145,43 @@ namespace QuadaDor.Tests
             Member("8004", "磁条卡", "");
             try
             {
-                // A card of the chain's shop D02, as that shop issued it.
+                // A card of the chain's shop D02, as that shop issued it, kept off the reader at first.
                 DcCardfei dc = new DcCardfei();
                 Assert.True(dc.ReadPwdWriteCardPwd2());
                 dc.InitIC();
                 dc.WriteCard_Diama_KaHao(new ShePinCardModal { DianDaiMa = "D02", CardNums = "9004", CardName = "金卡8004", CardType = "储折卡" });
                 dc.WriteCard4Money("100");
                 dc.ExitIC();
-                using (Frm_VipRecharge f = Query(""))
+                File.Move(card, card + ".off");
+                // Own member, then the other shop's card, then the own member again.
+                using (Frm_VipRecharge f = Query("8004"))
                 {
                     Ui.AutoAnswer();
+                    Ui.Click(f, "btnSave");
+                    File.Move(card + ".off", card);
+                    Ui.Click(f, "btnQuery");
                     Ui.Click(f, "btnSave");
                     File.Delete(card);
                     Ui.Get<TextBox>(f, "txtNum").Text = "8004";
                     Ui.Click(f, "btnQuery");
                     Ui.Click(f, "btnSave");
                 }
-                Assert.Equal("D02", new RALDEFEN.VipRecharge().GetList("Remark='外店卡'").Tables[0].Rows[0]["WaiDianDaiMa"]);
-                var own = new RALDEFEN.VipRecharge().GetList("VipCode='V8004'").Tables[0].Rows[0];
-                Assert.Equal("", own["Remark"].ToString() + own["WaiDianDaiMa"] + own["WaiDianCardNum"]);
+                var other = new RALDEFEN.VipRecharge().GetList("Remark='外店卡'").Tables[0].Rows[0];
+                Assert.Equal("D02", other["WaiDianDaiMa"]);
+                Assert.Equal("", other["VipCode"].ToString() + other["CardNum"]);
+                var own = new RALDEFEN.VipRecharge().GetList("VipCode='V8004'").Tables[0];
+                Assert.Equal(2, own.Rows.Count);
+                Assert.All(own.Rows.Cast<System.Data.DataRow>(), r => Assert.Equal("", r["Remark"].ToString() + r["WaiDianDaiMa"] + r["WaiDianCardNum"]));
+                MRMFMDL.VipInfo vip = new RALDEFEN.VipInfo().GetModel("8004");
+                Assert.Equal(1100m, vip.CardMoney);
+                Assert.Equal(1100m, vip.TotalRecharge);
             }
             finally
             {
                 Comment.WaiDianDaiMa.Remove("D02");
                 Environment.SetEnvironmentVariable("DCRF32_CARD", null);
                 File.Delete(card);
+                File.Delete(card + ".off");
             }
         }
     }
