@@ -1318,7 +1318,7 @@ namespace QuadaDor
         /// <returns></returns>
         public bool writeCard()
         {
-            int st = 0;
+            int st = -1;
             if (IcDev > 0)
             {
                 st = dc_beep(IcDev, (UInt32)10);
@@ -1550,7 +1550,7 @@ namespace QuadaDor
                     }
                 }
             }
-            return true;
+            return st == 0;
         }
 
         /// <summary>
@@ -1558,7 +1558,7 @@ namespace QuadaDor
         /// </summary>
         public bool WriteCard4Money(string money)
         {
-            int st = 0;
+            int st = -1;
             if (IcDev > 0)
             {
                 st = dc_beep(IcDev, (UInt32)10);
@@ -1596,7 +1596,7 @@ namespace QuadaDor
                     }
                 }
             }
-            return true;
+            return st == 0;
         }
 
         /// <summary>
@@ -1639,6 +1639,7 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (st != 0) return false;
                             //卡号
                             st = dc_load_key(IcDev, 0, 1, nkey);
                             if (st == 0)
@@ -1654,6 +1655,7 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (st != 0) return false;
 
                             //卡名
                             st = dc_load_key(IcDev, 0, 3, nkey);
@@ -1670,6 +1672,7 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (st != 0) return false;
                             //写入卡的类型
                             st = dc_load_key(IcDev, 0, 1, nkey);
                             if (st == 0)
@@ -1685,6 +1688,7 @@ namespace QuadaDor
                                     }
                                 }
                             }
+                            if (st != 0) return false;
                             #endregion
                         }
                     }
