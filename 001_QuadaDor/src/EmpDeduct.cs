@@ -41,7 +41,7 @@ namespace QuadaDor
                              // "E01/E02/" gives 3 items, so 2 shares. A commission of 100.00 then
                              // gives 50.00 each, rounded per row to two places.
                              deductcount = sourceArr.Length - 1;
-                             if (deductcount != 0)
+                             if (deductcount != 0 && sourceArr.Contains(dr["EmpCode"].ToString().Trim()))
                              {
                                  deduct = deduct + decimal.Round(decimal.Parse(dr1["deductMoney"].ToString()) / deductcount, 2);
                              }
@@ -78,7 +78,7 @@ namespace QuadaDor
                              string[] sourceArr = dr2["DeductEmp"].ToString().Trim().Split('/');
                              int deductcount;
                              deductcount = sourceArr.Length - 1;
-                             if (deductcount != 0)
+                             if (deductcount != 0 && sourceArr.Contains(dr["EmpCode"].ToString().Trim()))
                              {
                                  deduct = deduct + decimal.Round(decimal.Parse(dr2["deductMoney"].ToString()) / deductcount, 2);
                              }
@@ -107,11 +107,11 @@ namespace QuadaDor
                              deductcount = sourceArr.Length - 1;
                              // The appointed share is divided by the AppointPerson count; the
                              // zlSer share is divided by its own count below.
-                             if (dr3["AppointPerson"].ToString().Trim().Contains(dr["EmpCode"].ToString().Trim()))
+                             if (sourceArr.Contains(dr["EmpCode"].ToString().Trim()))
                              {
                                  amout = amout + decimal.Round(decimal.Parse(dr3["sfDeduct"].ToString()) / deductcount, 2);
                              }
-                             if (dr3["zlSer"].ToString().Trim().Contains(dr["EmpCode"].ToString().Trim()))
+                             if (dr3["zlSer"].ToString().Trim().Split('/').Contains(dr["EmpCode"].ToString().Trim()))
                              {
                                  sourceArr = dr3["zlSer"].ToString().Trim().Split('/');
                                  deductcount = sourceArr.Length - 1;

@@ -145,6 +145,11 @@ namespace QuadaDor.Tests
             DbHelperSQL.ExecuteSql("insert into EmpDeduct(EmpCode,CreateTime) values('e01',?)", DateTime.Now.ToString());
             Frm_CustExpense f = Sale(null, "剪发", 50, 2, "张三");
             Pay(f, pay => Ui.Click(pay, "button1"));
+            f.Close();
+            // A sale of xe01 (小张三) holds e01's code and name inside its own, and is not e01's.
+            DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode,EmpName) values('xe01','小张三')");
+            f = Sale(null, "剪发", 50, 1, "小张三");
+            Pay(f, pay => Ui.Click(pay, "button1"));
             Assert.Equal(20m, Field("select XfDeductMoney from EmpDeduct where EmpCode='e01'"));
             Assert.Equal(20m, Field("select TotalDeduct from EmpDeduct where EmpCode='e01'"));
             f.Close();
