@@ -328,6 +328,10 @@ namespace QuadaDor
                 Dgvchange.ClearSelection();
                 tsslcount.Text = Dgvchange.Rows.Count.ToString();
                 GetChange = ds.Tables[0].Compute("SUM(VFactMoney)", "1=1").ToString();
+                if (GetChange == "")
+                {
+                    GetChange = "0";
+                }
             }
             else
             {
