@@ -133,7 +133,7 @@ namespace QuadaDor
             this.DgvGoods.ReadOnly = true;
             this.DgvGoods.RowHeadersVisible = false;
             this.DgvGoods.RowTemplate.Height = 23;
-            this.DgvGoods.ScrollBars = System.Windows.Forms.ScrollBars.Horizontal;
+            this.DgvGoods.ScrollBars = System.Windows.Forms.ScrollBars.Both;
             this.DgvGoods.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.DgvGoods.Size = new System.Drawing.Size(715, 529);
             this.DgvGoods.TabIndex = 11;
