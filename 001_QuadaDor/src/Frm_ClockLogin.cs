@@ -155,6 +155,10 @@ namespace QuadaDor
                 
               
                DataSet dscs = dalinset.GetList("");
+               if (dscs == null || dscs.Tables.Count == 0 || dscs.Tables[0].Rows.Count == 0)
+               {
+                   return;
+               }
                 
                 
                 DateTime dsWorkTime = Convert.ToDateTime(System.DateTime.Now.ToLocalTime().ToShortDateString()+" "+dscs.Tables[0].Rows[0]["Worktime"].ToString());
@@ -363,6 +367,7 @@ namespace QuadaDor
 
         private void timer1_Tick(object sender, EventArgs e)
         {
+            lblCurDate.Text = System.DateTime.Now.ToShortDateString();
             lblCurTime.Text = System.DateTime.Now.ToString("HH:mm:ss");
             string CurrentTime = "'" + lblCurTime.Text + "' between validStart and validEnd";
 
