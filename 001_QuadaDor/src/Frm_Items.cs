@@ -228,7 +228,7 @@ namespace QuadaDor
             {
                 // Rows here were only ever added, never accepted, so Delete() removes them from
                 // dtItems outright rather than leaving deleted rows behind. This keeps grid row
-                // positions and dtItems.Rows.IndexOf in step, which the update handler relies on.
+                // positions and dtItems.Rows.IndexOf in step.
                 // The lookup uses AID, the table's own key, not a value from the caller.
                 dtItems.Rows.Find(row.Cells["AID"].Value.ToString()).Delete();
             }
@@ -251,6 +251,16 @@ namespace QuadaDor
         private bool VaildateInfo()
         {
             #region 输入验证
+            if (rbtServers.Checked && cboServers.SelectedValue == null)
+            {
+                uf.ShowExclamation("请选择服务项目！");
+                return false;
+            }
+            if (!rbtServers.Checked && cboGoods.SelectedValue == null)
+            {
+                uf.ShowExclamation("请选择商品！");
+                return false;
+            }
             if (nudServerTimes.Value == 0)
             {
                 uf.ShowExclamation("请设置数量！");
@@ -297,7 +307,7 @@ namespace QuadaDor
                             // Blocks only when the chosen code is already in the table and differs
                             // from the selected row's code. Keeping the same item and changing
                             // only its count or days passes this check.
-                            if (item["ItemsCode"].ToString().Trim() == cboServers.SelectedValue.ToString().Trim() && cboServers.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && row.Cells["ItemsNote"].Value.ToString().Trim() == "服务开单")
+                            if (item["ItemsCode"].ToString().Trim() == cboServers.SelectedValue.ToString().Trim() && cboServers.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && item["ItemsNote"].ToString().Trim() == "服务开单")
                             {
                                 uf.ShowExclamation("该服务已添加，请选中要修改的服务再进行修改！");
                                 return;
@@ -306,7 +316,7 @@ namespace QuadaDor
                         }
                         if (rbtDoods.Checked)
                         {
-                            if (item["ItemsCode"].ToString().Trim() == cboGoods.SelectedValue.ToString().Trim() && cboGoods.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && row.Cells["ItemsNote"].Value.ToString().Trim() == "商品销售")
+                            if (item["ItemsCode"].ToString().Trim() == cboGoods.SelectedValue.ToString().Trim() && cboGoods.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && item["ItemsNote"].ToString().Trim() == "商品销售")
                             {
                                 uf.ShowExclamation("该商品已添加，请选中要修改的商品再进行修改！");
                                 return;
@@ -316,11 +326,12 @@ namespace QuadaDor
                 }
                 #endregion
                 int index = dgvMinorServers.SelectedRows[0].Index;//获取已选中的索引
+                DataRow selectedRow = ((DataRowView)dgvMinorServers.SelectedRows[0].DataBoundItem).Row;
                 foreach (DataRow item in dtItems.Rows)
                 {
-                    // The grid row index is matched against the row's position in dtItems, so this
-                    // holds only while the grid shows dtItems in its own row order.
-                    if (dtItems.Rows.IndexOf(item) == index)
+                    // The data row bound to the selected grid row is matched, so the grid's
+                    // display order does not affect which row is updated.
+                    if (item == selectedRow)
                     {
                         if (rbtServers.Checked)
                         {
