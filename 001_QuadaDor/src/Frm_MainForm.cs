@@ -235,8 +235,8 @@ namespace QuadaDor
         {
             RegistryKey rk = Registry.CurrentUser;
             RegistryKey rk1 = rk.OpenSubKey(@"SOFTWARE", true);
-            RegistryKey rk2 = rk1.OpenSubKey("JJLogin_Time");
-            string logintime = rk2.GetValue("本次登录时间").ToString();
+            RegistryKey rk2 = rk1.CreateSubKey("JJLogin_Time");
+            string logintime = rk2.GetValue("本次登录时间", DateTime.Now).ToString();
             // A stored time more than three days old triggers the backup warning: a last login
             // four days ago warns, two days ago does not. Both branches then store the current
             // time for the next start.
@@ -548,16 +548,16 @@ namespace QuadaDor
                 // Counts employees, not clock rows: a code already appended to EmpID is skipped,
                 // so an employee with several rows today adds 1.
                 int num = 0;
-                string EmpID = "";
+                string EmpID = "/";
                 foreach (DataRow dr in dsCLock.Tables[0].Rows)
                 {
-                    if (EmpID.Contains(dr["EmpCode"].ToString()))
+                    if (EmpID.Contains("/" + dr["EmpCode"].ToString() + "/"))
                     {
                         continue;
                     }
                     else
                     {
-                        EmpID += dr["EmpCode"].ToString();
+                        EmpID += dr["EmpCode"].ToString() + "/";
                         num += 1;
                     }
                 }
