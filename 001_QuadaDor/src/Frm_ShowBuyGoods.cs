@@ -94,7 +94,7 @@ namespace QuadaDor
             }
             else
             {
-                ComLib.SuppName = DgvGoods.Rows[e.RowIndex].Cells["SuppCode1"].Value.ToString();
+                ComLib.SuppName = DgvGoods.Rows[e.RowIndex].Cells["SuppName"].Value.ToString();
             }
             
             // A sale pick carries no purchase number.
