@@ -264,10 +264,11 @@ namespace QuadaDor
                                 if (!(System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count > 0))
                                 {
                                     dqlib.ShowExclamation("您的计算机尚没有安装打印机！");
-                                    // Returning here skips the rating and Close, so the form stays
-                                    // open after a settlement that has already been committed.
-                                    return;
+                                    // Printing is skipped here, and the rating and Close still run
+                                    // after a settlement that has already been committed.
                                 }
+                                else
+                                {
 
                                 // Page height in cm, truncated: 3 rows give 10 + 1.875 = 11.875,
                                 // which becomes 11.
@@ -284,6 +285,7 @@ namespace QuadaDor
                                 mi.Height = 366 + vipSet.Tables[0].Rows.Count * 20;
                                 mi.MiDataSetName = "DataSet1";
                                 mi.Run(vipSet.Tables[0], sfileName);
+                                }
                             }
                         }
                         PingJiaQi();

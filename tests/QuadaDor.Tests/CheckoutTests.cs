@@ -111,7 +111,12 @@ namespace QuadaDor.Tests
         {
             Vip("K2", "计次卡", 0, 10);
             Frm_CustExpense f = Sale("K2", "剪发", 50, 1);
-            Pay(f, pay => Ui.Click(pay, "btnAccount"));
+            // The receipt is asked for; without a printer the settled dialog still closes.
+            bool closing = false, closed = false;
+            Ui.Answer = DialogResult.Yes;
+            Pay(f, pay => { pay.FormClosing += delegate { closing = true; }; Ui.Click(pay, "btnAccount"); closed = closing; pay.Close(); });
+            Ui.Answer = DialogResult.OK;
+            Assert.True(closed);
             Assert.Equal(9m, Field("select CardTimes from VipInfo where CardNum='K2'"));
             Assert.Equal(1m, Field("select count(*) from SaleMain where CardNum='K2'"));
             f.Close();
