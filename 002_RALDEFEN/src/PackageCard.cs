@@ -28,7 +28,7 @@ namespace RALDEFEN
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from PackageCard");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			strSql.Append(" ID ="+ID);			return DbHelperOleDb.Exists(strSql.ToString());
 		}
 
@@ -389,7 +389,10 @@ namespace RALDEFEN
                 {
                     model.BcDeduct = decimal.Parse(ds.Tables[0].Rows[0]["BcDeduct"].ToString());
                 }
-                model.GoodsRebate = decimal.Parse(ds.Tables[0].Rows[0]["GoodsRebate"].ToString());
+                if (ds.Tables[0].Rows[0]["GoodsRebate"].ToString() != "")
+                {
+                    model.GoodsRebate = decimal.Parse(ds.Tables[0].Rows[0]["GoodsRebate"].ToString());
+                }
                 if (ds.Tables[0].Rows[0]["ServeRebate"].ToString() != "")
                 {
                     model.ServeRebate = decimal.Parse(ds.Tables[0].Rows[0]["ServeRebate"].ToString());
