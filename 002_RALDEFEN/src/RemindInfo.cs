@@ -19,7 +19,7 @@ namespace RALDEFEN
         {
             System.Text.StringBuilder strSql = new System.Text.StringBuilder();
             strSql.Append("select count(1) from RemindInfo");
-            strSql.Append(" where ");
+            strSql.Append(" where 1=1 ");
             return MITARA.DbHelperSQL.Exists(strSql.ToString());
         }
 
