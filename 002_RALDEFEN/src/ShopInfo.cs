@@ -28,7 +28,7 @@ namespace RALDEFEN
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from ShopInfo");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1");
 			return MITARA.DbHelperSQL.Exists(strSql.ToString());
 		}
 
