@@ -27,7 +27,7 @@ namespace RALDEFEN
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from VipInfo");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 
@@ -1449,7 +1449,7 @@ namespace RALDEFEN
         public DataSet GetCustSpendListByView2(string sqlWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append("select * from((SELECT SaleDetail.*, SaleMain.TotalMoney, SaleMain.TotalShould, SaleMain.Rebate, SaleMain.TotalFact, SaleMain.CardPay, SaleMain.CashPay, CreateID, CreateName, CreateTimeFROM SaleDetail INNER JOIN SaleMain ON (SaleDetail.SaleNum=SaleMain.SaleNum) AND (SaleDetail.VipCode=SaleMain.VipCode " + sqlWhere + ")) dd left join (select SaleNum,count(ShouldMoney) as totalallmoney from SaleDetail group by  SaleNum) as tt on tt.SaleNum=dd.SaleNum))");
+            strSql.Append("select * from((SELECT SaleDetail.*, SaleMain.TotalMoney, SaleMain.TotalShould, SaleMain.Rebate, SaleMain.TotalFact, SaleMain.CardPay, SaleMain.CashPay, CreateID, CreateName, CreateTime FROM SaleDetail INNER JOIN SaleMain ON (SaleDetail.SaleNum=SaleMain.SaleNum) AND (SaleDetail.VipCode=SaleMain.VipCode " + sqlWhere + ")) dd left join (select SaleNum,count(ShouldMoney) as totalallmoney from SaleDetail group by  SaleNum) as tt on tt.SaleNum=dd.SaleNum)");
             return DbHelperSQL.Query(strSql.ToString());
         }
         /// <summary>
@@ -1542,10 +1542,10 @@ namespace RALDEFEN
         public DataSet GetForPrintCreate4Mi(string sqlWhere)
         {
             StringBuilder strSql = new StringBuilder();
-            strSql.Append(@"select ShopName as DataColumn1,发卡票单 as DataColumn2,CardNum as DataColumn3,VipName as DataColumn4,VipMobile as DataColumn5,
+            strSql.Append(@"select ShopName as DataColumn1,'发卡票单' as DataColumn2,CardNum as DataColumn3,VipName as DataColumn4,VipMobile as DataColumn5,
            CardType as DataColumn6,CardName as DataColumn7,CreateMoney as DataColumn8,CardGrant as DataColumn9,VipInfo.CreateTime as DataColumn10,
            XianJinMoney as DataColumn11,YinLianMoney as DataColumn12,QuanMoney as DataColumn13,QiTaMoney as DataColumn14,VipInfo.CreateName as DataColumn15,
-           VipInfo.CreateTime as DataColumn16,ShopTel as DataColumn17,ShopAddress as DataColumn18,CustommerInfo as DataColumn19 ");
+           VipInfo.CreateTime as DataColumn16,ShopTel as DataColumn17,ShopAddress as DataColumn18,CustomerInfo as DataColumn19 ");
             strSql.Append(" from VipInfo,ShopInfo");
 
             if (sqlWhere.Trim() != "")
