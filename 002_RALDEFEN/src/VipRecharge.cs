@@ -18,7 +18,7 @@ namespace RALDEFEN
         {
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from VipRecharge");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
             return MITARA.DbHelperSQL.Exists(strSql.ToString());
         }
         
@@ -535,6 +535,26 @@ namespace RALDEFEN
                 if (dr["WaiDianDaiMa"] != null)
                 {
                     model.WaiDianDaiMa = dr["WaiDianDaiMa"].ToString();
+                }
+                if (dr["WaiDianCardType"] != null)
+                {
+                    model.WaiDianCardType = dr["WaiDianCardType"].ToString();
+                }
+                if (dr["WaiDianCardName"] != null)
+                {
+                    model.WaiDianCardName = dr["WaiDianCardName"].ToString();
+                }
+                if (dr["WaiDianCardNum"] != null)
+                {
+                    model.WaiDianCardNum = dr["WaiDianCardNum"].ToString();
+                }
+                if (dr["WaiDianName"] != null)
+                {
+                    model.WaiDianName = dr["WaiDianName"].ToString();
+                }
+                if (dr["WaiDianPhone"] != null)
+                {
+                    model.WaiDianPhone = dr["WaiDianPhone"].ToString();
                 }
                 return model;
             }
