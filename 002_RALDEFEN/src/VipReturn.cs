@@ -22,7 +22,7 @@ namespace RALDEFEN
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from VipReturn");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			return MITARA.DbHelperSQL.Exists(strSql.ToString());
 		}
 
@@ -321,6 +321,7 @@ namespace RALDEFEN
 				model.VipName=ds.Tables[0].Rows[0]["VipName"].ToString();
 				model.VipSpell=ds.Tables[0].Rows[0]["VipSpell"].ToString();
 				model.VipMobile=ds.Tables[0].Rows[0]["VipMobile"].ToString();
+				model.VipBirth=ds.Tables[0].Rows[0]["VipBirth"].ToString();
 				model.CardType=ds.Tables[0].Rows[0]["CardType"].ToString();
 				model.CardName=ds.Tables[0].Rows[0]["CardName"].ToString();
 				model.CardNum=ds.Tables[0].Rows[0]["CardNum"].ToString();
