@@ -21,7 +21,7 @@ namespace RALDEFEN
 		{
 			StringBuilder strSql=new StringBuilder();
 			strSql.Append("select count(1) from EmpDeduct");
-			strSql.Append(" where ");
+			strSql.Append(" where 1=1 ");
 			return DbHelperSQL.Exists(strSql.ToString());
 		}
 		/// <summary>
