@@ -750,7 +750,6 @@ namespace QuadaDor
                             else
                             {
                                 dqlib.ShowExclamation("您的计算机尚没有安装打印机！");
-                                return;
                             }
                         }
 

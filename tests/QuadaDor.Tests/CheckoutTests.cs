@@ -100,7 +100,11 @@ namespace QuadaDor.Tests
             Vip("K1", "储折卡", 200, 0);
             Frm_CustExpense f = Sale("K1", "剪发", 100, 1);
             Assert.Equal(80m, f.nudFact.Value);
-            Pay(f, pay => Ui.Click(pay, "button1"));
+            bool closing = false, closed = false;
+            Ui.Answer = DialogResult.Yes;
+            Pay(f, pay => { pay.FormClosing += delegate { closing = true; }; Ui.Click(pay, "button1"); closed = closing; pay.Close(); });
+            Ui.Answer = DialogResult.OK;
+            Assert.True(closed);
             Assert.Equal(120m, Field("select CardMoney from VipInfo where CardNum='K1'"));
             Assert.Equal(80m, Field("select CardPay from SaleMain where CardNum='K1'"));
             f.Close();
