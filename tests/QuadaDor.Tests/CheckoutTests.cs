@@ -100,7 +100,11 @@ namespace QuadaDor.Tests
             Vip("K1", "储折卡", 200, 0);
             Frm_CustExpense f = Sale("K1", "剪发", 100, 1);
             Assert.Equal(80m, f.nudFact.Value);
-            Pay(f, pay => Ui.Click(pay, "button1"));
+            bool closing = false, closed = false;
+            Ui.Answer = DialogResult.Yes;
+            Pay(f, pay => { pay.FormClosing += delegate { closing = true; }; Ui.Click(pay, "button1"); closed = closing; pay.Close(); });
+            Ui.Answer = DialogResult.OK;
+            Assert.True(closed);
             Assert.Equal(120m, Field("select CardMoney from VipInfo where CardNum='K1'"));
             Assert.Equal(80m, Field("select CardPay from SaleMain where CardNum='K1'"));
             f.Close();
@@ -111,7 +115,12 @@ namespace QuadaDor.Tests
         {
             Vip("K2", "计次卡", 0, 10);
             Frm_CustExpense f = Sale("K2", "剪发", 50, 1);
-            Pay(f, pay => Ui.Click(pay, "btnAccount"));
+            // The receipt is asked for; without a printer the settled dialog still closes.
+            bool closing = false, closed = false;
+            Ui.Answer = DialogResult.Yes;
+            Pay(f, pay => { pay.FormClosing += delegate { closing = true; }; Ui.Click(pay, "btnAccount"); closed = closing; pay.Close(); });
+            Ui.Answer = DialogResult.OK;
+            Assert.True(closed);
             Assert.Equal(9m, Field("select CardTimes from VipInfo where CardNum='K2'"));
             Assert.Equal(1m, Field("select count(*) from SaleMain where CardNum='K2'"));
             f.Close();
@@ -144,6 +153,11 @@ namespace QuadaDor.Tests
         {
             DbHelperSQL.ExecuteSql("insert into EmpDeduct(EmpCode,CreateTime) values('e01',?)", DateTime.Now.ToString());
             Frm_CustExpense f = Sale(null, "剪发", 50, 2, "张三");
+            Pay(f, pay => Ui.Click(pay, "button1"));
+            f.Close();
+            // A sale of xe01 (小张三) holds e01's code and name inside its own, and is not e01's.
+            DbHelperSQL.ExecuteSql("insert into EmpInfo(EmpCode,EmpName) values('xe01','小张三')");
+            f = Sale(null, "剪发", 50, 1, "小张三");
             Pay(f, pay => Ui.Click(pay, "button1"));
             Assert.Equal(20m, Field("select XfDeductMoney from EmpDeduct where EmpCode='e01'"));
             Assert.Equal(20m, Field("select TotalDeduct from EmpDeduct where EmpCode='e01'"));
