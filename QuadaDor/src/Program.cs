@@ -8,7 +8,7 @@ namespace QuadaDor
     static class Program
     {
         /// <summary>
-        /// The start: culture, database, the last-login key the main form reads, login, main form.
+        /// The start: culture, database, the SOFTWARE key the main form opens, login, main form.
         /// </summary>
         [STAThread]
         static void Main()
@@ -27,12 +27,7 @@ namespace QuadaDor
         {
             Culture.Apply();
             DbHelperSQL.EnsureDatabase();
-            RegistryKey software = Registry.CurrentUser.CreateSubKey("SOFTWARE");
-            RegistryKey login = software.CreateSubKey("JJLogin_Time");
-            if (login.GetValue("本次登录时间") == null)
-            {
-                login.SetValue("本次登录时间", DateTime.Now);
-            }
+            Registry.CurrentUser.CreateSubKey("SOFTWARE");
         }
     }
 }
