@@ -300,27 +300,24 @@ namespace QuadaDor
                 #region 输入验证
                 foreach (DataRow item in dtItems.Rows)
                 {
-                    foreach (DataGridViewRow row in dgvMinorServers.Rows)//所有
+                    if (rbtServers.Checked)
                     {
-                        if (rbtServers.Checked)
+                        // Blocks only when the chosen code is already in the table and differs
+                        // from the selected row's code. Keeping the same item and changing
+                        // only its count or days passes this check.
+                        if (item["ItemsCode"].ToString().Trim() == cboServers.SelectedValue.ToString().Trim() && cboServers.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && item["ItemsNote"].ToString().Trim() == "服务开单")
                         {
-                            // Blocks only when the chosen code is already in the table and differs
-                            // from the selected row's code. Keeping the same item and changing
-                            // only its count or days passes this check.
-                            if (item["ItemsCode"].ToString().Trim() == cboServers.SelectedValue.ToString().Trim() && cboServers.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && item["ItemsNote"].ToString().Trim() == "服务开单")
-                            {
-                                uf.ShowExclamation("该服务已添加，请选中要修改的服务再进行修改！");
-                                return;
+                            uf.ShowExclamation("该服务已添加，请选中要修改的服务再进行修改！");
+                            return;
 
-                            }
                         }
-                        if (rbtDoods.Checked)
+                    }
+                    if (rbtDoods.Checked)
+                    {
+                        if (item["ItemsCode"].ToString().Trim() == cboGoods.SelectedValue.ToString().Trim() && cboGoods.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && item["ItemsNote"].ToString().Trim() == "商品销售")
                         {
-                            if (item["ItemsCode"].ToString().Trim() == cboGoods.SelectedValue.ToString().Trim() && cboGoods.SelectedValue.ToString().Trim() != dgvMinorServers.SelectedRows[0].Cells["ItemsCode"].Value.ToString().Trim() && item["ItemsNote"].ToString().Trim() == "商品销售")
-                            {
-                                uf.ShowExclamation("该商品已添加，请选中要修改的商品再进行修改！");
-                                return;
-                            }
+                            uf.ShowExclamation("该商品已添加，请选中要修改的商品再进行修改！");
+                            return;
                         }
                     }
                 }
