@@ -1647,8 +1647,9 @@ namespace QuadaDor
                                                 if (System.Drawing.Printing.PrinterSettings.InstalledPrinters.Count <= 0)
                                                 {
                                                     dqlib.ShowExclamation("您的计算机尚没有安装打印机！");
-                                                    return;
                                                 }
+                                                else
+                                                {
                                                 // The card's recharges come in no set order; the receipt is for the newest.
                                                 dscc.Tables[0].DefaultView.Sort = "VRID desc";
                                                 if (cmbCardType.Text.Trim() == "计次卡")
@@ -1668,6 +1669,7 @@ namespace QuadaDor
                                                     mi.Height = 445;
                                                     mi.MiDataSetName = "DataSet1";
                                                     mi.Run(dscc.Tables[0].DefaultView.ToTable(), StrReportPath);
+                                                }
                                                 }
                                                 txtNum.Focus();
                                             }

@@ -63,6 +63,28 @@ namespace QuadaDor.Tests
         }
 
         [Fact]
+        public void RechargeAnsweredToPrintWithoutPrinterClearsTheFormForTheNext()
+        {
+            Member("8005", "磁条卡", "");
+            Ui.Answer = DialogResult.Yes;
+            try
+            {
+                using (Frm_VipRecharge f = Query("8005"))
+                {
+                    Ui.AutoAnswer();
+                    Ui.Click(f, "btnSave");
+                    Assert.Equal("", Ui.Get<TextBox>(f, "TxtCardNum").Text);
+                    Ui.Get<TextBox>(f, "txtNum").Text = "8005";
+                    Ui.Click(f, "btnQuery");
+                    Ui.Click(f, "btnSave");
+                }
+            }
+            finally { Ui.Answer = DialogResult.OK; }
+            Assert.Contains("您的计算机尚没有安装打印机！", Ui.Messages);
+            Assert.Equal(1100m, new RALDEFEN.VipInfo().GetModel("8005").CardMoney);
+        }
+
+        [Fact]
         public void WrongCardPasswordStopsTheRecharge()
         {
             Member("8002", "磁条卡", "123");
