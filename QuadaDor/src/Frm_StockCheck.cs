@@ -375,9 +375,9 @@ namespace QuadaDor
                         btnQuery_Click(sender, e);
 
                         DgvGoods.ClearSelection();
-                        txtFact.Text = "";
-                        // No row is picked while the note box clears, so no line goes under the new number.
+                        // No row is picked while the count and note boxes clear, so no line goes under the new number.
                         rowindex = -1;
+                        txtFact.Text = "";
                         txtNote.Text = "";
                         rowindex = 0;
                         // The reload may bring back values from the data source, so the count,
@@ -446,10 +446,17 @@ namespace QuadaDor
                 return;
             }
 
-            // An empty count falls back to the recorded amount, which makes the difference 0.
+            if (rowindex == -1)
+            {
+                return;
+            }
+
+            // An empty count falls back to the recorded amount, which makes the difference 0, and
+            // the detail row is rewritten with it.
             if (txtFact.Text.Trim() == "")
             {
                 DgvGoods[5, rowindex].Value = DgvGoods[4, rowindex].Value;
+                NewMethod(rowindex);
 
                 this.txtFact.Focus();
                 txtFact.SelectAll();
@@ -457,11 +464,6 @@ namespace QuadaDor
             else
             {
                 DgvGoods[5, rowindex].Value = txtFact.Text.Trim(); 
-                
-                if (rowindex == -1)
-                {
-                    return;
-                }
 
                 if (DgvGoods.Rows.Count > 0)
                 {

@@ -34,10 +34,16 @@ namespace QuadaDor.Tests
             DbHelperSQL.ExecuteSql("insert into GoodsSort(SortCode, SortName) values('S1', '洗护')");
             DbHelperSQL.ExecuteSql("insert into GoodsInfo(GoodsCode, GoodsName, SortCode) values('G01', '洗发水', 'S1')");
             DbHelperSQL.ExecuteSql("insert into StockInfo(GoodsCode, SuppName, GoodsAmount) values('G01', 'GYS1', 12)");
+            DbHelperSQL.ExecuteSql("insert into GoodsInfo(GoodsCode, GoodsName, SortCode) values('G03', '护发素', 'S1')");
+            DbHelperSQL.ExecuteSql("insert into StockInfo(GoodsCode, SuppName, GoodsAmount) values('G03', 'GYS1', 4)");
             using (var form = new Frm_StockCheck())
             {
                 form.Show();
                 Ui.Click(form, "btnQuery");
+                // A count typed and then deleted falls back to the recorded amount.
+                ClickRow(form, "DgvGoods", "GoodsName", "护发素");
+                Ui.Get<TextBox>(form, "txtFact").Text = "1";
+                Ui.Get<TextBox>(form, "txtFact").Text = "";
                 ClickRow(form, "DgvGoods", "GoodsName", "洗发水");
                 Ui.Get<TextBox>(form, "txtFact").Text = "9";
                 Ui.Get<TextBox>(form, "txtNote").Text = "破损";
@@ -47,7 +53,8 @@ namespace QuadaDor.Tests
             string num = One("select CheckNum from CheckStockMain");
             Assert.Equal("-3", One("select DifferAmount from CheckStockDetail where CheckNum='" + num + "' and CheckNote='破损'"));
             Assert.Equal("9", One("select GoodsAmount from StockInfo where GoodsCode='G01'"));
-            Assert.Equal("-3", One("select ChangeAmount from GoodsChange where ChangeNote='库存盘点'"));
+            Assert.Equal("4", One("select GoodsAmount from StockInfo where GoodsCode='G03'"));
+            Assert.Equal("-3", One("select ChangeAmount from GoodsChange where ChangeNote='库存盘点' and GoodsCode='G01'"));
             // Clearing the boxes after the save leaves no line under the next number.
             Assert.Equal("1", One("select count(*) from CheckStockDetail where GoodsCode='G01'"));
         }
